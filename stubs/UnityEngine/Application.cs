@@ -30,6 +30,8 @@ namespace UnityEngine {
         public static void RegisterLogCallback(LogCallback handler) => logMessageReceived += handler;
         internal static void Log(string condition, string stackTrace, LogType type) => logMessageReceived?.Invoke(condition, stackTrace, type);
 
+        public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) => new AsyncOperation();
+        public static bool HasUserAuthorization(UserAuthorization mode) => false;
         public static void Quit() => EngineLoop.QuitRequested = true;
 
         internal static void Reset() {

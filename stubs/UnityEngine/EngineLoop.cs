@@ -21,6 +21,7 @@ namespace UnityEngine {
             Time.realtimeSinceStartup += dt;
             Time.frameCount++;
 
+            AsyncOperation.RunPending();
             foreach (var mb in Live()) if (!mb.m_Started && mb.isActiveAndEnabled) { mb.m_Started = true; Messages.Call(mb, "Start"); }
             while (Time.fixedTime + Time.fixedDeltaTime <= Time.time) {
                 Time.fixedTime += Time.fixedDeltaTime;
@@ -43,8 +44,9 @@ namespace UnityEngine {
 
         public static void Reset() {
             foreach (var go in objects.ToArray()) if (go && go.transform.parent == null) DestroyNow(go);
-            objects.Clear(); doomed.Clear(); Coroutines.running.Clear(); Invokes.Clear();
-            Time.Reset(); PlayerPrefs.DeleteAll(); Application.Reset();
+            objects.Clear(); doomed.Clear(); Coroutines.running.Clear(); Invokes.Clear(); AsyncOperation.pending.Clear();
+            SceneManagement.SceneManager.Reset();
+            Time.Reset(); PlayerPrefs.DeleteAll(); Application.Reset(); Input.Reset();
             Random.InitState(0);
             QuitRequested = false;
             FrameTime = 1f / 60f;

@@ -22,6 +22,12 @@ namespace UnityEngine {
             foreach (var t in components) if (t != typeof(RectTransform) && t != typeof(Transform)) AddComponent(t);
         }
 
+        internal static GameObject Asset(string name) {
+            var go = new GameObject(name);
+            EngineLoop.objects.Remove(go);
+            return go;
+        }
+
         public Transform transform => m_Transform;
         public GameObject gameObject => this;
         public string tag { get; set; } = "Untagged";

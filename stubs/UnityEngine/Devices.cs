@@ -1,0 +1,94 @@
+// Stand-in for the Unity engine: device services of a desktop player (vibration, movies, network info, ping, quality).
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+
+namespace UnityEngine {
+    public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
+    public enum UserAuthorization { WebCam = 1, Microphone = 2 }
+
+    public static class Handheld {
+        public static void Vibrate() { }
+        public static bool PlayFullScreenMovie(string path) => false;
+        public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) => false;
+    }
+
+    public struct NetworkPlayer {
+        public string ipAddress => Dns.GetHostAddresses(Dns.GetHostName()).FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork)?.ToString() ?? "127.0.0.1";
+    }
+    public static class Network {
+        public static NetworkPlayer player => new NetworkPlayer();
+    }
+
+    public sealed class Ping {
+        readonly System.Threading.Tasks.Task<System.Net.NetworkInformation.PingReply> m_Reply;
+        public Ping(string address) {
+            this.ip = address;
+            m_Reply = new System.Net.NetworkInformation.Ping().SendPingAsync(address, 2000);
+        }
+        public string ip { get; }
+        public bool isDone => m_Reply.IsCompleted;
+        public int time => isDone && !m_Reply.IsFaulted && m_Reply.Result.Status == System.Net.NetworkInformation.IPStatus.Success ? (int)m_Reply.Result.RoundtripTime : -1;
+        public void DestroyPing() { }
+    }
+
+    public static class QualitySettings {
+        static int level = 2;
+        public static string[] names { get; } = { "Low", "Medium", "High" };
+        public static int GetQualityLevel() => level;
+        public static void SetQualityLevel(int index) => level = Mathf.Clamp(index, 0, names.Length - 1);
+        public static void SetQualityLevel(int index, bool applyExpensiveChanges) => SetQualityLevel(index);
+    }
+    public static class RenderSettings {
+        public static Material skybox { get; set; }
+    }
+    public sealed class LightmapData {
+        public Texture2D lightmapFar { get; set; }
+        public Texture2D lightmapNear { get; set; }
+    }
+    public static class LightmapSettings {
+        public static LightmapData[] lightmaps { get; set; } = new LightmapData[0];
+    }
+
+    public class AndroidJavaObject : IDisposable {
+        public AndroidJavaObject(string className, params object[] args) { }
+        static T Default<T>() => typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject("") : default;
+        public void Call(string methodName, params object[] args) { }
+        public T Call<T>(string methodName, params object[] args) => Default<T>();
+        public void CallStatic(string methodName, params object[] args) { }
+        public T CallStatic<T>(string methodName, params object[] args) => Default<T>();
+        public T Get<T>(string fieldName) => Default<T>();
+        public T GetStatic<T>(string fieldName) => Default<T>();
+        public void Dispose() { }
+    }
+    public class AndroidJavaClass : AndroidJavaObject {
+        public AndroidJavaClass(string className) : base(className) { }
+    }
+
+    public static class Microphone {
+        public static string[] devices => new string[0];
+        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) => null;
+        public static void End(string deviceName) { }
+        public static bool IsRecording(string deviceName) => false;
+        public static int GetPosition(string deviceName) => 0;
+    }
+    public struct WebCamDevice {
+        public string name { get; set; }
+        public bool isFrontFacing { get; set; }
+    }
+    public sealed class WebCamTexture : Texture {
+        Color32[] m_Pixels;
+        public static WebCamDevice[] devices { get; set; } = new WebCamDevice[0];
+        public WebCamTexture(string deviceName, int requestedWidth, int requestedHeight, int requestedFPS) {
+            this.deviceName = deviceName; width = requestedWidth; height = requestedHeight;
+            m_Pixels = new Color32[requestedWidth * requestedHeight];
+        }
+        public string deviceName { get; }
+        public bool isPlaying { get; private set; }
+        public void Play() => isPlaying = true;
+        public void Stop() => isPlaying = false;
+        public Color32[] GetPixels32() => (Color32[])m_Pixels.Clone();
+        public void SetPixels32(Color32[] colors) => m_Pixels = (Color32[])colors.Clone();
+    }
+}
