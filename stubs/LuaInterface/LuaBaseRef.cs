@@ -1,0 +1,33 @@
+// Replacement for tolua (LuaInterface): a counted reference to a Lua function or table.
+using System;
+
+namespace LuaInterface
+{
+    public class LuaBaseRef : IDisposable
+    {
+        internal int reference;
+        internal int count = 1;
+        protected LuaState luaState;
+
+        internal LuaBaseRef(int reference, LuaState state)
+        {
+            this.reference = reference;
+            luaState = state;
+        }
+
+        public LuaState GetLuaState()
+        {
+            return luaState;
+        }
+
+        internal void PushSelf(IntPtr L)
+        {
+            LuaState.LuaOf(L).RawGetInteger(KeraLua.LuaRegistry.Index, reference);
+        }
+
+        public void Dispose()
+        {
+            if (count > 0 && --count == 0) luaState.ReleaseRef(this);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Replacement for tolua (LuaInterface): the signature of a C# function callable from Lua.
+using System;
+
+namespace LuaInterface
+{
+    public delegate int LuaCSFunction(IntPtr luaState);
+}

@@ -1,0 +1,184 @@
+// Replacement for tolua (LuaInterface): C# values to and from the Lua stack (Push, To*, Check*).
+using System;
+using System.Collections.Generic;
+using KeraLua;
+
+namespace LuaInterface
+{
+    public static class ToLua
+    {
+        static Lua S(IntPtr L) => LuaState.LuaOf(L);
+
+        public static void Push(IntPtr L, object o)
+        {
+            Lua lua = S(L);
+            switch (o)
+            {
+                case null: lua.PushNil(); break;
+                case string s: lua.PushString(s); break;
+                case bool b: lua.PushBoolean(b); break;
+                case double d: lua.PushNumber(d); break;
+                case float f: lua.PushNumber(f); break;
+                case decimal m: lua.PushNumber((double)m); break;
+                case Enum _: LuaState.Get(L).PushUserObject(o); break;
+                case IConvertible c when o.GetType().IsPrimitive: lua.PushInteger(c.ToInt64(null)); break;
+                case LuaByteBuffer buf: lua.PushBuffer(buf.buffer); break;
+                case LuaBaseRef r: r.PushSelf(L); break;
+                default: PushObject(L, o); break;
+            }
+        }
+
+        public static void PushObject(IntPtr L, object o)
+        {
+            if (o == null) S(L).PushNil();
+            else LuaState.Get(L).PushUserObject(o);
+        }
+
+        public static void PushValue(IntPtr L, object o)
+        {
+            PushObject(L, o);
+        }
+
+        public static object ToObject(IntPtr L, int idx)
+        {
+            return LuaState.Get(L).ToUserObject(idx);
+        }
+
+        public static object ToVarObject(IntPtr L, int idx)
+        {
+            Lua lua = S(L);
+            switch (lua.Type(idx))
+            {
+                case LuaType.Number: return lua.ToNumber(idx);
+                case LuaType.String: return lua.ToString(idx, false);
+                case LuaType.Boolean: return lua.ToBoolean(idx);
+                case LuaType.Table:
+                case LuaType.Function: return LuaState.Get(L).ToRef(idx, false);
+                case LuaType.UserData: return ToObject(L, idx);
+                default: return null;
+            }
+        }
+
+        public static object[] ToParamsObject(IntPtr L, int idx, int count)
+        {
+            object[] list = new object[Math.Max(count, 0)];
+            for (int i = 0; i < list.Length; i++) list[i] = ToVarObject(L, idx + i);
+            return list;
+        }
+
+        public static string ToString(IntPtr L, int idx)
+        {
+            return S(L).ToString(idx, false);
+        }
+
+        public static LuaFunction ToLuaFunction(IntPtr L, int idx)
+        {
+            return S(L).Type(idx) == LuaType.Function ? (LuaFunction)LuaState.Get(L).ToRef(idx, false) : null;
+        }
+
+        public static void CheckArgsCount(IntPtr L, int count)
+        {
+            int n = S(L).GetTop();
+            if (n != count) throw new LuaException(string.Format("no overload for method takes '{0}' arguments", n));
+        }
+
+        public static object CheckObject(IntPtr L, int idx, Type type)
+        {
+            if (S(L).IsNil(idx)) return null;
+            object o = ToObject(L, idx);
+            if (o == null || !type.IsInstanceOfType(o)) throw LuaDLL.ArgError(L, idx, LuaMisc.GetTypeName(type));
+            return o;
+        }
+
+        public static object CheckUnityObject(IntPtr L, int idx, Type type)
+        {
+            return CheckObject(L, idx, type);
+        }
+
+        public static string CheckString(IntPtr L, int idx)
+        {
+            Lua lua = S(L);
+            if (lua.IsNil(idx)) return null;
+            if (!lua.IsStringOrNumber(idx)) throw LuaDLL.ArgError(L, idx, "string");
+            return lua.ToString(idx, false);
+        }
+
+        public static LuaFunction CheckLuaFunction(IntPtr L, int idx)
+        {
+            LuaType t = S(L).Type(idx);
+            if (t == LuaType.Nil) return null;
+            if (t != LuaType.Function) throw LuaDLL.ArgError(L, idx, "function");
+            return (LuaFunction)LuaState.Get(L).ToRef(idx, false);
+        }
+
+        public static LuaTable CheckLuaTable(IntPtr L, int idx)
+        {
+            LuaType t = S(L).Type(idx);
+            if (t == LuaType.Nil) return null;
+            if (t != LuaType.Table) throw LuaDLL.ArgError(L, idx, "table");
+            return (LuaTable)LuaState.Get(L).ToRef(idx, false);
+        }
+
+        public static byte[] CheckByteBuffer(IntPtr L, int idx)
+        {
+            Lua lua = S(L);
+            if (lua.IsNil(idx)) return null;
+            if (!lua.IsStringOrNumber(idx)) throw LuaDLL.ArgError(L, idx, "string");
+            return lua.ToBuffer(idx, false);
+        }
+
+        public static char[] CheckCharBuffer(IntPtr L, int idx)
+        {
+            string s = CheckString(L, idx);
+            return s == null ? null : s.ToCharArray();
+        }
+
+        public static string[] CheckStringArray(IntPtr L, int idx)
+        {
+            return CheckArray(L, idx, (l, i) => CheckString(l, i));
+        }
+
+        public static T[] CheckNumberArray<T>(IntPtr L, int idx) where T : struct
+        {
+            return CheckArray(L, idx, (l, i) => S(l).Type(i) == LuaType.Boolean ? (T)(object)S(l).ToBoolean(i) : (T)Convert.ChangeType(LuaDLL.luaL_checknumber(l, i), typeof(T)));
+        }
+
+        public static T[] CheckObjectArray<T>(IntPtr L, int idx)
+        {
+            return CheckArray(L, idx, (l, i) => (T)CheckVar(l, i, typeof(T)));
+        }
+
+        static object CheckVar(IntPtr L, int idx, Type type)
+        {
+            object o = ToVarObject(L, idx);
+            if (o is double d && type != typeof(object)) return type.IsEnum ? Enum.ToObject(type, (long)d) : Convert.ChangeType(d, type);
+            if (o != null && !type.IsInstanceOfType(o)) throw LuaDLL.ArgError(L, idx, LuaMisc.GetTypeName(type));
+            return o;
+        }
+
+        // A Lua table gives its array part; a userdata holding a T[] gives that array.
+        static T[] CheckArray<T>(IntPtr L, int idx, Func<IntPtr, int, T> element)
+        {
+            Lua lua = S(L);
+            idx = lua.AbsIndex(idx);
+            LuaType t = lua.Type(idx);
+            if (t == LuaType.Nil) return null;
+            if (t == LuaType.UserData && ToObject(L, idx) is T[] array) return array;
+            if (t != LuaType.Table) throw LuaDLL.ArgError(L, idx, LuaMisc.GetTypeName(typeof(T[])));
+            List<T> list = new List<T>();
+            for (int i = 1; lua.RawGetInteger(idx, i) != LuaType.Nil; i++)
+            {
+                try
+                {
+                    list.Add(element(L, lua.GetTop()));
+                }
+                finally
+                {
+                    lua.Pop(1);
+                }
+            }
+            lua.Pop(1);
+            return list.ToArray();
+        }
+    }
+}
