@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace GALDELIX
+{
+    public class TouchTriggerUtility
+    {
+        public delegate void VoidDelegate(GameObject go);
+    }
+}
