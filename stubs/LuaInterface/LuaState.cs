@@ -185,9 +185,23 @@ return ERR, wrap, index, newindex, call, traceback";
             lua.SetMetaTable(-2);
         }
 
+        // As tolua's, print goes to the engine's log.
         public void Start()
         {
-            lua.GarbageCollector(KeraLua.LuaGC.Restart, 0);
+            lua.LoadString("local log, select, tostring, concat = ... print = function(...) local t = {} for i = 1, select('#', ...) do t[i] = tostring((select(i, ...))) end log(concat(t, '\\t')) end");
+            PushCSFunction(Log);
+            lua.GetGlobal("select");
+            lua.GetGlobal("tostring");
+            lua.GetGlobal("table");
+            lua.GetField(-1, "concat");
+            lua.Remove(-2);
+            lua.Call(4, 0);
+        }
+
+        static int Log(IntPtr L)
+        {
+            UnityEngine.Debug.Log(LuaOf(L).ToString(1, false));
+            return 0;
         }
 
         public void OpenLibs(LuaCSFunction open)
@@ -364,7 +378,7 @@ return ERR, wrap, index, newindex, call, traceback";
 
         static void LogMiss(string name)
         {
-            Console.Error.WriteLine("Lua function or table " + name + " not exists");
+            UnityEngine.Debug.LogWarning("Lua function or table " + name + " not exists");
         }
 
         // Pops the function or table at idx into a reference; the same Lua value gives the same C# object.

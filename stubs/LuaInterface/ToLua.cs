@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using KeraLua;
+using UnityEngine;
 
 namespace LuaInterface
 {
@@ -24,13 +25,94 @@ namespace LuaInterface
                 case IConvertible c when o.GetType().IsPrimitive: lua.PushInteger(c.ToInt64(null)); break;
                 case LuaByteBuffer buf: lua.PushBuffer(buf.buffer); break;
                 case LuaBaseRef r: r.PushSelf(L); break;
+                case Vector2 v: PushFields(L, "Vector2", v.x, v.y); break;
+                case Vector3 v: PushFields(L, "Vector3", v.x, v.y, v.z); break;
+                case Vector4 v: PushFields(L, "Vector4", v.x, v.y, v.z, v.w); break;
+                case Quaternion q: PushFields(L, "Quaternion", q.x, q.y, q.z, q.w); break;
+                case Color c: PushFields(L, "Color", c.r, c.g, c.b, c.a); break;
+                case UnityEngine.Object u when u == null: lua.PushNil(); break;
                 default: PushObject(L, o); break;
             }
         }
 
+        // Vectors, quaternions and colours live in Lua as tables of their fields, tagged by a metatable of the type's name.
+        static readonly Dictionary<string, string[]> valueFields = new Dictionary<string, string[]>
+        {
+            { "Vector2", new[] { "x", "y" } },
+            { "Vector3", new[] { "x", "y", "z" } },
+            { "Vector4", new[] { "x", "y", "z", "w" } },
+            { "Quaternion", new[] { "x", "y", "z", "w" } },
+            { "Color", new[] { "r", "g", "b", "a" } },
+        };
+
+        static void PushFields(IntPtr L, string type, params float[] values)
+        {
+            Lua lua = S(L);
+            string[] names = valueFields[type];
+            lua.CreateTable(0, names.Length);
+            for (int i = 0; i < names.Length; i++)
+            {
+                lua.PushNumber(values[i]);
+                lua.SetField(-2, names[i]);
+            }
+            lua.NewMetaTable(type);
+            lua.SetMetaTable(-2);
+        }
+
+        static float[] ToFields(IntPtr L, int idx, string type)
+        {
+            Lua lua = S(L);
+            string[] names = valueFields[type];
+            float[] values = new float[names.Length];
+            if (lua.Type(idx) != LuaType.Table) return values;
+            for (int i = 0; i < names.Length; i++)
+            {
+                lua.GetField(idx, names[i]);
+                values[i] = (float)lua.ToNumber(-1);
+                lua.Pop(1);
+            }
+            return values;
+        }
+
+        static object ToValue(IntPtr L, int idx)
+        {
+            Lua lua = S(L);
+            if (!lua.GetMetaTable(idx)) return null;
+            lua.GetField(-1, "__name");
+            string type = lua.ToString(-1, false);
+            lua.Pop(2);
+            switch (type)
+            {
+                case "Vector2": return ToVector2(L, idx);
+                case "Vector3": return ToVector3(L, idx);
+                case "Vector4": float[] v = ToFields(L, idx, type); return new Vector4(v[0], v[1], v[2], v[3]);
+                case "Quaternion": float[] q = ToFields(L, idx, type); return new Quaternion(q[0], q[1], q[2], q[3]);
+                case "Color": return ToColor(L, idx);
+                default: return null;
+            }
+        }
+
+        public static Vector2 ToVector2(IntPtr L, int idx)
+        {
+            float[] v = ToFields(L, idx, "Vector2");
+            return new Vector2(v[0], v[1]);
+        }
+
+        public static Vector3 ToVector3(IntPtr L, int idx)
+        {
+            float[] v = ToFields(L, idx, "Vector3");
+            return new Vector3(v[0], v[1], v[2]);
+        }
+
+        public static Color ToColor(IntPtr L, int idx)
+        {
+            float[] v = ToFields(L, idx, "Color");
+            return new Color(v[0], v[1], v[2], v[3]);
+        }
+
         public static void PushObject(IntPtr L, object o)
         {
-            if (o == null) S(L).PushNil();
+            if (o == null || o is UnityEngine.Object u && u == null) S(L).PushNil();
             else LuaState.Get(L).PushUserObject(o);
         }
 
@@ -52,7 +134,7 @@ namespace LuaInterface
                 case LuaType.Number: return lua.ToNumber(idx);
                 case LuaType.String: return lua.ToString(idx, false);
                 case LuaType.Boolean: return lua.ToBoolean(idx);
-                case LuaType.Table:
+                case LuaType.Table: return ToValue(L, idx) ?? LuaState.Get(L).ToRef(idx, false);
                 case LuaType.Function: return LuaState.Get(L).ToRef(idx, false);
                 case LuaType.UserData: return ToObject(L, idx);
                 default: return null;
@@ -92,7 +174,8 @@ namespace LuaInterface
 
         public static object CheckUnityObject(IntPtr L, int idx, Type type)
         {
-            return CheckObject(L, idx, type);
+            object o = CheckObject(L, idx, type);
+            return o is UnityEngine.Object u && u == null ? null : o;
         }
 
         public static string CheckString(IntPtr L, int idx)

@@ -1,0 +1,3 @@
+using System;
+
+public delegate object LuaToParamFunc(IntPtr L);
