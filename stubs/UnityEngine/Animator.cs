@@ -2,6 +2,10 @@
 using System.Collections.Generic;
 using System.Linq;
 
+namespace UnityEngine.Experimental.Director {
+    public class DirectorPlayer : Behaviour { }
+}
+
 namespace UnityEngine {
     public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
     public class AnimatorControllerParameter {
@@ -25,7 +29,12 @@ namespace UnityEngine {
         public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
     }
 
-    public class Animator : Behaviour {
+    public struct AnimatorClipInfo {
+        public AnimationClip clip { get; set; }
+        public float weight { get; set; }
+    }
+
+    public class Animator : Experimental.Director.DirectorPlayer {
         readonly Dictionary<string, object> m_Values = new Dictionary<string, object>();
         AnimatorStateInfo m_State = new AnimatorStateInfo { length = 1f, speed = 1f };
         public readonly List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour>();

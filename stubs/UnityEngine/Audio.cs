@@ -21,6 +21,7 @@ namespace UnityEngine {
         public void Play() => isPlaying = clip != null;
         public void Stop() => isPlaying = false;
         public void Pause() => isPlaying = false;
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
         public void PlayOneShot(AudioClip clip) { }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }

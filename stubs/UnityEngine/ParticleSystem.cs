@@ -2,6 +2,7 @@
 namespace UnityEngine {
     public sealed class ParticleSystem : Component {
         public bool isPlaying { get; private set; }
+        public bool loop { get; set; } = true;
         public bool isStopped => !isPlaying;
         public void Play() => isPlaying = true;
         public void Play(bool withChildren) => isPlaying = true;

@@ -2,6 +2,7 @@
 namespace UnityEngine {
     public sealed class RectTransform : Transform {
         public enum Axis { Horizontal = 0, Vertical = 1 }
+        public delegate void ReapplyDrivenProperties(RectTransform driven);
 
         public Vector2 sizeDelta { get; set; } = new Vector2(100f, 100f);
         public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);

@@ -31,6 +31,7 @@ namespace UnityEngine {
         public void ReadPixels(Rect source, int destX, int destY) { }
         public void Apply() { }
         public byte[] EncodeToPNG() => new byte[0];
+        public byte[] EncodeToJPG(int quality) => new byte[0];
         public bool LoadImage(byte[] data) => data != null && data.Length > 0;
     }
 

@@ -20,5 +20,8 @@ namespace UnityEngine.UI {
         public Texture texture { get; set; }
         public Rect uvRect { get; set; } = new Rect(0, 0, 1, 1);
         public override Texture mainTexture => texture;
+        public void SetNativeSize() {
+            if (texture != null && rectTransform != null) rectTransform.sizeDelta = new Vector2(texture.width * uvRect.width, texture.height * uvRect.height);
+        }
     }
 }

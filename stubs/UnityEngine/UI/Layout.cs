@@ -45,6 +45,13 @@ namespace UnityEngine.UI {
         public ScreenMatchMode screenMatchMode { get; set; }
         public float matchWidthOrHeight { get; set; }
     }
+    public static class LayoutUtility {
+        public static float GetPreferredHeight(RectTransform rect) {
+            float h = 0f;
+            foreach (var e in rect.GetComponents<ILayoutElement>()) if (!(e is Behaviour b) || b.isActiveAndEnabled) h = Mathf.Max(h, e.preferredHeight);
+            return h;
+        }
+    }
     public static class LayoutRebuilder {
         public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot) { }
         public static void MarkLayoutForRebuild(RectTransform rect) { }
