@@ -23,4 +23,22 @@ public class ToLuaTests : System.IDisposable {
         Assert.Same(cb.transform, seen[0]);
         Assert.Equal("pressed", seen[1]);
     }
+
+    [Fact]
+    public void LuaSetsAComponentFieldThroughItsWrapAndAWrongTypeIsALuaError() {
+        var plane = new GameObject("plane").AddComponent<HP_PlaneBaseAction>();
+        lua.BeginModule(null);
+        HP_PlaneBaseActionWrap.Register(lua);
+        lua.EndModule();
+        lua.DoString(@"function steer(p)
+            p.ControllInput = true
+            local ok, err = pcall(function() p.ControllInput = 'yes' end)
+            return p.ControllInput, ok, err, HP_PlaneBaseAction ~= nil
+        end");
+        object[] r = lua.GetFunction("steer").Call(plane);
+        Assert.True(plane.ControllInput);
+        Assert.Equal(new object[] { true, false }, r[..2]);
+        Assert.Contains("boolean expected, got string", (string)r[2]);
+        Assert.Equal(true, r[3]);
+    }
 }
