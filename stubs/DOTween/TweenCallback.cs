@@ -1,0 +1,5 @@
+// Replacement for DOTween: the callback delegates.
+namespace DG.Tweening {
+    public delegate void TweenCallback();
+    public delegate void TweenCallback<in T>(T value);
+}

@@ -1,0 +1,4 @@
+// Stand-in for the Spine runtime: the animated skeleton renderer.
+namespace Spine.Unity {
+    public class SkeletonAnimation : SkeletonRenderer, ISkeletonAnimation { }
+}
