@@ -29,5 +29,10 @@ namespace LuaInterface
         {
             if (count > 0 && --count == 0) luaState.ReleaseRef(this);
         }
+
+        public void Dispose(bool disposeManagedResources)
+        {
+            if (count > 0) { count = 0; luaState.ReleaseRef(this); }
+        }
     }
 }

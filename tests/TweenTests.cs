@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using LuaInterface;
+using Spine.Unity;
+using UnityEngine;
+using Xunit;
+
+public class TweenTests : System.IDisposable {
+    readonly LuaState lua;
+
+    public TweenTests() {
+        EngineLoop.Reset();
+        lua = new LuaState();
+        lua.Start();
+    }
+
+    public void Dispose() => lua.Dispose();
+
+    static void RunFor(float seconds) => EngineLoop.Run(Mathf.RoundToInt(seconds / EngineLoop.FrameTime));
+
+    [Fact]
+    public void CameraPathRunsItsTweensAndSequenceInOrderThenReportsArrival() {
+        var codes = new List<int>();
+        EVRIVEX.NotificationToLua.OnLoadSceneFinish = c => codes.Add(c);
+        var go = new GameObject("camera");
+        go.transform.position = new Vector3(0f, 184.5f, 441.9f);
+        go.transform.eulerAngles = new Vector3(22.1804f, 0f, 0f);
+        go.AddComponent<EVRIVEX_CameraPath>().SetCurrentScene(1);
+
+        RunFor(1.05f);
+        Assert.Equal(60f, go.GetComponent<Camera>().fieldOfView, 3);
+        RunFor(1.05f);
+        Assert.Equal(1000f, go.transform.position.z, 3);
+        Assert.Equal(300f, go.transform.position.y, 3);
+        Assert.InRange(go.transform.localEulerAngles.x, 0.1f, 2f);
+        RunFor(3.2f);
+        Assert.Empty(codes);
+        RunFor(0.3f);
+        Assert.Equal(new[] { 3 }, codes);
+        Assert.Equal(1.41f, go.transform.position.x, 3);
+        Assert.Equal(184.5f, go.transform.position.y, 3);
+        Assert.Equal(441.9f, go.transform.position.z, 3);
+        Assert.Equal(22.1804f, go.transform.localEulerAngles.x, 2);
+        Assert.Equal(25f, go.GetComponent<Camera>().fieldOfView, 3);
+    }
+
+    [Fact]
+    public void CloudAnimationHandsTheCompletedAnimationToItsLuaListener() {
+        var go = new GameObject("cloud");
+        go.AddComponent<SkeletonGraphic>();
+        var cloud = go.AddComponent<DGS_CloundAnimation>();
+        lua.DoString("seen = {} function onCloud(name) seen[#seen + 1] = name end");
+        cloud.AddEventListener(lua.GetFunction("onCloud"));
+        EngineLoop.Step();
+        cloud.SetAnimName("open");
+        cloud.Play();
+
+        RunFor(0.9f);
+        Assert.Equal(0.0, (double)lua.DoString("return #seen")[0]);
+        RunFor(0.2f);
+        Assert.Equal("open", lua.DoString("return seen[1]")[0]);
+        Assert.Equal(1.0, (double)lua.DoString("return #seen")[0]);
+    }
+}
