@@ -23,4 +23,34 @@ public class ToLuaTests : System.IDisposable {
         Assert.Same(cb.transform, seen[0]);
         Assert.Equal("pressed", seen[1]);
     }
+
+    [Fact]
+    public void LuaSetsAComponentFieldThroughItsWrapAndAWrongTypeIsALuaError() {
+        var plane = new GameObject("plane").AddComponent<HP_PlaneBaseAction>();
+        lua.BeginModule(null);
+        HP_PlaneBaseActionWrap.Register(lua);
+        lua.EndModule();
+        lua.DoString(@"function steer(p)
+            p.ControllInput = true
+            local ok, err = pcall(function() p.ControllInput = 'yes' end)
+            return p.ControllInput, ok, err, HP_PlaneBaseAction ~= nil
+        end");
+        object[] r = lua.GetFunction("steer").Call(plane);
+        Assert.True(plane.ControllInput);
+        Assert.Equal(new object[] { true, false }, r[..2]);
+        Assert.Contains("boolean expected, got string", (string)r[2]);
+        Assert.Equal(true, r[3]);
+    }
+
+    [Fact]
+    public void RequireFindsScriptsThroughTheLuaLoader() {
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "toluatests");
+        System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "game"));
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Main.lua"), "local u = require('game.util') return { Init = function() return u.twice(21) end }");
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "game", "util.lua"), "return { twice = function(n) return n * 2 end }");
+        LuaFramework.LuaLoader.inst.AddSearchPath(dir);
+        Assert.Same(LuaFramework.LuaLoader.inst, LuaFileUtils.Instance);
+        Assert.Equal(42.0, lua.DoString("local Main = require('Main') return Main.Init()")[0]);
+        Assert.Contains("no file 'Missing'", Assert.Throws<LuaException>(() => lua.DoString("require('Missing')")).Message);
+    }
 }
