@@ -31,7 +31,7 @@ public class ToLuaTests : System.IDisposable {
         HP_PlaneBaseActionWrap.Register(lua);
         lua.EndModule();
         lua.DoString(@"function steer(p)
-            p.ControllInput = true
+            coroutine.wrap(function() p.ControllInput = true end)()
             local ok, err = pcall(function() p.ControllInput = 'yes' end)
             return p.ControllInput, ok, err, HP_PlaneBaseAction ~= nil
         end");
@@ -52,5 +52,16 @@ public class ToLuaTests : System.IDisposable {
         Assert.Same(LuaFramework.LuaLoader.inst, LuaFileUtils.Instance);
         Assert.Equal(42.0, lua.DoString("local Main = require('Main') return Main.Init()")[0]);
         Assert.Contains("no file 'Missing'", Assert.Throws<LuaException>(() => lua.DoString("require('Missing')")).Message);
+    }
+
+    [Fact]
+    public void RequireReadsScriptsFromTheLuaBundlesAddedToTheLoader() {
+        string zip = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "toluatests_lua_net.u3d");
+        System.IO.File.Delete(zip);
+        using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
+        using (var w = new System.IO.StreamWriter(archive.CreateEntry("proto.lua.bytes").Open()))
+            w.Write("return { port = 5001 }");
+        LuaFramework.LuaLoader.inst.AddSearchBundle("lua_net", AssetBundle.LoadFromFile(zip), false);
+        Assert.Equal(5001.0, lua.DoString("return require('net.proto').port")[0]);
     }
 }

@@ -13,7 +13,14 @@ namespace LuaInterface
         public static void lua_pop(IntPtr L, int n) => S(L).Pop(n);
         public static void lua_pushvalue(IntPtr L, int idx) => S(L).PushCopy(idx);
         public static void lua_pushnil(IntPtr L) => S(L).PushNil();
-        public static void lua_pushnumber(IntPtr L, double n) => S(L).PushNumber(n);
+        public static void lua_pushnumber(IntPtr L, double n) => PushNumber(S(L), n);
+
+        // tolua's Lua (LuaJIT) has no integer subtype: whole numbers go in as integers so that they print as "5", not "5.0".
+        internal static void PushNumber(Lua lua, double n)
+        {
+            if (n == Math.Floor(n) && Math.Abs(n) < 9e15) lua.PushInteger((long)n);
+            else lua.PushNumber(n);
+        }
         public static void lua_pushinteger(IntPtr L, long n) => S(L).PushInteger(n);
         public static void lua_pushboolean(IntPtr L, bool b) => S(L).PushBoolean(b);
         public static void lua_pushstring(IntPtr L, string s) => S(L).PushString(s);

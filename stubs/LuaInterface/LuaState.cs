@@ -348,12 +348,12 @@ return ERR, wrap, index, newindex, call, traceback";
 
         public LuaFunction GetFunction(string name, bool beLogMiss = true)
         {
-            return PushPath(name, LuaType.Function, beLogMiss) ? (LuaFunction)ToRef(-1, true) : null;
+            return PushPath(name, LuaType.Function, beLogMiss) ? (LuaFunction)ToRef(lua, -1, true) : null;
         }
 
         public LuaTable GetTable(string name, bool beLogMiss = true)
         {
-            return PushPath(name, LuaType.Table, beLogMiss) ? (LuaTable)ToRef(-1, true) : null;
+            return PushPath(name, LuaType.Table, beLogMiss) ? (LuaTable)ToRef(lua, -1, true) : null;
         }
 
         bool PushPath(string name, LuaType type, bool beLogMiss)
@@ -382,7 +382,7 @@ return ERR, wrap, index, newindex, call, traceback";
         }
 
         // Pops the function or table at idx into a reference; the same Lua value gives the same C# object.
-        internal LuaBaseRef ToRef(int idx, bool pop)
+        internal LuaBaseRef ToRef(Lua lua, int idx, bool pop)
         {
             idx = lua.AbsIndex(idx);
             lua.RawGetInteger(LuaRegistry.Index, refRefs);
@@ -433,7 +433,7 @@ return ERR, wrap, index, newindex, call, traceback";
             delayed.Clear();
         }
 
-        internal void PushUserObject(object o)
+        internal void PushUserObject(Lua lua, object o)
         {
             if (o is Enum)
             {
@@ -485,7 +485,7 @@ return ERR, wrap, index, newindex, call, traceback";
             return r;
         }
 
-        internal object ToUserObject(int idx)
+        internal object ToUserObject(Lua lua, int idx)
         {
             if (lua.Type(idx) != LuaType.UserData || lua.RawLen(idx) != 4) return null;
             return objects[System.Runtime.InteropServices.Marshal.ReadInt32(lua.ToUserData(idx))];

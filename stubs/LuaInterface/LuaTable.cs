@@ -13,7 +13,7 @@ namespace LuaInterface
             PushSelf(luaState.L);
             LuaType type = lua.GetField(-1, name);
             lua.Remove(-2);
-            if (type == LuaType.Function) return (LuaFunction)luaState.ToRef(-1, true);
+            if (type == LuaType.Function) return (LuaFunction)luaState.ToRef(lua, -1, true);
             lua.Pop(1);
             return null;
         }

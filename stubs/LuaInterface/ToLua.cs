@@ -18,10 +18,10 @@ namespace LuaInterface
                 case null: lua.PushNil(); break;
                 case string s: lua.PushString(s); break;
                 case bool b: lua.PushBoolean(b); break;
-                case double d: lua.PushNumber(d); break;
-                case float f: lua.PushNumber(f); break;
-                case decimal m: lua.PushNumber((double)m); break;
-                case Enum _: LuaState.Get(L).PushUserObject(o); break;
+                case double d: LuaDLL.PushNumber(lua, d); break;
+                case float f: LuaDLL.PushNumber(lua, f); break;
+                case decimal m: LuaDLL.PushNumber(lua, (double)m); break;
+                case Enum _: LuaState.Get(L).PushUserObject(S(L), o); break;
                 case IConvertible c when o.GetType().IsPrimitive: lua.PushInteger(c.ToInt64(null)); break;
                 case LuaByteBuffer buf: lua.PushBuffer(buf.buffer); break;
                 case LuaBaseRef r: r.PushSelf(L); break;
@@ -52,7 +52,7 @@ namespace LuaInterface
             lua.CreateTable(0, names.Length);
             for (int i = 0; i < names.Length; i++)
             {
-                lua.PushNumber(values[i]);
+                LuaDLL.PushNumber(lua, values[i]);
                 lua.SetField(-2, names[i]);
             }
             lua.NewMetaTable(type);
@@ -113,7 +113,7 @@ namespace LuaInterface
         public static void PushObject(IntPtr L, object o)
         {
             if (o == null || o is UnityEngine.Object u && u == null) S(L).PushNil();
-            else LuaState.Get(L).PushUserObject(o);
+            else LuaState.Get(L).PushUserObject(S(L), o);
         }
 
         public static void PushValue(IntPtr L, object o)
@@ -123,7 +123,7 @@ namespace LuaInterface
 
         public static object ToObject(IntPtr L, int idx)
         {
-            return LuaState.Get(L).ToUserObject(idx);
+            return LuaState.Get(L).ToUserObject(S(L), idx);
         }
 
         public static object ToVarObject(IntPtr L, int idx)
@@ -134,8 +134,8 @@ namespace LuaInterface
                 case LuaType.Number: return lua.ToNumber(idx);
                 case LuaType.String: return lua.ToString(idx, false);
                 case LuaType.Boolean: return lua.ToBoolean(idx);
-                case LuaType.Table: return ToValue(L, idx) ?? LuaState.Get(L).ToRef(idx, false);
-                case LuaType.Function: return LuaState.Get(L).ToRef(idx, false);
+                case LuaType.Table: return ToValue(L, idx) ?? LuaState.Get(L).ToRef(S(L), idx, false);
+                case LuaType.Function: return LuaState.Get(L).ToRef(S(L), idx, false);
                 case LuaType.UserData: return ToObject(L, idx);
                 default: return null;
             }
@@ -155,7 +155,7 @@ namespace LuaInterface
 
         public static LuaFunction ToLuaFunction(IntPtr L, int idx)
         {
-            return S(L).Type(idx) == LuaType.Function ? (LuaFunction)LuaState.Get(L).ToRef(idx, false) : null;
+            return S(L).Type(idx) == LuaType.Function ? (LuaFunction)LuaState.Get(L).ToRef(S(L), idx, false) : null;
         }
 
         public static void CheckArgsCount(IntPtr L, int count)
@@ -191,7 +191,7 @@ namespace LuaInterface
             LuaType t = S(L).Type(idx);
             if (t == LuaType.Nil) return null;
             if (t != LuaType.Function) throw LuaDLL.ArgError(L, idx, "function");
-            return (LuaFunction)LuaState.Get(L).ToRef(idx, false);
+            return (LuaFunction)LuaState.Get(L).ToRef(S(L), idx, false);
         }
 
         public static LuaTable CheckLuaTable(IntPtr L, int idx)
@@ -199,7 +199,7 @@ namespace LuaInterface
             LuaType t = S(L).Type(idx);
             if (t == LuaType.Nil) return null;
             if (t != LuaType.Table) throw LuaDLL.ArgError(L, idx, "table");
-            return (LuaTable)LuaState.Get(L).ToRef(idx, false);
+            return (LuaTable)LuaState.Get(L).ToRef(S(L), idx, false);
         }
 
         public static byte[] CheckByteBuffer(IntPtr L, int idx)
