@@ -1,0 +1,235 @@
+using System.Collections.Generic;
+using LuaInterface;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+public class UiTests {
+    public UiTests() => EngineLoop.Reset();
+
+    // Lua logs each call by name (with a plain second argument); result() returns the log and the last arguments.
+    const string Recorder = "log = {} function on(name) return function(a, b) first, second = a, b " +
+        "log[#log + 1] = type(b) == 'userdata' and name or name .. ':' .. tostring(b) end end " +
+        "function result() return table.concat(log, ','), first, second end ";
+
+    static LuaState Lua(string chunk) {
+        var L = new LuaState();
+        L.Start();
+        L.DoString(Recorder + chunk);
+        return L;
+    }
+
+    static LuaFunction Fn(LuaState L, string name) {
+        L.DoString(name + " = on('" + name + "')");
+        return L.GetFunction(name, true);
+    }
+
+    static object[] Result(LuaState L) => L.GetFunction("result", true).Call();
+
+    static GameObject Ui(string name, Transform parent = null) {
+        var go = new GameObject(name, typeof(RectTransform));
+        if (parent != null) go.transform.SetParent(parent, false);
+        return go;
+    }
+
+    static PointerEventData Pointer(Vector2 position, Vector2 delta, Camera camera = null) {
+        var raycaster = Ui("raycaster").AddComponent<GraphicRaycaster>();
+        if (camera != null) {
+            var canvas = raycaster.gameObject.AddComponent<Canvas>();
+            canvas.renderMode = RenderMode.ScreenSpaceCamera;
+            canvas.worldCamera = camera;
+        }
+        return new PointerEventData(null) { position = position, delta = delta, pointerPressRaycast = new RaycastResult { module = raycaster } };
+    }
+
+    [Fact]
+    public void PointerEventsReachTheLuaFunctionsSetOnTheObject() {
+        var L = Lua("");
+        var go = Ui("button");
+        var num = Ui("Num", go.transform).AddComponent<Image>();
+        go.AddComponent<ImageColor>();
+        var listener = go.AddComponent<PointerEventListener>();
+        listener.onClick = Fn(L, "click");
+        listener.onDown = Fn(L, "down");
+        listener.onUp = Fn(L, "up");
+        listener.onBeginDrag = Fn(L, "begin");
+        listener.onDrag = Fn(L, "drag");
+        listener.onEndDrag = Fn(L, "finish");
+        listener.onMove = Fn(L, "move");
+        var camera = new GameObject("camera").AddComponent<Camera>();
+        camera.orthographic = true;
+        EngineLoop.Step();
+
+        var data = Pointer(new Vector2(100, 100), new Vector2(30, 0), camera);
+        ExecuteEvents.Execute(go, data, ExecuteEvents.pointerDownHandler);
+        Assert.Equal(0.4f, num.color.a, 3);
+        ExecuteEvents.Execute(go, data, ExecuteEvents.pointerUpHandler);
+        Assert.Equal(Color.white, num.color);
+        ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler);
+        ExecuteEvents.Execute(go, data, ExecuteEvents.beginDragHandler);
+        ExecuteEvents.Execute(go, data, ExecuteEvents.dragHandler);
+        ExecuteEvents.Execute(go, data, ExecuteEvents.endDragHandler);
+
+        var result = Result(L);
+        Assert.Equal("down,up,click,begin,drag,move,finish", result[0]);
+        Assert.Same(go.transform, result[1]);
+        Assert.Same(data, result[2]);
+        Vector3 moved = camera.ScreenToWorldPoint(data.position) - camera.ScreenToWorldPoint(data.position - data.delta);
+        Assert.True(moved.x > 0);
+        Assert.Equal(moved, go.transform.position);
+    }
+
+    [Theory]
+    [InlineData(false, true, true)]
+    [InlineData(true, true, false)]
+    [InlineData(false, false, false)]
+    public void AClickReachesLuaOnlyOffADragAndOnAnInteractableControl(bool dragging, bool interactable, bool reached) {
+        var L = Lua("");
+        var go = Ui("button");
+        go.AddComponent<Button>().interactable = interactable;
+        go.AddComponent<PointerEventListener>().onClick = Fn(L, "click");
+        var data = Pointer(Vector2.zero, Vector2.zero);
+        data.dragging = dragging;
+        ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler);
+        Assert.Equal(reached ? "click" : "", Result(L)[0]);
+    }
+
+    [Fact]
+    public void AToggleChangeReachesLuaAndRecoloursItsLabels() {
+        var L = Lua("");
+        var go = Ui("toggle");
+        var toggle = go.AddComponent<Toggle>();
+        var label = Ui("Label", go.transform).AddComponent<Text>();
+        var shadow = label.gameObject.AddComponent<Shadow>();
+        var other = Ui("Other", go.transform).AddComponent<Text>();
+        var otherShadow = other.gameObject.AddComponent<Shadow>();
+        go.AddComponent<ToggleTextColor>().changeColor = Color.grey;
+        var change = go.AddComponent<ToggleChange>();
+        change._text = other;
+        change._dstTxtColor = Color.yellow;
+        change._dstShadowColor = Color.red;
+        go.AddComponent<ToggleEventListener>().OnValueChange = Fn(L, "changed");
+        EngineLoop.Step();
+
+        toggle.isOn = false;
+        Assert.Equal("changed:false", Result(L)[0]);
+        Assert.Same(go, Result(L)[1]);
+        Assert.Equal(Color.grey, label.color);
+        Assert.False(shadow.enabled);
+        Assert.Equal(Color.white, other.color);
+        toggle.isOn = true;
+        Assert.Equal(Color.white, label.color);
+        Assert.True(shadow.enabled);
+        Assert.Equal(Color.yellow, other.color);
+        Assert.Equal(Color.red, otherShadow.effectColor);
+    }
+
+    [Fact]
+    public void UIEventHelpersActOnTheObjectsTheyName() {
+        var L = Lua("");
+        var root = Ui("root");
+        var button = Ui("7", root.transform).AddComponent<Button>();
+        Ui("3", root.transform);
+        var slider = root.AddComponent<Slider>();
+        var layout = root.AddComponent<VerticalLayoutGroup>();
+
+        UIEvent.BtnInteractable(button.transform, false);
+        UIEvent.AddSliderOnValueChange(root.transform, Fn(L, "slid"));
+        slider.value = 0.5f;
+        UIEvent.SetVerticalLayoutGroupSpacing(root.transform, 12f, 4);
+
+        Assert.False(button.interactable);
+        Assert.Same(button.transform, UIEvent.GetChildTrans(root.transform, 7));
+        Assert.Null(UIEvent.GetChildTrans(root.transform, 5));
+        Assert.Equal("slid:nil", Result(L)[0]);
+        Assert.Equal(0.5, System.Convert.ToDouble(Result(L)[1]), 3);
+        Assert.Equal(12f, layout.spacing);
+        Assert.Equal(TextAnchor.MiddleCenter, layout.childAlignment);
+    }
+
+    class Cell : MonoBehaviour {
+        public int index = -1;
+        void ScrollCellIndex(int idx) => index = idx;
+    }
+
+    static int[] Shown(RectTransform content) {
+        var shown = new List<int>();
+        foreach (Transform t in content) shown.Add(t.GetComponent<Cell>().index);
+        return shown.ToArray();
+    }
+
+    [Fact]
+    public void ALoopListFillsItsViewAndRecyclesCellsAtBothEnds() {
+        var prefab = Ui("cell");
+        prefab.GetComponent<RectTransform>().sizeDelta = new Vector2(100, 50);
+        prefab.AddComponent<LayoutElement>().preferredHeight = 50;
+        prefab.AddComponent<Cell>();
+        Resources.Add("ListCell", prefab);
+        var view = Ui("view");
+        view.GetComponent<RectTransform>().sizeDelta = new Vector2(100, 200);
+        var content = Ui("content", view.transform).GetComponent<RectTransform>();
+        content.anchorMin = new Vector2(0, 1);
+        content.anchorMax = new Vector2(1, 1);
+        content.pivot = new Vector2(0.5f, 1);
+        content.sizeDelta = Vector2.zero;
+        view.SetActive(false);
+        var list = view.AddComponent<LoopVerticalScrollRect>();
+        list.content = content;
+        list.totalCount = 20;
+        list.prefabSource.prefabName = "ListCell";
+        view.AddComponent<RENNOTIA.InitOnStart>();
+        view.SetActive(true);
+        EngineLoop.Step();
+        Assert.Equal(new[] { 0, 1, 2, 3 }, Shown(content));
+        Assert.Equal(-75f, ((RectTransform)content.GetChild(1)).anchoredPosition.y);
+        var first = content.GetChild(0);
+        Assert.Same(first, UIEvent.TableKey(0));
+
+        var data = Pointer(Vector2.zero, new Vector2(0, 120));
+        ExecuteEvents.Execute(view, data, ExecuteEvents.dragHandler);
+        EngineLoop.Step();
+        Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, Shown(content));
+        Assert.False(first.gameObject.activeSelf);
+        Assert.Null(UIEvent.TableKey(0));
+        Assert.Equal(70f, content.anchoredPosition.y);
+
+        data.delta = new Vector2(0, -120);
+        ExecuteEvents.Execute(view, data, ExecuteEvents.dragHandler);
+        EngineLoop.Step();
+        Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, Shown(content));
+        Assert.Equal(0f, content.anchoredPosition.y);
+        Assert.Equal(-25f, ((RectTransform)content.GetChild(0)).anchoredPosition.y);
+    }
+
+    [Fact]
+    public void UIDepthSortsItsCanvasOrItsRenderers() {
+        var panel = Ui("panel");
+        panel.SetActive(false);
+        var depth = panel.AddComponent<UIDepth>();
+        depth.order = 5;
+        var effect = new GameObject("effect");
+        var renderer = new GameObject("sprite").AddComponent<SpriteRenderer>();
+        renderer.transform.SetParent(effect.transform);
+        var effectDepth = effect.AddComponent<UIDepth>();
+        effectDepth.isUI = false;
+        effectDepth.order = 3;
+        panel.SetActive(true);
+        EngineLoop.Step();
+        var canvas = panel.GetComponent<Canvas>();
+        Assert.True(canvas.overrideSorting);
+        Assert.Equal(5, canvas.sortingOrder);
+        Assert.Equal(3, renderer.sortingOrder);
+    }
+
+    [Fact]
+    public void GradientColoursTheMeshFromBottomToTop() {
+        var image = Ui("bar").AddComponent<Image>();
+        image.gameObject.AddComponent<Gradient>();
+        var stream = new List<UIVertex>();
+        image.BuildMesh().GetUIVertexStream(stream);
+        Assert.Equal(6, stream.Count);
+        foreach (var v in stream)
+            Assert.Equal(v.position.y > 0 ? (Color32)Color.white : (Color32)Color.black, v.color);
+    }
+}
