@@ -104,7 +104,7 @@ public class UiTests {
         var shadow = label.gameObject.AddComponent<Shadow>();
         var other = Ui("Other", go.transform).AddComponent<Text>();
         var otherShadow = other.gameObject.AddComponent<Shadow>();
-        go.AddComponent<ToggleTextColor>().changeColor = Color.grey;
+        go.AddComponent<ToggleTextColor>().changeColor = Color.blue;
         var change = go.AddComponent<ToggleChange>();
         change._text = other;
         change._dstTxtColor = Color.yellow;
@@ -112,17 +112,17 @@ public class UiTests {
         go.AddComponent<ToggleEventListener>().OnValueChange = Fn(L, "changed");
         EngineLoop.Step();
 
-        toggle.isOn = false;
-        Assert.Equal("changed:false", Result(L)[0]);
-        Assert.Same(go, Result(L)[1]);
-        Assert.Equal(Color.grey, label.color);
-        Assert.False(shadow.enabled);
-        Assert.Equal(Color.white, other.color);
         toggle.isOn = true;
+        Assert.Equal("changed:true", Result(L)[0]);
+        Assert.Same(go, Result(L)[1]);
         Assert.Equal(Color.white, label.color);
         Assert.True(shadow.enabled);
         Assert.Equal(Color.yellow, other.color);
         Assert.Equal(Color.red, otherShadow.effectColor);
+        toggle.isOn = false;
+        Assert.Equal(Color.blue, label.color);
+        Assert.False(shadow.enabled);
+        Assert.Equal(Color.white, other.color);
     }
 
     [Fact]
@@ -163,9 +163,8 @@ public class UiTests {
     public void ALoopListFillsItsViewAndRecyclesCellsAtBothEnds() {
         var prefab = Ui("cell");
         prefab.GetComponent<RectTransform>().sizeDelta = new Vector2(100, 50);
-        prefab.AddComponent<LayoutElement>().preferredHeight = 50;
         prefab.AddComponent<Cell>();
-        Resources.Add("ListCell", prefab);
+        Resources.assets["ListCell"] = prefab;
         var view = Ui("view");
         view.GetComponent<RectTransform>().sizeDelta = new Vector2(100, 200);
         var content = Ui("content", view.transform).GetComponent<RectTransform>();

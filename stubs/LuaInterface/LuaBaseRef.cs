@@ -29,5 +29,11 @@ namespace LuaInterface
         {
             if (count > 0 && --count == 0) luaState.ReleaseRef(this);
         }
+
+        /// <summary>Releases the reference now, whatever its count.</summary>
+        public void Dispose(bool disposeManagedResources)
+        {
+            if (count > 0) { count = 0; luaState.ReleaseRef(this); }
+        }
     }
 }
