@@ -163,6 +163,9 @@ public class UiTests {
     public void ALoopListFillsItsViewAndRecyclesCellsAtBothEnds() {
         var prefab = Ui("cell");
         prefab.GetComponent<RectTransform>().sizeDelta = new Vector2(100, 50);
+        var text = prefab.AddComponent<Text>();
+        text.fontSize = 50;
+        text.text = "row";
         prefab.AddComponent<Cell>();
         Resources.assets["ListCell"] = prefab;
         var view = Ui("view");
