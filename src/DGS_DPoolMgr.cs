@@ -1,5 +1,6 @@
 using UnityEngine;
 using TorraRel;
+using DGS_PoolManager = TorraRel.SELDAVEX_PoolManager;
 
 /// <summary>
 /// Owns five spawn pools and hands out instances by prefab name; the public properties are copied

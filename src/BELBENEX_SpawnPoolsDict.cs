@@ -1,0 +1,3 @@
+public class BELBENEX_SpawnPoolsDict : SpawnPoolsDict<BELBENEX_SpawnPool>
+{
+}

@@ -1,0 +1,3 @@
+public class BY_SpawnPoolsDict : SpawnPoolsDict<BY_SpawnPool>
+{
+}

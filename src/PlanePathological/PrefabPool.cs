@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace PlanePathological
+{
+    public class PrefabPool : global::PrefabPool
+    {
+        public PrefabPool(Transform prefab) : base(prefab) { }
+    }
+}

@@ -1,0 +1,6 @@
+namespace PlanePathological
+{
+    public class SpawnPoolsDict : SpawnPoolsDict<HP_SpawnPool>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace TorraRel
+{
+    public class DGS_PrefabPool : PrefabPool
+    {
+        public DGS_PrefabPool(Transform prefab) : base(prefab) { }
+    }
+}

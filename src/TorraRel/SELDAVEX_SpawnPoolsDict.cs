@@ -1,0 +1,6 @@
+namespace TorraRel
+{
+    public class SELDAVEX_SpawnPoolsDict : SpawnPoolsDict<DGS_SpawnPool>
+    {
+    }
+}
