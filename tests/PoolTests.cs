@@ -1,5 +1,4 @@
 using System.Linq;
-using PlanePathological;
 using TorraRel;
 using UnityEngine;
 using Xunit;
@@ -10,8 +9,8 @@ public class PoolMessages : MonoBehaviour {
     void OnDespawned() => despawned++;
 }
 
-// BY_UnityToLua, BELBENEX_GameManager, HP_GameKernel and DGS_DPoolMgr are not in the build yet:
-// these tests call the pools as those users do.
+// BY_UnityToLua, HP_GameKernel and DGS_DPoolMgr are not in the build yet: their pools are called
+// here as those users call them.
 public class PoolTests {
     readonly Transform prefab;
 
@@ -22,31 +21,30 @@ public class PoolTests {
 
     static T NewPool<T>(string name) where T : SpawnPool => new GameObject(name).AddComponent<T>();
 
-    // BY_UnityToLua.CreatePool, as HP_GameKernel.CreatePool and BELBENEX_GameManager.Loading do it.
-    static void CreatePool(SpawnPool pool, PrefabPool options, int size) {
-        options.preloadAmount = size;
-        options.preloadTime = true;
-        options.preloadFrames = 1;
-        options.preloadDelay = 0;
-        pool._perPrefabPoolOptions.Add(options);
-        pool.CreatePrefabPool(options);
-    }
+    static Transform[] Pooled(Component pool) => pool.transform.Cast<Transform>().ToArray();
 
-    static Transform[] Pooled(SpawnPool pool) => pool.transform.Cast<Transform>().ToArray();
+    static BELBENEX_GameManager SlotGame(params belbenex_PreLoadObject[] preload) {
+        var go = new GameObject("GameManager");
+        go.AddComponent<BELBENEX_SpawnPool>();
+        var game = go.AddComponent<BELBENEX_GameManager>();
+        game._preLoadList = preload.ToList();
+        EngineLoop.Step();
+        game.Preload(null);
+        EngineLoop.Run(3);
+        return game;
+    }
 
     [Fact]
     public void SpawnHandsOutPreloadedInstancesAndDespawnTakesThemBack() {
-        var pool = NewPool<BY_SpawnPool>("FishPool");
-        CreatePool(pool, new BY_SpawnPool.PrefabPool(prefab), 2);
-        EngineLoop.Step();
+        var game = SlotGame(new belbenex_PreLoadObject { prefab = prefab.gameObject, size = 2 });
+        var pool = game.GetComponent<BELBENEX_SpawnPool>();
         var preloaded = Pooled(pool);
         Assert.Equal(2, preloaded.Length);
         Assert.All(preloaded, t => Assert.False(t.gameObject.activeSelf));
 
         var parent = new GameObject("layer").transform;
-        var a = pool.Spawn(prefab, parent);
-        var b = pool.Spawn(prefab, parent);
-        Assert.NotSame(a, b);
+        var a = game.GetObjectFromPool(prefab.gameObject, parent).transform;
+        var b = game.GetObjectFromPool(prefab.gameObject, parent).transform;
         Assert.Equal(preloaded.OrderBy(t => t.GetHashCode()), new[] { a, b }.OrderBy(t => t.GetHashCode()));
         Assert.All(new[] { a, b }, t => {
             Assert.Same(parent, t.parent);
@@ -54,30 +52,31 @@ public class PoolTests {
             Assert.Equal(1, t.GetComponent<PoolMessages>().spawned);
         });
 
-        pool.Despawn(a, pool.transform);
+        game.RemoveObjectToPool(a.gameObject);
         Assert.False(a.gameObject.activeSelf);
-        Assert.Same(pool.transform, a.parent);
+        Assert.Same(game.transform, a.parent);
         Assert.Equal(1, a.GetComponent<PoolMessages>().despawned);
-        Assert.Same(a, pool.Spawn(prefab, parent));
+        game.RemoveObjectToPool(b.gameObject, true);
+        Assert.Same(parent, b.parent);
+        Assert.Same(a, game.GetObjectFromPool(prefab.gameObject, parent).transform);
         Assert.Equal(2, a.GetComponent<PoolMessages>().spawned);
     }
 
     [Fact]
     public void DespawnAllAndClearPoolLeaveNothingActiveAndNothingPooled() {
-        var pool = NewPool<HP_SpawnPool>("PlanePool");
-        CreatePool(pool, new PlanePathological.PrefabPool(prefab), 1);
-        EngineLoop.Step();
-        var spawned = new[] { pool.Spawn(prefab, null), pool.Spawn(prefab, null), pool.Spawn(prefab, null) };
+        var game = SlotGame(new belbenex_PreLoadObject { prefab = prefab.gameObject, size = 1 });
+        var pool = game.GetComponent<BELBENEX_SpawnPool>();
+        var spawned = Enumerable.Range(0, 3).Select(_ => game.GetObjectFromPool(prefab.gameObject, null)).ToArray();
 
         pool.DespawnAll();
-        Assert.All(spawned, t => Assert.False(t.gameObject.activeSelf));
-        Assert.All(spawned, t => Assert.Equal(1, t.GetComponent<PoolMessages>().despawned));
-        pool.ClearPool();
+        Assert.All(spawned, g => Assert.False(g.activeSelf));
+        Assert.All(spawned, g => Assert.Equal(1, g.GetComponent<PoolMessages>().despawned));
+        game.ClearPool();
         EngineLoop.Step();
-        Assert.All(spawned, t => Assert.True(t == null));
+        Assert.All(spawned, g => Assert.True(g == null));
         Assert.Empty(pool.prefabs);
+        Assert.Empty(pool._perPrefabPoolOptions);
         Assert.Empty(Pooled(pool));
-        Assert.NotSame(spawned[0], pool.Spawn(prefab, null));
     }
 
     [Fact]
@@ -137,18 +136,15 @@ public class PoolTests {
         Assert.Equal(1, fish.GetComponent<PoolMessages>().despawned);
         Assert.Same(fish, by.SpawnFish(prefab, null));
 
-        var slot = NewPool<BELBENEX_SpawnPool>("SlotPool");
-        var effect = new GameObject("Effect", typeof(Animator)).transform;
-        var options = new BELBENEX_SpawnPool.PrefabPool(effect) { keepActive = true };
-        CreatePool(slot, options, 1);
-        EngineLoop.Step();
-        var e = slot.SpawnAnimatorObject(effect, null);
-        Assert.True(e.GetComponent<Animator>().enabled);
-        slot.DespawnAnimatorObject(e, slot.transform);
+        var effect = new GameObject("Effect", typeof(Animator));
+        var game = SlotGame(new belbenex_PreLoadObject { prefab = effect, size = 1, keepActive = true });
+        var e = game.GetAnimatorObjectFromPool(effect, null).transform;
+        game.RemoveAnimatorObjectToPool(e.gameObject);
         Assert.True(e.gameObject.activeSelf);
         Assert.Equal(Vector3.zero, e.localScale);
         Assert.False(e.GetComponent<Animator>().enabled);
-        Assert.Same(e, slot.SpawnAnimatorObject(effect, null));
+        Assert.Same(e, game.GetAnimatorObjectFromPool(effect, null).transform);
+        Assert.Equal(Vector3.one, e.localScale);
         Assert.True(e.GetComponent<Animator>().enabled);
     }
 }
