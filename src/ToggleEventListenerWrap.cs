@@ -1,0 +1,83 @@
+using System;
+using LuaInterface;
+
+public class ToggleEventListenerWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(ToggleEventListener), typeof(UnityEngine.MonoBehaviour), null);
+		L.RegFunction("__eq", op_Equality);
+		L.RegFunction("__tostring", Lua_ToString);
+		L.RegVar("OnValueChange", get_OnValueChange, set_OnValueChange);
+		L.EndClass();
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int op_Equality(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			UnityEngine.Object arg0 = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			bool o = arg0 == arg1;
+			LuaDLL.lua_pushboolean(L, o);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int Lua_ToString(IntPtr L)
+	{
+		object obj = ToLua.ToObject(L, 1);
+		if (obj != null)
+		{
+			LuaDLL.lua_pushstring(L, obj.ToString());
+		}
+		else
+		{
+			LuaDLL.lua_pushnil(L);
+		}
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_OnValueChange(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			ToggleEventListener obj = (ToggleEventListener)o;
+			LuaInterface.LuaFunction ret = obj.OnValueChange;
+			ToLua.Push(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index OnValueChange on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_OnValueChange(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			ToggleEventListener obj = (ToggleEventListener)o;
+			LuaInterface.LuaFunction arg0 = ToLua.CheckLuaFunction(L, 2);
+			obj.OnValueChange = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index OnValueChange on a nil value");
+		}
+	}
+}
