@@ -1,0 +1,165 @@
+using System;
+using System.Buffers.Binary;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using IO;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+// A loopback server speaking the mom replacement's framing: [length:4][kind:1][id:4][payload].
+sealed class MomServer : IDisposable
+{
+    public const byte Request = 1, Response = 2, Push = 3;
+    readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+    NetworkStream _conn;
+
+    public MomServer() { _listener.Start(); }
+
+    public int Port => ((IPEndPoint)_listener.LocalEndpoint).Port;
+
+    public void Accept()
+    {
+        var task = _listener.AcceptTcpClientAsync();
+        Assert.True(task.Wait(5000), "no connection");
+        _conn = task.Result.GetStream();
+        _conn.ReadTimeout = 5000;
+    }
+
+    public void Send(byte kind, int id, byte[] payload)
+    {
+        var frame = new byte[9 + payload.Length];
+        BinaryPrimitives.WriteInt32LittleEndian(frame, 5 + payload.Length);
+        frame[4] = kind;
+        BinaryPrimitives.WriteInt32LittleEndian(frame.AsSpan(5), id);
+        payload.CopyTo(frame, 9);
+        _conn.Write(frame);
+    }
+
+    public (byte kind, int id, byte[] payload) Read()
+    {
+        var head = new byte[4];
+        _conn.ReadExactly(head);
+        var body = new byte[BinaryPrimitives.ReadInt32LittleEndian(head)];
+        _conn.ReadExactly(body);
+        return (body[0], BinaryPrimitives.ReadInt32LittleEndian(body.AsSpan(1)), body[5..]);
+    }
+
+    public void CloseClient() { _conn.Socket.Close(); }
+
+    public void Dispose() { _conn?.Socket.Close(); _listener.Stop(); }
+}
+
+public class ConnectionTests : IDisposable
+{
+    readonly MomServer _server = new MomServer();
+    readonly LuaState _lua = new LuaState();
+    readonly Action<string, string, LuaByteBuffer> _trigger;
+    readonly Action<ushort, LuaByteBuffer> _reply;
+
+    public ConnectionTests()
+    {
+        EngineLoop.Reset();
+        new GameObject("UiLoop").AddComponent<UiLoop>();
+        _lua.Start();
+        _lua.BeginModule(null);
+        _lua.BeginModule("IO");
+        IO_LauncherArgsWrap.Register(_lua);
+        _lua.EndModule();
+        _lua.EndModule();
+        _lua.DoString(@"events = {}
+            function trigger(name, arg, data) events[#events + 1] = name .. ':' .. arg .. ':' .. tostring(data) end
+            function reply(err, data) events[#events + 1] = 'reply:' .. err .. ':' .. tostring(data) end");
+        LuaFunction trigger = _lua.GetFunction("trigger"), reply = _lua.GetFunction("reply");
+        _trigger = (name, arg, data) => trigger.Call(name, arg, data);
+        _reply = (err, data) => reply.Call(err, data);
+    }
+
+    // Launcher keeps one mom loop per process; after UiLoop's OnDestroy stops it, a fresh Init may start it again.
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        var fields = BindingFlags.NonPublic | BindingFlags.Static;
+        ((Thread)typeof(Launcher).GetField("_mainThread", fields).GetValue(null))?.Join();
+        typeof(Launcher).GetField("_isInit", fields).SetValue(null, false);
+        _server.Dispose();
+        _lua.Dispose();
+    }
+
+    string Events => (string)_lua.DoString("return table.concat(events, '|')")[0];
+
+    void WaitFor(string evt)
+    {
+        EngineLoop.RunUntil(() => { Thread.Sleep(1); return Events.Contains(evt); }, 3000);
+        Assert.Contains(evt, Events);
+    }
+
+    LauncherArgs Args(string settings = "") => (LauncherArgs)_lua.DoString(
+        "local a = IO.LauncherArgs.New() a.ConnectionStr = '127.0.0.1:" + _server.Port + "' " + settings + " return a")[0];
+
+    void Open()
+    {
+        Launcher.Start("game", Args(), _trigger);
+        _server.Accept();
+        WaitFor("OnOpen:0:");
+    }
+
+    [Fact]
+    public void RequestWithoutSessionGetsErrorEight()
+    {
+        _server.Dispose();
+        Launcher.Start("game", Args("a.AutoReconnectEnabled = false"), _trigger);
+        WaitFor("OnError:");
+        Launcher.Request("game", new LuaByteBuffer(new byte[] { 1 }), _reply);
+        WaitFor("reply:8:");
+    }
+
+    [Fact]
+    public void RequestGetsServerReply()
+    {
+        Open();
+        Launcher.Request("game", new LuaByteBuffer(Encoding.UTF8.GetBytes("abc")), _reply);
+        var (kind, id, payload) = _server.Read();
+        Assert.Equal(MomServer.Request, kind);
+        _server.Send(MomServer.Response, id, new byte[] { 3, 0 }.Concat(payload.Reverse()).ToArray());
+        WaitFor("reply:3:cba");
+    }
+
+    [Fact]
+    public void ServerPushReachesPushCallback()
+    {
+        Open();
+        _server.Send(MomServer.Push, 0, Encoding.UTF8.GetBytes("news"));
+        WaitFor("OnPush:0:news");
+    }
+
+    [Fact]
+    public void ClosedServerGivesCloseEventWithReason_ThenReconnects()
+    {
+        Open();
+        _server.CloseClient();
+        WaitFor("OnClose:ClosedByServer:");
+        _server.Accept();
+        EngineLoop.RunUntil(() => { Thread.Sleep(1); return Events.Split('|').Count(e => e == "OnOpen:0:") == 2; }, 3000);
+        Assert.Equal(2, Events.Split('|').Count(e => e == "OnOpen:0:"));
+    }
+
+    [Fact]
+    public void SilentServerGivesKeepAliveTimeout()
+    {
+        Launcher.Start("game", Args("a.AutoReconnectEnabled = false a.KeepAliveInterval = 30 a.KeepAliveCountDeadLine = 2"), _trigger);
+        _server.Accept();
+        WaitFor("OnClose:KeepAliveTimeout:");
+    }
+
+    [Fact]
+    public void SecondStartWithSameTagIsRefused()
+    {
+        Launcher.Start("game", Args("a.AutoReconnectEnabled = false"), _trigger);
+        Assert.Throws<ArgumentException>(() => Launcher.Start("game", Args("a.AutoReconnectEnabled = false"), _trigger));
+    }
+}
