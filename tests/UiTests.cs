@@ -234,4 +234,17 @@ public class UiTests {
         foreach (var v in stream)
             Assert.Equal(v.position.y > 0 ? (Color32)Color.white : (Color32)Color.black, v.color);
     }
+
+    [Fact]
+    public void GravityEffectFollowsTheTiltWithinItsRange() {
+        var go = new GameObject("background");
+        var effect = go.AddComponent<GravityEffect>();
+        effect.rangeWidth = 30;
+        effect.rangeHeight = 15;
+        EngineLoop.Step();
+        Input.acceleration = new Vector3(0.6f, 0.1f, 0);
+        EngineLoop.Run(60);
+        Assert.Equal(30f, go.transform.localPosition.x, 3);
+        Assert.InRange(go.transform.localPosition.y, 9f, 10f);
+    }
 }
