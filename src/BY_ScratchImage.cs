@@ -91,6 +91,8 @@ public class BY_ScratchImage : MonoBehaviour
     /// </summary>
     public bool isCanTouch;
 
+    public float timerCount;
+
     void Awake()
     {
         Image image = GetComponent<Image>();

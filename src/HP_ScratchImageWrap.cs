@@ -1,5 +1,6 @@
 using System;
 using LuaInterface;
+using HP_ScratchImage = BY_ScratchImage;
 
 /// <summary>
 /// Exposes HP_ScratchImage members to Lua as properties; each accessor reads or writes one member
