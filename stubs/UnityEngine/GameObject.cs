@@ -55,7 +55,7 @@ namespace UnityEngine {
             }
             foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
                 foreach (var rt in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (rt != null && GetComponent(rt) == null) AddComponent(rt);
+                    if (rt != null && typeof(Component).IsAssignableFrom(rt) && GetComponent(rt) == null) AddComponent(rt);
             var c = (Component)Activator.CreateInstance(componentType, true);
             Attach(c);
             EngineLoop.Added(c);
