@@ -1,0 +1,4 @@
+namespace LuaFramework
+{
+    public delegate void ThreadCallFunc();
+}
