@@ -105,7 +105,7 @@ public class SocketClient
         {
             // 等待10s，超时了还在连接中，报连接超时
             Monitor.Wait(mConnLock, 10000);
-            if (client.Connected == false && this.ConnectionStatus < 0)
+            if (client != null && client.Connected == false && this.ConnectionStatus < 0)
             {
                 OnDisconnected(Protocal.Exception, new TimeoutException("Socket Connect Timeout."));
             }
