@@ -299,18 +299,20 @@ public class SocketClient
         }
         if (client != null)
         {
-            if (client.Connected)
+            // Dropped first: disposing the stream ends the pending read on another thread.
+            TcpClient c = client;
+            client = null;
+            if (c.Connected)
             {
-                if (client.GetStream() != null)
-                    client.GetStream().Dispose();
-                if (client.Client.Connected)
+                if (c.GetStream() != null)
+                    c.GetStream().Dispose();
+                if (c.Client.Connected)
                 {
-                    client.Client.Shutdown(SocketShutdown.Both);
+                    c.Client.Shutdown(SocketShutdown.Both);
                 }
                     
-                client.Close();
+                c.Close();
             }
-            client = null;
         }
     }
 
