@@ -21,7 +21,6 @@ namespace UnityEngine {
         public float length { get; internal set; }
         public float speed { get; internal set; }
         public bool IsName(string name) => m_Hash == Animator.StringToHash(name);
-        public int shortNameHash => m_Hash;
     }
     public abstract class StateMachineBehaviour : ScriptableObject {
         public virtual void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
@@ -31,7 +30,6 @@ namespace UnityEngine {
 
     public struct AnimatorClipInfo {
         public AnimationClip clip { get; set; }
-        public float weight { get; set; }
     }
 
     public class Animator : Experimental.Director.DirectorPlayer {

@@ -17,10 +17,8 @@ namespace UnityEngine {
         public static string dataPath { get; set; } = Here;
         public static string persistentDataPath { get; set; } = Here;
         public static string streamingAssetsPath { get; set; } = Here;
-        public static string temporaryCachePath { get; set; } = System.IO.Path.GetTempPath().TrimEnd('/');
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
         public static bool isEditor => false;
-        public static bool isMobilePlatform => false;
         public static bool isPlaying => true;
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
@@ -32,7 +30,6 @@ namespace UnityEngine {
 
         public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) => new AsyncOperation();
         public static bool HasUserAuthorization(UserAuthorization mode) => false;
-        public static void Quit() => EngineLoop.QuitRequested = true;
 
         internal static void Reset() {
             logMessageReceived = null;

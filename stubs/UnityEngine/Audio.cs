@@ -25,7 +25,4 @@ namespace UnityEngine {
         public void PlayOneShot(AudioClip clip) { }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }
-    public sealed class AudioListener : Behaviour {
-        public static float volume { get; set; } = 1f;
-    }
 }

@@ -22,7 +22,6 @@ namespace UnityEngine {
         public int pixelWidth => targetTexture != null ? targetTexture.width : Screen.width;
         public int pixelHeight => targetTexture != null ? targetTexture.height : Screen.height;
         public void SetReplacementShader(Shader shader, string replacementTag) { }
-        public void Render() { }
 
         float HalfHeightAt(float distance) => orthographic ? orthographicSize : distance * Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
 
@@ -40,7 +39,6 @@ namespace UnityEngine {
             return new Vector3(v.x * pixelWidth, v.y * pixelHeight, v.z);
         }
         public Vector3 ScreenToWorldPoint(Vector3 position) => ViewportToWorldPoint(new Vector3(position.x / pixelWidth, position.y / pixelHeight, position.z));
-        public Vector3 ScreenToViewportPoint(Vector3 position) => new Vector3(position.x / pixelWidth, position.y / pixelHeight, position.z);
         public Ray ScreenPointToRay(Vector3 position) {
             if (orthographic) {
                 var o = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));

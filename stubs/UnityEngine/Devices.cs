@@ -75,7 +75,6 @@ namespace UnityEngine {
     }
     public struct WebCamDevice {
         public string name { get; set; }
-        public bool isFrontFacing { get; set; }
     }
     public sealed class WebCamTexture : Texture {
         Color32[] m_Pixels;

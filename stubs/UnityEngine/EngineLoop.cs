@@ -9,7 +9,6 @@ namespace UnityEngine {
         internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<(Object obj, float at)> doomed = new List<(Object, float)>();
         internal static event Action Resetting;
-        internal static bool QuitRequested;
 
         public static void Step() => Step(FrameTime);
         public static void Step(float dt) {
@@ -48,7 +47,6 @@ namespace UnityEngine {
             SceneManagement.SceneManager.Reset();
             Time.Reset(); PlayerPrefs.DeleteAll(); Application.Reset(); Input.Reset();
             Random.InitState(0);
-            QuitRequested = false;
             FrameTime = 1f / 60f;
             Resetting?.Invoke();
         }

@@ -79,7 +79,6 @@ namespace UnityEngine {
     }
     public class BoxCollider2D : Collider2D { public Vector2 size { get; set; } = Vector2.one; public Vector2 offset { get; set; } }
     public class CircleCollider2D : Collider2D { public float radius { get; set; } = 0.5f; }
-    public sealed class Rigidbody2D : Component { public Vector2 velocity { get; set; } }
     public class Collision2D {
         public Collider2D collider { get; set; }
         public GameObject gameObject => collider != null ? collider.gameObject : null;

@@ -27,8 +27,4 @@ namespace UnityEngine {
         public void SetPosition(int index, Vector3 position) => m_Positions[index] = position;
         public Vector3 GetPosition(int index) => m_Positions[index];
     }
-    public sealed class TrailRenderer : Renderer {
-        public float time { get; set; } = 5f;
-        public void Clear() { }
-    }
 }

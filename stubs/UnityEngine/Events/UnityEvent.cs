@@ -8,8 +8,6 @@ namespace UnityEngine.Events {
         protected readonly List<Delegate> m_Calls = new List<Delegate>();
         protected void Add(Delegate d) { if (d != null) m_Calls.Add(d); }
         protected void Remove(Delegate d) => m_Calls.Remove(d);
-        public void RemoveAllListeners() => m_Calls.Clear();
-        public int GetPersistentEventCount() => 0;
         protected void Fire(params object[] args) {
             foreach (var d in m_Calls.ToArray()) d.DynamicInvoke(args);
         }

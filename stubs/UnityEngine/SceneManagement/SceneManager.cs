@@ -5,7 +5,6 @@ namespace UnityEngine.SceneManagement {
     public enum LoadSceneMode { Single = 0, Additive = 1 }
     public struct Scene {
         public string name { get; internal set; }
-        public bool isLoaded => name != null;
     }
     public static class SceneManager {
         static Scene active = new Scene { name = "" };

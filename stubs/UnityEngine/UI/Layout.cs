@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: masks, layout groups, fitters and scalers keep their settings; layout is not computed.
+// Stand-in for the Unity engine: masks and layout groups keep their settings; layout is not computed.
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI {
@@ -9,7 +9,6 @@ namespace UnityEngine.UI {
     public class Mask : UIBehaviour {
         public bool showMaskGraphic { get; set; } = true;
     }
-    public class RectMask2D : UIBehaviour { }
     public abstract class LayoutGroup : UIBehaviour {
         public RectOffset padding { get; set; } = new RectOffset();
         public TextAnchor childAlignment { get; set; }
@@ -32,19 +31,6 @@ namespace UnityEngine.UI {
     }
     public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
     public class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
-    public class ContentSizeFitter : UIBehaviour {
-        public enum FitMode { Unconstrained = 0, MinSize = 1, PreferredSize = 2 }
-        public FitMode horizontalFit { get; set; }
-        public FitMode verticalFit { get; set; }
-    }
-    public class CanvasScaler : UIBehaviour {
-        public enum ScaleMode { ConstantPixelSize = 0, ScaleWithScreenSize = 1, ConstantPhysicalSize = 2 }
-        public enum ScreenMatchMode { MatchWidthOrHeight = 0, Expand = 1, Shrink = 2 }
-        public ScaleMode uiScaleMode { get; set; }
-        public Vector2 referenceResolution { get; set; } = new Vector2(800f, 600f);
-        public ScreenMatchMode screenMatchMode { get; set; }
-        public float matchWidthOrHeight { get; set; }
-    }
     public static class LayoutUtility {
         public static float GetPreferredHeight(RectTransform rect) {
             float h = 0f;
