@@ -30,6 +30,7 @@ namespace UnityEngine {
 
     public struct AnimatorClipInfo {
         public AnimationClip clip { get; set; }
+        public float weight { get; set; }
     }
 
     public class Animator : Experimental.Director.DirectorPlayer {

@@ -7,5 +7,11 @@ namespace UnityEngine {
         public int fontSize { get; set; }
         public Font font { get; set; }
     }
-    public static class RectTransformUtility { }
+    public static class RectTransformUtility {
+        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint) {
+            Vector3 world = cam == null ? (Vector3)screenPoint : cam.ScreenToWorldPoint(new Vector3(screenPoint.x, screenPoint.y, cam.WorldToScreenPoint(rect.position).z));
+            localPoint = rect.InverseTransformPoint(world);
+            return true;
+        }
+    }
 }
