@@ -18,7 +18,9 @@ namespace UnityEngine {
         public static string persistentDataPath { get; set; } = Here;
         public static string streamingAssetsPath { get; set; } = Here;
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
+        public static string temporaryCachePath { get; set; } = System.IO.Path.GetTempPath().TrimEnd('/');
         public static bool isEditor => false;
+        public static bool isMobilePlatform => false;
         public static bool isPlaying => true;
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
@@ -30,6 +32,8 @@ namespace UnityEngine {
 
         public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) => new AsyncOperation();
         public static bool HasUserAuthorization(UserAuthorization mode) => false;
+
+        public static void Quit() { }
 
         internal static void Reset() {
             logMessageReceived = null;

@@ -10,6 +10,10 @@ namespace UnityEngine {
         public bool overrideSorting { get; set; }
         public int sortingOrder { get; set; }
         public string sortingLayerName { get; set; } = "Default";
+        public float planeDistance { get; set; } = 100f;
+        public float scaleFactor { get; set; } = 1f;
+        public bool isRootCanvas => transform.parent == null || transform.parent.GetComponentInParent<Canvas>() == null;
+        public static void ForceUpdateCanvases() { }
     }
     public sealed class CanvasGroup : Behaviour {
         public float alpha { get; set; } = 1f;
