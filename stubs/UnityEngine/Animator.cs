@@ -21,7 +21,6 @@ namespace UnityEngine {
         public float length { get; internal set; }
         public float speed { get; internal set; }
         public bool IsName(string name) => m_Hash == Animator.StringToHash(name);
-        public int shortNameHash => m_Hash;
     }
     public abstract class StateMachineBehaviour : ScriptableObject {
         public virtual void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
