@@ -105,7 +105,7 @@ public class SocketClient
         {
             // 等待10s，超时了还在连接中，报连接超时
             Monitor.Wait(mConnLock, 10000);
-            if (client.Connected == false && this.ConnectionStatus < 0)
+            if (client != null && client.Connected == false && this.ConnectionStatus < 0)
             {
                 OnDisconnected(Protocal.Exception, new TimeoutException("Socket Connect Timeout."));
             }
@@ -299,18 +299,20 @@ public class SocketClient
         }
         if (client != null)
         {
-            if (client.Connected)
+            // Dropped first: disposing the stream ends the pending read on another thread.
+            TcpClient c = client;
+            client = null;
+            if (c.Connected)
             {
-                if (client.GetStream() != null)
-                    client.GetStream().Dispose();
-                if (client.Client.Connected)
+                if (c.GetStream() != null)
+                    c.GetStream().Dispose();
+                if (c.Client.Connected)
                 {
-                    client.Client.Shutdown(SocketShutdown.Both);
+                    c.Client.Shutdown(SocketShutdown.Both);
                 }
                     
-                client.Close();
+                c.Close();
             }
-            client = null;
         }
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Canvas and CanvasGroup keep their state; nothing is drawn.
+// Stand-in for the Unity engine: Canvas, CanvasGroup and Projector keep their state; nothing is drawn.
 namespace UnityEngine {
     public enum RenderMode { ScreenSpaceOverlay = 0, ScreenSpaceCamera = 1, WorldSpace = 2 }
     public interface ICanvasRaycastFilter { bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera); }
@@ -20,10 +20,6 @@ namespace UnityEngine {
         public bool interactable { get; set; } = true;
         public bool blocksRaycasts { get; set; } = true;
         public bool ignoreParentGroups { get; set; }
-    }
-    public sealed class Light : Behaviour {
-        public Color color { get; set; } = Color.white;
-        public float intensity { get; set; } = 1f;
     }
     public sealed class Projector : Behaviour {
         public Material material { get; set; }
