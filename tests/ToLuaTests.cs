@@ -2,7 +2,7 @@ using LuaInterface;
 using UnityEngine;
 using Xunit;
 
-public class ToLuaTests : System.IDisposable {
+public partial class ToLuaTests : System.IDisposable {
     readonly LuaState lua;
 
     public ToLuaTests() {

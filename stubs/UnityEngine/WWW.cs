@@ -19,7 +19,7 @@ namespace UnityEngine {
                 return;
             }
             try {
-                string path = url.StartsWith("file:", StringComparison.OrdinalIgnoreCase) ? new Uri(url).LocalPath : url;
+                string path = url.StartsWith("file:", StringComparison.OrdinalIgnoreCase) ? new Uri("file:///" + url.Substring(5).TrimStart('/')).LocalPath : url;
                 m_Bytes = File.ReadAllBytes(path);
             } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is UriFormatException) {
                 m_Error = "Couldn't open file " + url;
