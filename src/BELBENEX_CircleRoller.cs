@@ -90,7 +90,7 @@ public class BELBENEX_CircleRoller : MonoBehaviour
 
         _rollSpeed = _orgRollSpeed;
 
-        _divideBlockAngle = 360 / _blockCount;
+        _divideBlockAngle = 360f / _blockCount;
 
         _rollCount = _orgRollCount;
 

@@ -148,7 +148,7 @@ public class BELBENEX_NumberManager : MonoBehaviour
 
 	private void UpdateNum() {
 		// Truncates toward zero, so the shown value only reaches _toNum when t is clamped to 1.
-		long num = _baseNum + (long)(_deltaNum * _t);
+		long num = _baseNum + (long)(_deltaNum * (double)_t);
 		text = num.ToString();
 	}
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LuaInterface;
+using HP_RichTextDelegateUtil = BELBENEX_RichTextDelegateUtil;
 
 /// <summary>
 /// Maps delegate types to builders that wrap script functions as native callbacks of those types,
@@ -103,7 +104,6 @@ public static class DelegateFactory
         dict.Add(typeof(Spine.AnimationState.StartEndDelegate), new DelegateValue(Spine_AnimationState_StartEndDelegate));
         dict.Add(typeof(Spine.AnimationState.EventDelegate), new DelegateValue(Spine_AnimationState_EventDelegate));
         dict.Add(typeof(Spine.AnimationState.CompleteDelegate), new DelegateValue(Spine_AnimationState_CompleteDelegate));
-        dict.Add(typeof(HP_RichTextDelegateUtil.StringDelegate), new DelegateValue(HP_RichTextDelegateUtil_StringDelegate));
         dict.Add(typeof(System.Action<System.String, System.String, LuaInterface.LuaByteBuffer>), new DelegateValue(System_Action_string_string_LuaInterface_LuaByteBuffer));
         dict.Add(typeof(System.Action<System.UInt16, LuaInterface.LuaByteBuffer>), new DelegateValue(System_Action_ushort_LuaInterface_LuaByteBuffer));
     }

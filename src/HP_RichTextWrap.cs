@@ -1,3 +1,5 @@
+using HP_RichText = BELBENEX_RichText;
+using HP_RichTextDelegateUtil = BELBENEX_RichTextDelegateUtil;
 /// <summary>
 /// Binds HP_RichText to Lua. Each callback reads its arguments from the Lua stack and returns how
 /// many values it pushed. Any exception is turned into a Lua error by toluaL_exception, so none is

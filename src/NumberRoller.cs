@@ -177,7 +177,7 @@ public class NumberRoller : MonoBehaviour
 
     private void UpdateNum()
     {
-        long num = (long)(_baseNum + _deltaNum * _t);
+        long num = (long)(_baseNum + _deltaNum * (double)_t);
         this.text = num.ToString();
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: plain assets (Sprite, Mesh, TextAsset, Font, ScriptableObject).
+// Stand-in for the Unity engine: plain assets (Sprite, Mesh, TextAsset, Font, ScriptableObject); a font measures every glyph as half its size wide.
 using System.Text;
 
 namespace UnityEngine {
@@ -21,6 +21,10 @@ namespace UnityEngine {
     }
     public sealed class Font : Object {
         public delegate void FontTextureRebuildCallback();
+        public bool GetCharacterInfo(char ch, out CharacterInfo info, int size) {
+            info = new CharacterInfo { index = ch, size = size, advance = (size + 1) / 2 };
+            return true;
+        }
     }
     public class ScriptableObject : Object {
         public static T CreateInstance<T>() where T : ScriptableObject, new() => new T();

@@ -31,6 +31,7 @@ namespace UnityEngine {
             Coroutines.Run(Coroutines.Phase.Update);
             Invokes.Run();
             Send("LateUpdate");
+            foreach (var mb in Live()) if (mb.m_Started && mb.isActiveAndEnabled && mb.GetComponent<Camera>() != null) Messages.Find(mb.GetType(), "OnRenderImage", 2)?.Invoke(mb, new object[] { null, null });
             Coroutines.Run(Coroutines.Phase.EndOfFrame);
             foreach (var d in doomed.ToArray())
                 if (d.at <= Time.time) { doomed.Remove(d); DestroyNow(d.obj); }

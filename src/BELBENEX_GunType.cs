@@ -1,0 +1,5 @@
+public enum BELBENEX_GunType
+{
+    left,
+    right
+}
