@@ -1,3 +1,4 @@
+using DGS_StateManagerSMB = Z3_Core.SELDAVEX_StateManagerSMB;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -15,7 +16,7 @@ public class DGS_AnimatorController : MonoBehaviour
     /// <summary>
     /// conditionName和smb对应存储
     /// </summary>
-    private Dictionary<string, Z3_Core.DGS_StateManagerSMB> conditionNameToSmb = new Dictionary<string, Z3_Core.DGS_StateManagerSMB>();
+    private Dictionary<string, DGS_StateManagerSMB> conditionNameToSmb = new Dictionary<string, DGS_StateManagerSMB>();
 
 
     /// <summary>
@@ -35,7 +36,7 @@ public class DGS_AnimatorController : MonoBehaviour
     {
         // Only DGS_StateManagerSMB behaviours on the current controller are collected; if there
         // are none, the table keeps whatever it held before.
-        Z3_Core.DGS_StateManagerSMB[] smbs = mAnimator.GetBehaviours<Z3_Core.DGS_StateManagerSMB>();
+        DGS_StateManagerSMB[] smbs = mAnimator.GetBehaviours<DGS_StateManagerSMB>();
          
         foreach (var item in smbs)
         {

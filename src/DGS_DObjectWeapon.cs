@@ -1,3 +1,5 @@
+using DGS_GlobalMgr = SELDAVEX_GlobalMgr;
+using DGS_NotificationToLua = SELDAVEX_NotificationToLua;
 using UnityEngine;
 using LuaInterface;
 

@@ -1,3 +1,4 @@
+using DGS_ResMgr = SELDAVEX_ResMgr;
 using UnityEngine;
 using TorraRel;
 using DGS_PoolManager = TorraRel.SELDAVEX_PoolManager;

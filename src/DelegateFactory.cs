@@ -1,3 +1,4 @@
+using DGS_NotificationToLua = SELDAVEX_NotificationToLua;
 using System;
 using System.Collections.Generic;
 using LuaInterface;

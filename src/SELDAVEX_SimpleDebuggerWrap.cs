@@ -1,3 +1,4 @@
+using SELDAVEX_SimpleDebugger = DGS_SimpleDebugger;
 public class SELDAVEX_SimpleDebuggerWrap
 {
 	/// <summary>

@@ -6,6 +6,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Event = Spine.Event;
+using AnimationState = Spine.AnimationState;
 /// <summary>
 /// Forwards animation-state notifications from a SkeletonGraphic on the same object to Lua
 /// callbacks. Without a SkeletonGraphic, every call here does nothing.

@@ -1,3 +1,4 @@
+using SELDAVEX_WidgetController = DGS_WidgetController;
 using System;
 
 /// <summary>

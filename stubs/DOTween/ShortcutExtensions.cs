@@ -17,6 +17,9 @@ namespace DG.Tweening {
         public static Tweener DOFade(this Material target, float endValue, string property, float duration) =>
             To(target, duration, () => { float s = target.GetColor(property).a; return p => { var c = target.GetColor(property); c.a = Lerp(s, endValue, p); target.SetColor(property, c); }; });
 
+        public static Tweener DOColor(this Material target, Color endValue, float duration) =>
+            To(target, duration, () => { var s = target.color; return p => target.color = Color.Lerp(s, endValue, p); });
+
         public static Tweener DOMoveX(this Transform target, float endValue, float duration) => DOMoveAxis(target, 0, endValue, duration);
         public static Tweener DOMoveY(this Transform target, float endValue, float duration) => DOMoveAxis(target, 1, endValue, duration);
         public static Tweener DOMoveZ(this Transform target, float endValue, float duration) => DOMoveAxis(target, 2, endValue, duration);

@@ -1,0 +1,7 @@
+public enum SELDAVEX_SkeletonCode
+{
+    EVENT,
+    START,
+    END,
+    COMPLETE,
+}

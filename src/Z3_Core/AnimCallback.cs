@@ -1,0 +1,4 @@
+namespace Z3_Core
+{
+	public delegate void AnimCallback();
+}
