@@ -66,7 +66,7 @@ public static class LuaBinder
 		DGS_DBattleControllerWrap.Register(L);
 		SELDAVEX_SceneMgrWrap.Register(L);
 		DGS_EventTriggerUtilityWrap.Register(L);
-		DGS_GlobalMgrWrap.Register(L);
+		SELDAVEX_GlobalMgrWrap.Register(L);
 		DGS_ScrollRefreshWrap.Register(L);
 		DGS_CloundAnimationWrap.Register(L);
 		SELDAVEX_SkeletonAnimationWrap.Register(L);
