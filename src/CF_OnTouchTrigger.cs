@@ -5,7 +5,6 @@ using UnityEngine;
 /// last two touch points.
 /// </summary>
 public class CF_OnTouchTrigger : MonoBehaviour {
-    private bool isDown;
     private bool isMoving;
     private Vector3 preTouchPos;
     private Vector3 curTouchPos;
@@ -22,11 +21,10 @@ public class CF_OnTouchTrigger : MonoBehaviour {
             down = Input.GetMouseButton(0);
             pos = Input.mousePosition;
         }
-        // A new press starts from its own point; a held finger that stays put does not cut.
-        preTouchPos = isDown ? curTouchPos : pos;
+        // A new press starts from its own point.
+        preTouchPos = isMoving ? curTouchPos : pos;
         curTouchPos = pos;
-        isDown = down;
-        isMoving = down && curTouchPos != preTouchPos;
+        isMoving = down;
         if (down) {
             Vector3 world = Camera.main.ScreenToWorldPoint(new Vector3(pos.x, pos.y, transform.position.z - Camera.main.transform.position.z));
             transform.position = new Vector3(world.x, world.y, transform.position.z);

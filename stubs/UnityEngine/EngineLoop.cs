@@ -22,11 +22,14 @@ namespace UnityEngine {
 
             AsyncOperation.RunPending();
             foreach (var mb in Live()) if (!mb.m_Started && mb.isActiveAndEnabled) { mb.m_Started = true; Messages.Call(mb, "Start"); }
+            float frameDelta = Time.deltaTime;
             while (Time.fixedTime + Time.fixedDeltaTime <= Time.time) {
                 Time.fixedTime += Time.fixedDeltaTime;
+                Time.deltaTime = Time.fixedDeltaTime;
                 Send("FixedUpdate");
                 Coroutines.Run(Coroutines.Phase.Fixed);
             }
+            Time.deltaTime = frameDelta;
             Send("Update");
             Coroutines.Run(Coroutines.Phase.Update);
             Invokes.Run();

@@ -1,0 +1,364 @@
+using System.Collections.Generic;
+using GALDELIX;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+public class PlaneTests : System.IDisposable {
+    readonly LuaState lua;
+
+    public PlaneTests() {
+        EngineLoop.Reset();
+        Screen.SetResolution(1280, 720, false);
+        lua = new LuaState();
+        lua.Start();
+    }
+
+    public void Dispose() {
+        Screen.SetResolution(1280, 720, false);
+        lua.Dispose();
+    }
+
+    void Bind(params System.Action<LuaState>[] wraps) {
+        lua.BeginModule(null);
+        foreach (var w in wraps) w(lua);
+        lua.EndModule();
+    }
+
+    static Camera MainCamera(float size) {
+        var go = new GameObject("Main Camera") { tag = "MainCamera" };
+        go.transform.position = new Vector3(0, 0, -10);
+        var cam = go.AddComponent<Camera>();
+        cam.orthographic = true;
+        cam.orthographicSize = size;
+        return cam;
+    }
+
+    static T Authored<T>(GameObject go, System.Action<T> inspector) where T : Component {
+        go.SetActive(false);
+        var c = go.AddComponent<T>();
+        inspector(c);
+        go.SetActive(true);
+        return c;
+    }
+
+    static void SetPrivate(object o, string field, object value) =>
+        o.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(o, value);
+
+    static void Finger(float x, float y, TouchPhase phase) {
+        Input.touchList.Clear();
+        Input.touchList.Add(new Touch { position = new Vector2(x, y), phase = phase });
+        EngineLoop.Step();
+    }
+
+    static Collider2D Collider(string name) => new GameObject(name, typeof(BoxCollider2D)).GetComponent<Collider2D>();
+
+    // A 1x1 plane at the origin with its four limit markers; the camera shows ±8.89 by ±5.
+    static Transform Player() {
+        MainCamera(5);
+        var plane = new GameObject("player");
+        plane.AddComponent<HP_PlaneBaseAction>().ControllInput = true;
+        var move = plane.AddComponent<HP_PlayerMove>();
+        GameObject Marker(float x, float y) {
+            var m = new GameObject("limit");
+            m.transform.SetParent(plane.transform);
+            m.transform.localPosition = new Vector3(x, y, 0);
+            return m;
+        }
+        move.LimitUp = Marker(0, 0.5f);
+        move.LimitDown = Marker(0, -0.5f);
+        move.LimitLeft = Marker(-0.5f, 0);
+        move.LimitRight = Marker(0.5f, 0);
+        return plane.transform;
+    }
+
+    [Fact]
+    public void PlayerPlaneFollowsTheFingersWorldDelta() {
+        var plane = Player();
+        Finger(640, 360, TouchPhase.Began);
+        Finger(712, 432, TouchPhase.Moved);
+        Assert.Equal(1f, plane.position.x, 3);
+        Assert.Equal(1f, plane.position.y, 3);
+        Finger(712, 432, TouchPhase.Ended);
+        Finger(640, 360, TouchPhase.Began);
+        Assert.Equal(1f, plane.position.x, 3);
+        Finger(640, 360, TouchPhase.Ended);
+    }
+
+    [Theory]
+    [InlineData(1, 0, 8.389f, 0f)]
+    [InlineData(-1, 0, -8.389f, 0f)]
+    [InlineData(0, 1, 0f, 4.5f)]
+    [InlineData(0, -1, 0f, -4.5f)]
+    public void PlayerIsKeptInsideTheScreenAndCanBeDraggedBackFromTheEdge(int dx, int dy, float edgeX, float edgeY) {
+        var plane = Player();
+        Finger(640, 360, TouchPhase.Began);
+        Finger(640 + dx * 700, 360 + dy * 700, TouchPhase.Moved);
+        Finger(640 + dx * 1400, 360 + dy * 1400, TouchPhase.Moved);
+        Assert.Equal(edgeX, plane.position.x, 2);
+        Assert.Equal(edgeY, plane.position.y, 2);
+        Finger(640 + dx * 1328, 360 + dy * 1328, TouchPhase.Moved);
+        Assert.Equal(edgeX - dx, plane.position.x, 2);
+        Assert.Equal(edgeY - dy, plane.position.y, 2);
+        Finger(0, 0, TouchPhase.Ended);
+    }
+
+    [Fact]
+    public void GroundScrollsDownAndATileBelowTheEndJumpsBackToTheStart() {
+        Bind(HP_GameGroundWrap.Register);
+        var a = new GameObject("a");
+        var b = new GameObject("b");
+        b.transform.localPosition = new Vector3(0, -9.5f, 0);
+        var ground = new GameObject("ground").AddComponent<HP_GameGround>();
+        ground.Map = new[] { a, b };
+        ground.EndSence = new Vector3(0, -10, 0);
+        ground.StartMountion = new Vector3(0, 10, 0);
+        ground.Speed = 60;
+        lua.DoString("function tick(g) g:UpdateGround() end");
+        for (int i = 0; i < 2; i++) {
+            EngineLoop.Step();
+            lua.GetFunction("tick").Call(ground);
+        }
+        Assert.Equal(-2f, a.transform.localPosition.y, 3);
+        Assert.Equal(8.5f, b.transform.localPosition.y, 3);
+    }
+
+    [Fact]
+    public void GameCameraWidensANarrowScreenAndReportsRotationSupport() {
+        var reported = new List<int>();
+        NotificationToLua.OnSupportScreenRotate = r => reported.Add(r);
+        Screen.SetResolution(1125, 2436, false);
+        var cam = MainCamera(5.68f);
+        var before = Screen.orientation;
+        Authored<HP_GameCamera>(cam.gameObject, c => SetPrivate(c, "_rotateType", 1));
+        Assert.Equal(ScreenOrientation.Portrait, Screen.orientation);
+        EngineLoop.Step();
+        Assert.Equal(ScreenOrientation.AutoRotation, Screen.orientation);
+        Assert.True(Screen.autorotateToPortrait && !Screen.autorotateToLandscapeLeft);
+        Assert.Equal(6.929f, cam.orthographicSize, 3);
+        Object.DestroyImmediate(cam.gameObject);
+        Assert.Equal(before, Screen.orientation);
+        Assert.Equal(new[] { 1, 0 }, reported);
+        NotificationToLua.OnSupportScreenRotate = null;
+    }
+
+    [Fact]
+    public void BulletHitOnAPlaneReachesLuaOnEnterStayAndExit() {
+        Bind(CPlaneBulletWrap.Register, CPlane_NotificationToLuaWrap.Register);
+        var enemy = Collider("EnemyPlane(Clone)");
+        enemy.gameObject.AddComponent<CPlaneAction>().PlaneId = 3;
+        var bullet = new GameObject("bullet").AddComponent<CPlaneBullet>();
+        bullet.ObjType = new[] { "EnemyPlane" };
+        bullet.BulletType = "player";
+        lua.DoString(@"hits = ''
+            local function log(kind) return function(b, n, p, t) hits = hits .. kind .. b .. n .. p .. t .. ';' end end
+            CPlane_NotificationToLua.RemoveBulletObjectToPool = log('enter')
+            CPlane_NotificationToLua.BulletObjectStayTrigger = log('stay')
+            CPlane_NotificationToLua.BulletObjectExitTrigger = log('exit')
+            function fire(b) b:SetBulletId(7) end");
+        lua.GetFunction("fire").Call(bullet);
+        bullet.SendMessage("OnTriggerEnter2D", enemy);
+        bullet.SendMessage("OnTriggerStay2D", enemy);
+        bullet.SendMessage("OnTriggerExit2D", enemy);
+        bullet.SendMessage("OnTriggerEnter2D", Collider("cloud"));
+        Assert.Equal("enter7EnemyPlane(Clone)3player;stay7EnemyPlane(Clone)3player;exit7EnemyPlane(Clone)3player;",
+            lua.DoString("return hits")[0]);
+        CPlane_NotificationToLua.RemoveBulletObjectToPool = CPlane_NotificationToLua.BulletObjectStayTrigger = CPlane_NotificationToLua.BulletObjectExitTrigger = null;
+    }
+
+    [Fact]
+    public void PlaneCollisionReachesLua() {
+        Bind(CPlane_NotificationToLuaWrap.Register);
+        var plane = new GameObject("player").AddComponent<CPlaneAction>();
+        plane.PlaneId = 1;
+        plane.PlaneType = "mine";
+        plane.ObjType = new[] { "EnemyPlane" };
+        lua.DoString("CPlane_NotificationToLua.CallPlaneCollisions = function(id, n, t) hit = id .. n .. t end");
+        plane.SendMessage("OnTriggerEnter2D", Collider("EnemyPlane(Clone)"));
+        Assert.Equal("1EnemyPlane(Clone)mine", lua.DoString("return hit")[0]);
+        CPlane_NotificationToLua.CallPlaneCollisions = null;
+    }
+
+    [Fact]
+    public void ThrownFruitFliesItsArcAndIsReportedMissedBelowTheLimit() {
+        GameObject missed = null;
+        CF_NotificationToLua.OnFruitMiss = (name, go) => missed = go;
+        var fruit = new GameObject("apple", typeof(RectTransform));
+        fruit.AddComponent<CF_Throw>();
+        EngineLoop.Run(30);
+        Assert.InRange(fruit.transform.localPosition.x, 66, 78);
+        Assert.InRange(fruit.transform.localPosition.y, 250, 320);
+        Assert.True(EngineLoop.RunUntil(() => !fruit.activeSelf, 600));
+        Assert.Same(fruit, missed);
+        Assert.True(fruit.transform.localPosition.y < -420);
+        CF_NotificationToLua.OnFruitMiss = null;
+    }
+
+    // The knife under the camera; the blade child carries the trigger.
+    static CF_KniefTrigger Knife() {
+        MainCamera(5);
+        var knife = new GameObject("knife").AddComponent<CF_OnTouchTrigger>();
+        var blade = new GameObject("blade", typeof(BoxCollider2D));
+        blade.transform.SetParent(knife.transform);
+        return blade.AddComponent<CF_KniefTrigger>();
+    }
+
+    static Collider2D Fruit(float angle) {
+        var fruit = Collider("fruit");
+        fruit.transform.eulerAngles = new Vector3(0, 0, angle);
+        return fruit;
+    }
+
+    [Fact]
+    public void KnifeFollowsTheTouchReportsEachCutAndAComboOfThree() {
+        var cuts = new List<(GameObject, float, float)>();
+        var combos = new List<int>();
+        CF_NotificationToLua.OnTriggerEnter2D = (go, z, slice) => cuts.Add((go, z, slice));
+        CF_NotificationToLua.OnCombo = n => combos.Add(n);
+        var blade = Knife();
+        Finger(640, 360, TouchPhase.Began);
+        Finger(712, 432, TouchPhase.Moved);
+        Assert.True(new Vector3(1, 1, 0) == blade.transform.position);
+        var fruit = Fruit(30);
+        blade.SendMessage("OnTriggerEnter2D", fruit);
+        blade.SendMessage("OnTriggerEnter2D", Fruit(0));
+        blade.SendMessage("OnTriggerEnter2D", Fruit(0));
+        Assert.Equal(fruit.gameObject, cuts[0].Item1);
+        Assert.Equal(30f, cuts[0].Item2, 3);
+        Assert.Equal(45f, cuts[0].Item3, 3);
+        Assert.Empty(combos);
+        EngineLoop.Run(6);
+        Assert.Equal(new[] { 3 }, combos);
+        Finger(712, 432, TouchPhase.Ended);
+        blade.SendMessage("OnTriggerEnter2D", Fruit(0));
+        Assert.Equal(3, cuts.Count);
+        CF_NotificationToLua.OnTriggerEnter2D = null;
+        CF_NotificationToLua.OnCombo = null;
+    }
+
+    [Theory]
+    [InlineData(100, 0, 0f)]
+    [InlineData(0, 100, 90f)]
+    [InlineData(-100, 0, 180f)]
+    [InlineData(100, 100, 45f)]
+    [InlineData(100, -100, 135f)]
+    [InlineData(-100, -100, 45f)]
+    public void KnifeSliceAngleIsTheStrokeTurnedUpwardMeasuredFromTheRight(int dx, int dy, float angle) {
+        float slice = -1;
+        CF_NotificationToLua.OnTriggerStay2D = (go, z, s) => slice = s;
+        var blade = Knife();
+        Finger(640, 360, TouchPhase.Began);
+        Finger(640 + dx, 360 + dy, TouchPhase.Moved);
+        blade.SendMessage("OnTriggerStay2D", Fruit(0));
+        Assert.Equal(angle, slice, 3);
+        CF_NotificationToLua.OnTriggerStay2D = null;
+    }
+
+    [Fact]
+    public void BlenderReportsContactStartAndEnd() {
+        var events = new List<string>();
+        CF_NotificationToLua.OnCollisionBlenderEnter = go => events.Add("enter " + go.name);
+        CF_NotificationToLua.OnCollisionBlenderExit = go => events.Add("exit " + go.name);
+        var blender = new GameObject("blender").AddComponent<CF_BlenderCollison>();
+        var hit = new Collision2D { collider = Collider("knife") };
+        blender.SendMessage("OnCollisionEnter2D", hit);
+        blender.SendMessage("OnCollisionExit2D", hit);
+        Assert.Equal(new[] { "enter knife", "exit knife" }, events);
+        CF_NotificationToLua.OnCollisionBlenderEnter = null;
+        CF_NotificationToLua.OnCollisionBlenderExit = null;
+    }
+}
+
+public class EvrivexTests {
+    public EvrivexTests() {
+        EngineLoop.Reset();
+        Screen.SetResolution(1280, 720, false);
+    }
+
+    [Fact]
+    public void AnimatorWalksWithADirectionClipToAPointInItsBandAndStops() {
+        var go = new GameObject("pet", typeof(Animator));
+        go.transform.position = new Vector3(1.5f, 0, -5f);
+        go.AddComponent<EVRIVEX_Animator>();
+        Random.InitState(1); // the first roll walks: a wait clip never ends in the engine stand-in
+        var a = go.GetComponent<Animator>();
+        Assert.True(EngineLoop.RunUntil(() => a.GetBool("isMove"), 200));
+        string[] walks = { "walk_Q", "walk_H", "walk_L", "walk_R" };
+        Assert.Contains(walks, w => a.GetCurrentAnimatorStateInfo(0).IsName(w));
+        var start = go.transform.position;
+        Assert.True(EngineLoop.RunUntil(() => !a.GetBool("isMove"), 1000));
+        var moved = go.transform.position - start;
+        Assert.True(Mathf.Abs(moved.y) < 1e-4f && (Mathf.Abs(moved.x) < 1e-4f || Mathf.Abs(moved.z) < 1e-4f));
+        var p = go.transform.position;
+        Assert.True(p.z <= -2.99f && p.z >= -8.11f && Mathf.Abs(p.x) >= 0.99f && Mathf.Abs(p.x) <= 2.21f);
+    }
+
+    [Fact]
+    public void CameraPathFliesToTheMineAndReportsItsArrival() {
+        var codes = new List<int>();
+        EVRIVEX.NotificationToLua.OnLoadSceneFinish = c => codes.Add(c);
+        var cam = new GameObject("camera");
+        cam.transform.position = new Vector3(243.77f, 184.5f, 441.9f);
+        cam.SetActive(false);
+        cam.AddComponent<EVRIVEX_CameraPath>().SetCurrentScene(1);
+        cam.SetActive(true);
+        EngineLoop.Run(300);
+        Assert.Empty(codes);
+        EngineLoop.Run(30);
+        Assert.Equal(new[] { 3 }, codes);
+        Assert.True(new Vector3(1.41f, 184.5f, 441.9f) == cam.transform.position);
+        Assert.Equal(25f, cam.GetComponent<Camera>().fieldOfView, 3);
+        EVRIVEX.NotificationToLua.OnLoadSceneFinish = null;
+    }
+
+    [Fact]
+    public void CameraEventPausesWithTheLoadEventAndPlaysBackFromAReverseRun() {
+        var codes = new List<int>();
+        EVRIVEX.NotificationToLua.OnLoadSceneFinish = c => codes.Add(c);
+        var path = new GameObject("path", typeof(CameraPath), typeof(CameraPathAnimator));
+        path.GetComponent<CameraPath>().eventList.Add("arrive");
+        var animators = new[] { path.GetComponent<CameraPathAnimator>(), new GameObject("other").AddComponent<CameraPathAnimator>() };
+        var ev = new GameObject("events").AddComponent<EVRIVEX_CameraEvent>();
+        typeof(EVRIVEX_CameraEvent).GetField("cameraPathAnimators", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(ev, animators);
+        ev.Animator0ReversePlay();
+        Assert.Equal(CameraPathAnimator.animationModes.reverse, animators[0].animationMode);
+        ev.Animator0Play();
+        Assert.Equal(CameraPathAnimator.animationModes.once, animators[0].animationMode);
+        Assert.Empty(path.GetComponent<CameraPath>().eventList);
+        ev.Animator0Pause();
+        Assert.Equal(new[] { 1 }, codes);
+        EVRIVEX.NotificationToLua.OnLoadSceneFinish = null;
+    }
+
+    [Fact]
+    public void ObjectPoolHandsOutANewInstanceWhenEmptyAndTheSavedOneAfter() {
+        var pool = new GameObject("pool").AddComponent<EVRIVEX_ObjectPool>();
+        var prefab = new GameObject("coin");
+        var parent = new GameObject("parent").transform;
+        pool.Registered("coin", prefab);
+        var first = pool.TakePrefab("coin", parent, new Vector3(1, 2, 3));
+        Assert.NotSame(prefab, first);
+        Assert.Same(parent, first.transform.parent);
+        Assert.Equal(new Vector3(1, 2, 3), first.transform.localPosition);
+        pool.SavePrefab("coin", first);
+        Assert.False(first.activeSelf);
+        Assert.Same(pool.transform, first.transform.parent);
+        Assert.Same(first, pool.TakePrefab("coin"));
+        Assert.True(first.activeSelf);
+        Assert.Null(pool.TakePrefab("gem"));
+    }
+
+    [Theory]
+    [InlineData(640, 1136, 1f)]
+    [InlineData(750, 1000, 1.3313f)]
+    [InlineData(1125, 2436, 1.2199f)]
+    public void ScreenScaleFactorScalesToTheScreenAndFollowsAResize(int w, int h, float scale) {
+        var go = new GameObject("root");
+        go.AddComponent<YDM_ScreenScaleFactor>();
+        EngineLoop.Step();
+        Screen.SetResolution(w, h, false);
+        EngineLoop.Step();
+        Assert.Equal(scale, go.transform.localScale.x, 3);
+        Screen.SetResolution(1280, 720, false);
+    }
+}
