@@ -31,13 +31,14 @@ namespace UnityEngine {
         internal static void Log(string condition, string stackTrace, LogType type) => logMessageReceived?.Invoke(condition, stackTrace, type);
 
         public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) => new AsyncOperation();
-        public static bool HasUserAuthorization(UserAuthorization mode) => false;
+        public static bool HasUserAuthorization(UserAuthorization mode) => (userAuthorizations & mode) != 0;
+        public static UserAuthorization userAuthorizations { get; set; }  // stand-in only: what the user has granted
 
         public static void Quit() { }
 
         internal static void Reset() {
             logMessageReceived = null;
-            targetFrameRate = -1; runInBackground = false;
+            targetFrameRate = -1; runInBackground = false; userAuthorizations = 0;
             internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         }
     }

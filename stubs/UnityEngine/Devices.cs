@@ -67,11 +67,22 @@ namespace UnityEngine {
     }
 
     public static class Microphone {
-        public static string[] devices => new string[0];
-        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) => null;
-        public static void End(string deviceName) { }
-        public static bool IsRecording(string deviceName) => false;
-        public static int GetPosition(string deviceName) => 0;
+        static AudioClip s_Clip;
+        static int s_Position;
+        public static string[] devices { get; set; } = new string[0];  // stand-in only: settable
+        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) {
+            s_Position = 0;
+            return s_Clip = devices.Length == 0 ? null : AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false);
+        }
+        public static void End(string deviceName) => s_Clip = null;
+        public static bool IsRecording(string deviceName) => s_Clip != null && s_Position < s_Clip.samples;
+        public static int GetPosition(string deviceName) => s_Clip == null ? 0 : s_Position;
+        // stand-in only: the microphone hears these samples
+        public static void Hear(float[] samples) {
+            s_Clip.SetData(samples, s_Position);
+            s_Position = Mathf.Min(s_Position + samples.Length, s_Clip.samples);
+        }
+        internal static void Reset() { devices = new string[0]; s_Clip = null; s_Position = 0; }
     }
     public struct WebCamDevice {
         public string name { get; set; }
@@ -79,8 +90,10 @@ namespace UnityEngine {
     public sealed class WebCamTexture : Texture {
         Color32[] m_Pixels;
         public static WebCamDevice[] devices { get; set; } = new WebCamDevice[0];
+        public static WebCamTexture latest { get; private set; }  // stand-in only: the newest camera, for a test to feed frames
         public WebCamTexture(string deviceName, int requestedWidth, int requestedHeight, int requestedFPS) {
             this.deviceName = deviceName; width = requestedWidth; height = requestedHeight;
+            latest = this;
             m_Pixels = new Color32[requestedWidth * requestedHeight];
         }
         public string deviceName { get; }
