@@ -11,6 +11,9 @@ public class Spine_AnimationStateWrap
 		L.RegFunction("New", _CreateSpine_AnimationState);
 		L.RegFunction("__tostring", Lua_ToString);
 		L.RegVar("AnimationDuration", get_AnimationDuration, set_AnimationDuration);
+		L.RegFunction("StartEndDelegate", Spine_AnimationState_StartEndDelegate);
+		L.RegFunction("EventDelegate", Spine_AnimationState_EventDelegate);
+		L.RegFunction("CompleteDelegate", Spine_AnimationState_CompleteDelegate);
 		L.EndClass();
 	}
 
@@ -115,6 +118,54 @@ public class Spine_AnimationStateWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index AnimationDuration on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int Spine_AnimationState_StartEndDelegate(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.StartEndDelegate), func);
+			ToLua.Push(L, arg0);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int Spine_AnimationState_EventDelegate(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.EventDelegate), func);
+			ToLua.Push(L, arg0);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int Spine_AnimationState_CompleteDelegate(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.CompleteDelegate), func);
+			ToLua.Push(L, arg0);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
 		}
 	}
 }

@@ -6,21 +6,43 @@ public class UnityEngine_ApplicationWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginClass(typeof(UnityEngine.Application), typeof(object), null);
+		L.RegFunction("RegisterLogCallback", RegisterLogCallback);
 		L.RegFunction("RequestUserAuthorization", RequestUserAuthorization);
 		L.RegFunction("HasUserAuthorization", HasUserAuthorization);
 		L.RegFunction("Quit", Quit);
 		L.RegVar("dataPath", get_dataPath, set_dataPath);
 		L.RegVar("persistentDataPath", get_persistentDataPath, set_persistentDataPath);
 		L.RegVar("streamingAssetsPath", get_streamingAssetsPath, set_streamingAssetsPath);
-		L.RegVar("temporaryCachePath", get_temporaryCachePath, set_temporaryCachePath);
 		L.RegVar("platform", get_platform, null);
+		L.RegVar("temporaryCachePath", get_temporaryCachePath, set_temporaryCachePath);
 		L.RegVar("isEditor", get_isEditor, null);
 		L.RegVar("isMobilePlatform", get_isMobilePlatform, null);
 		L.RegVar("isPlaying", get_isPlaying, null);
 		L.RegVar("targetFrameRate", get_targetFrameRate, set_targetFrameRate);
 		L.RegVar("runInBackground", get_runInBackground, set_runInBackground);
 		L.RegVar("internetReachability", get_internetReachability, set_internetReachability);
+		L.RegVar("userAuthorizations", get_userAuthorizations, set_userAuthorizations);
+		L.RegFunction("LogCallback", UnityEngine_Application_LogCallback);
+		L.RegFunction("AdvertisingIdentifierCallback", UnityEngine_Application_AdvertisingIdentifierCallback);
 		L.EndClass();
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int RegisterLogCallback(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			UnityEngine.Application.LogCallback arg0 = null;
+			if (LuaDLL.lua_type(L, 1) != LuaTypes.LUA_TFUNCTION) arg0 = (UnityEngine.Application.LogCallback)ToLua.CheckObject(L, 1, typeof(UnityEngine.Application.LogCallback));
+			else arg0 = DelegateFactory.CreateDelegate(typeof(UnityEngine.Application.LogCallback), ToLua.ToLuaFunction(L, 1)) as UnityEngine.Application.LogCallback;
+			UnityEngine.Application.RegisterLogCallback(arg0);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
@@ -115,11 +137,11 @@ public class UnityEngine_ApplicationWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_temporaryCachePath(IntPtr L)
+	static int get_platform(IntPtr L)
 	{
 		try
 		{
-			LuaDLL.lua_pushstring(L, UnityEngine.Application.temporaryCachePath);
+			ToLua.Push(L, UnityEngine.Application.platform);
 			return 1;
 		}
 		catch (Exception e)
@@ -129,11 +151,11 @@ public class UnityEngine_ApplicationWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_platform(IntPtr L)
+	static int get_temporaryCachePath(IntPtr L)
 	{
 		try
 		{
-			ToLua.Push(L, UnityEngine.Application.platform);
+			LuaDLL.lua_pushstring(L, UnityEngine.Application.temporaryCachePath);
 			return 1;
 		}
 		catch (Exception e)
@@ -218,6 +240,20 @@ public class UnityEngine_ApplicationWrap
 		try
 		{
 			ToLua.Push(L, UnityEngine.Application.internetReachability);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_userAuthorizations(IntPtr L)
+	{
+		try
+		{
+			ToLua.Push(L, UnityEngine.Application.userAuthorizations);
 			return 1;
 		}
 		catch (Exception e)
@@ -324,6 +360,53 @@ public class UnityEngine_ApplicationWrap
 			UnityEngine.NetworkReachability arg0 = (UnityEngine.NetworkReachability)ToLua.CheckObject(L, 2, typeof(UnityEngine.NetworkReachability));
 			UnityEngine.Application.internetReachability = arg0;
 			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_userAuthorizations(IntPtr L)
+	{
+		try
+		{
+			UnityEngine.UserAuthorization arg0 = (UnityEngine.UserAuthorization)ToLua.CheckObject(L, 2, typeof(UnityEngine.UserAuthorization));
+			UnityEngine.Application.userAuthorizations = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int UnityEngine_Application_LogCallback(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(UnityEngine.Application.LogCallback), func);
+			ToLua.Push(L, arg0);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int UnityEngine_Application_AdvertisingIdentifierCallback(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(UnityEngine.Application.AdvertisingIdentifierCallback), func);
+			ToLua.Push(L, arg0);
+			return 1;
 		}
 		catch (Exception e)
 		{

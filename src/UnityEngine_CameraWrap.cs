@@ -8,11 +8,11 @@ public class UnityEngine_CameraWrap
 		L.BeginClass(typeof(UnityEngine.Camera), typeof(UnityEngine.Behaviour), null);
 		L.RegFunction("SetReplacementShader", SetReplacementShader);
 		L.RegFunction("Render", Render);
+		L.RegFunction("ScreenToViewportPoint", ScreenToViewportPoint);
 		L.RegFunction("WorldToViewportPoint", WorldToViewportPoint);
 		L.RegFunction("ViewportToWorldPoint", ViewportToWorldPoint);
 		L.RegFunction("WorldToScreenPoint", WorldToScreenPoint);
 		L.RegFunction("ScreenToWorldPoint", ScreenToWorldPoint);
-		L.RegFunction("ScreenToViewportPoint", ScreenToViewportPoint);
 		L.RegFunction("ScreenPointToRay", ScreenPointToRay);
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", Lua_ToString);
@@ -31,6 +31,7 @@ public class UnityEngine_CameraWrap
 		L.RegVar("aspect", get_aspect, set_aspect);
 		L.RegVar("pixelWidth", get_pixelWidth, null);
 		L.RegVar("pixelHeight", get_pixelHeight, null);
+		L.RegFunction("CameraCallback", UnityEngine_Camera_CameraCallback);
 		L.EndClass();
 	}
 
@@ -61,6 +62,24 @@ public class UnityEngine_CameraWrap
 			UnityEngine.Camera obj = (UnityEngine.Camera)ToLua.CheckObject(L, 1, typeof(UnityEngine.Camera));
 			obj.Render();
 			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int ScreenToViewportPoint(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			UnityEngine.Camera obj = (UnityEngine.Camera)ToLua.CheckObject(L, 1, typeof(UnityEngine.Camera));
+			UnityEngine.Vector3 arg0 = ToLua.ToVector3(L, 2);
+			UnityEngine.Vector3 o = obj.ScreenToViewportPoint(arg0);
+			ToLua.Push(L, o);
+			return 1;
 		}
 		catch (Exception e)
 		{
@@ -131,24 +150,6 @@ public class UnityEngine_CameraWrap
 			UnityEngine.Camera obj = (UnityEngine.Camera)ToLua.CheckObject(L, 1, typeof(UnityEngine.Camera));
 			UnityEngine.Vector3 arg0 = ToLua.ToVector3(L, 2);
 			UnityEngine.Vector3 o = obj.ScreenToWorldPoint(arg0);
-			ToLua.Push(L, o);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int ScreenToViewportPoint(IntPtr L)
-	{
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Camera obj = (UnityEngine.Camera)ToLua.CheckObject(L, 1, typeof(UnityEngine.Camera));
-			UnityEngine.Vector3 arg0 = ToLua.ToVector3(L, 2);
-			UnityEngine.Vector3 o = obj.ScreenToViewportPoint(arg0);
 			ToLua.Push(L, o);
 			return 1;
 		}
@@ -688,6 +689,22 @@ public class UnityEngine_CameraWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index aspect on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int UnityEngine_Camera_CameraCallback(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(UnityEngine.Camera.CameraCallback), func);
+			ToLua.Push(L, arg0);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
 		}
 	}
 }

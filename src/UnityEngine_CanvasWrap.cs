@@ -17,6 +17,7 @@ public class UnityEngine_CanvasWrap
 		L.RegVar("planeDistance", get_planeDistance, set_planeDistance);
 		L.RegVar("scaleFactor", get_scaleFactor, set_scaleFactor);
 		L.RegVar("isRootCanvas", get_isRootCanvas, null);
+		L.RegFunction("WillRenderCanvases", UnityEngine_Canvas_WillRenderCanvases);
 		L.EndClass();
 	}
 
@@ -335,6 +336,22 @@ public class UnityEngine_CanvasWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index scaleFactor on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int UnityEngine_Canvas_WillRenderCanvases(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(UnityEngine.Canvas.WillRenderCanvases), func);
+			ToLua.Push(L, arg0);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
 		}
 	}
 }

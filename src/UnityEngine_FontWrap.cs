@@ -6,6 +6,7 @@ public class UnityEngine_FontWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginClass(typeof(UnityEngine.Font), typeof(object), null);
+		L.RegFunction("GetCharacterInfo", GetCharacterInfo);
 		L.RegFunction("GetInstanceID", GetInstanceID);
 		L.RegFunction("Destroy", Destroy);
 		L.RegFunction("DestroyImmediate", DestroyImmediate);
@@ -17,6 +18,7 @@ public class UnityEngine_FontWrap
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", Lua_ToString);
 		L.RegVar("name", get_name, set_name);
+		L.RegFunction("FontTextureRebuildCallback", UnityEngine_Font_FontTextureRebuildCallback);
 		L.EndClass();
 	}
 
@@ -29,6 +31,27 @@ public class UnityEngine_FontWrap
 			UnityEngine.Font o = new UnityEngine.Font();
 			ToLua.Push(L, o);
 			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int GetCharacterInfo(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 3);
+			UnityEngine.Font obj = (UnityEngine.Font)ToLua.CheckObject(L, 1, typeof(UnityEngine.Font));
+			char arg0 = (char)LuaDLL.luaL_checknumber(L, 2);
+			UnityEngine.CharacterInfo arg1;
+			int arg2 = (int)LuaDLL.luaL_checknumber(L, 3);
+			bool o = obj.GetCharacterInfo(arg0, out arg1, arg2);
+			LuaDLL.lua_pushboolean(L, o);
+			ToLua.Push(L, arg1);
+			return 2;
 		}
 		catch (Exception e)
 		{
@@ -289,6 +312,22 @@ public class UnityEngine_FontWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index name on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int UnityEngine_Font_FontTextureRebuildCallback(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(UnityEngine.Font.FontTextureRebuildCallback), func);
+			ToLua.Push(L, arg0);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
 		}
 	}
 }

@@ -8,6 +8,7 @@ public class VK_CollisionTriggerUtilityWrap
 		L.BeginClass(typeof(GALDELIX.CollisionTriggerUtility), typeof(object), null);
 		L.RegFunction("New", _CreateGALDELIX_CollisionTriggerUtility);
 		L.RegFunction("__tostring", Lua_ToString);
+		L.RegFunction("VoidDelegate", GALDELIX_CollisionTriggerUtility_VoidDelegate);
 		L.EndClass();
 	}
 
@@ -40,5 +41,21 @@ public class VK_CollisionTriggerUtilityWrap
 			LuaDLL.lua_pushnil(L);
 		}
 		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int GALDELIX_CollisionTriggerUtility_VoidDelegate(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(GALDELIX.CollisionTriggerUtility.VoidDelegate), func);
+			ToLua.Push(L, arg0);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
 	}
 }

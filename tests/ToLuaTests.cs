@@ -64,4 +64,12 @@ public class ToLuaTests : System.IDisposable {
         LuaFramework.LuaLoader.inst.AddSearchBundle("lua_net", AssetBundle.LoadFromFile(zip), false);
         Assert.Equal(5001.0, lua.DoString("return require('net.proto').port")[0]);
     }
+
+    [Fact]
+    public void DelegateFactoryTurnsALuaFunctionIntoADelegateThatCallsIt() {
+        lua.DoString("function onValue(n, flag) got = { n, flag } end");
+        var d = (System.Action<int, bool>)DelegateFactory.CreateDelegate(typeof(System.Action<int, bool>), lua.GetFunction("onValue"));
+        d(7, true);
+        Assert.Equal(new object[] { 7.0, true }, lua.DoString("return got[1], got[2]"));
+    }
 }

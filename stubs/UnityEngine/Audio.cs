@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine: audio keeps its state; nothing is heard.
 namespace UnityEngine {
     public sealed class AudioClip : Object {
+        public delegate void PCMReaderCallback(float[] data);
+        public delegate void PCMSetPositionCallback(int position);
         public float length { get; set; }
         public int samples { get; set; }
         public int channels { get; set; } = 1;

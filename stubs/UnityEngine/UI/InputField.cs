@@ -7,6 +7,7 @@ namespace UnityEngine.UI {
         public enum ContentType { Standard = 0, IntegerNumber = 2, DecimalNumber = 3, Alphanumeric = 4, Password = 7 }
         [Serializable] public class OnChangeEvent : UnityEvent<string> { }
         [Serializable] public class SubmitEvent : UnityEvent<string> { }
+        public delegate char OnValidateInput(string text, int charIndex, char addedChar);
         string m_Text = "";
         public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
         public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
