@@ -1,0 +1,419 @@
+using System.Collections.Generic;
+using System.Linq;
+using LuaInterface;
+using Spine.Unity;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+using Z3_Core;
+
+// DelegateFactory is not in the build yet: a notification callback is set here as its Lua
+// delegate would set it, a C# delegate calling the Lua function.
+public class BattleTests : System.IDisposable {
+    readonly LuaState lua;
+
+    public BattleTests() {
+        EngineLoop.Reset();
+        lua = new LuaState();
+        lua.Start();
+        lua.BeginModule(null);
+        DGS_DBattleControllerWrap.Register(lua);
+        DGS_DObjectMonsterWrap.Register(lua);
+        DGS_CloundAnimationWrap.Register(lua);
+        DGS_ScrollRefreshWrap.Register(lua);
+        SELDAVEX_SceneMgrWrap.Register(lua);
+        SELDAVEX_SkeletonAnimationWrap.Register(lua);
+        SELDAVEX_SkeletonCodeWrap.Register(lua);
+        SELDAVEX_PointerEventListenerWrap.Register(lua);
+        lua.EndModule();
+        typeof(SELDAVEX_NotificationToLua).GetFields().ToList().ForEach(f => f.SetValue(null, null));
+        var main = new GameObject("Main");
+        var camera = main.AddComponent<Camera>();
+        main.AddComponent<SELDAVEX_GlobalMgr>().MainCamera = camera;
+    }
+
+    public void Dispose() => lua.Dispose();
+
+    LuaTable Table(string chunk) => (LuaTable)lua.DoString("return " + chunk)[0];
+    object Lua(string expr) => lua.DoString("return " + expr)[0];
+    static void RunFor(float seconds) => EngineLoop.Run(Mathf.RoundToInt(seconds / EngineLoop.FrameTime));
+
+    static DGS_DObjectMonster Monster(string name, int layer, Vector3 position) {
+        var go = new GameObject(name, typeof(BoxCollider), typeof(MeshRenderer));
+        go.layer = layer;
+        go.transform.position = position;
+        go.AddComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController {
+            animationClips = new[] { new AnimationClip { name = "Attack", length = 2f } } };
+        return go.AddComponent<DGS_DObjectMonster>();
+    }
+
+    static Collider Weapon(string name, int layer, LuaTable table) {
+        var go = new GameObject(name, typeof(BoxCollider));
+        go.layer = layer;
+        go.AddComponent<DGS_DCollisionController>().luaObject = table;
+        return go.GetComponent<Collider>();
+    }
+
+    [Fact]
+    public void ATouchOnTheBossTellsLuaWhichBossWasHitAndWhere() {
+        var boss = Monster("boss", DGS_GlobalBase.LayerBoss, new Vector3(0, 0, 10));
+        boss.luaObject = Table("{ name = 'dragon' }");
+        lua.DoString("function onBoss(t, p) hit = t.name .. '@' .. p.z end function touch(c) c:IsMousePointBossIndex(100) end");
+        var onBoss = lua.GetFunction("onBoss");
+        SELDAVEX_NotificationToLua.IsMousePointBossIndexCallback = (t, p) => onBoss.Call(t, p);
+        Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2);
+
+        lua.GetFunction("touch").Call(new GameObject("battle").AddComponent<DGS_DBattleController>());
+
+        Assert.Equal("dragon@9.5", Lua("hit"));
+    }
+
+    // Each probe reaches only its own layer and keeps the nearest monster on it.
+    [Theory]
+    [InlineData("boss", 9, "boss:near")]
+    [InlineData("boss", 8, "")]
+    [InlineData("normal", 8, "normal:near")]
+    [InlineData("normal", 9, "")]
+    [InlineData("collision", 12, "collision")]
+    [InlineData("collision", 8, "")]
+    public void ATouchHitsOnlyTheLayerOfItsProbe(string probe, int layer, string expected) {
+        var far = Monster("far", layer, Vector3.one * 6);
+        var near = Monster("near", layer, Vector3.one * 3);
+        SELDAVEX_GlobalMgr.Instance.MainCamera.transform.rotation = Quaternion.LookRotation(Vector3.one);
+        far.luaObject = Table("{ name = 'far' }");
+        near.luaObject = Table("{ name = 'near' }");
+        string got = "";
+        SELDAVEX_NotificationToLua.IsMousePointBossIndexCallback = (t, p) => got = "boss:" + t.GetStringField("name");
+        SELDAVEX_NotificationToLua.IsMousePointNormalIndexCallback = (t, p) => got = "normal:" + t.GetStringField("name");
+        SELDAVEX_NotificationToLua.IsMousePointCollisionIndexCallback = p => got = "collision";
+        var battle = new GameObject("battle").AddComponent<DGS_DBattleController>();
+        Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2);
+
+        if (probe == "boss") battle.IsMousePointBossIndex(100);
+        if (probe == "normal") battle.IsMousePointNormalIndex(Vector3.zero, 0.5f, 100);
+        if (probe == "collision") battle.IsMousePointCollisionIndex(100);
+
+        Assert.Equal(expected, got);
+    }
+
+    [Fact]
+    public void AMonsterMovesFlashesWhenHitReportsTheHitAndCallsBackAtItsClipProgress() {
+        SELDAVEX_GlobalMgr.Instance.IsCallbackLocal = true;
+        var monster = Monster("wolf", DGS_GlobalBase.LayerMonster, Vector3.zero);
+        monster.luaObject = Table("{ OnTriggerEnter = function(self, layer, other) hit = layer .. other.name end }");
+        lua.DoString(@"function act(m) m:SetPosition(1, 2, 3) m:AttackMaterial(1, 0, 0, 0.5)
+            m:AddAnimationCallback('attack', function() bite = true end, 0.5) end");
+
+        lua.GetFunction("act").Call(monster);
+        monster.SendMessage("OnTriggerEnter", Weapon("sword", 13, Table("{ name = 'sword' }")));
+
+        Assert.Equal(new Vector3(1, 2, 3), monster.transform.localPosition);
+        Assert.Equal(Color.red, monster.renderer.material.color);
+        Assert.Equal("13sword", Lua("hit"));
+        RunFor(0.6f);
+        Assert.Equal(Color.white, monster.renderer.material.color);
+        Assert.Null(Lua("bite"));
+        RunFor(0.5f);
+        Assert.Equal(true, Lua("bite"));
+    }
+
+    [Fact]
+    public void AWeaponReportsItsHitsThroughTheNotificationUntilCleared() {
+        var weapon = new GameObject("arrow", typeof(BoxCollider)).AddComponent<DGS_DObjectWeapon>();
+        weapon.luaObject = Table("{ name = 'arrow' }");
+        var hits = new List<string>();
+        SELDAVEX_NotificationToLua.OnWeaponTriggerEnterCallback = (t, layer) => hits.Add(t.GetStringField("name") + layer);
+        var wolf = Monster("wolf", DGS_GlobalBase.LayerMonster, Vector3.zero).GetComponent<Collider>();
+
+        weapon.SendMessage("OnTriggerEnter", wolf);
+        weapon.Clear();
+        weapon.SendMessage("OnTriggerEnter", wolf);
+
+        Assert.Equal(new[] { "arrow8" }, hits);
+    }
+
+    [Fact]
+    public void AWidgetReportsOnlyHitsFromCollisionObjectsToItsTable() {
+        var widget = new GameObject("barrel", typeof(BoxCollider)).AddComponent<DGS_DObjectWidget>();
+        widget.luaObject = Table("{ OnTriggerEnter = function(self, layer, other) hits = (hits or '') .. layer .. other.name end }");
+
+        widget.SendMessage("OnTriggerEnter", Weapon("bomb", 14, Table("{ name = 'bomb' }")));
+        widget.SendMessage("OnTriggerEnter", new GameObject("rock", typeof(BoxCollider)).GetComponent<Collider>());
+
+        Assert.Equal("14bomb", Lua("hits"));
+    }
+
+    [Fact]
+    public void TheBezierPathEndsAtItsEndPoint() {
+        var path = DGS_BezierMgr.GetBeizerList(Vector3.zero, new Vector3(1, 2, 0), new Vector3(2, 0, 0), 4);
+
+        Assert.Equal(new[] { new Vector3(0.5f, 0.75f, 0), new Vector3(1, 1, 0), new Vector3(1.5f, 0.75f, 0), new Vector3(2, 0, 0) }, path);
+    }
+
+    static SELDAVEX_StateManagerSMB Smb(Animator animator, string condition) {
+        var smb = ScriptableObject.CreateInstance<SELDAVEX_StateManagerSMB>();
+        smb.conditionName = condition;
+        animator.behaviours.Add(smb);
+        return smb;
+    }
+
+    static AnimatorStateInfo At(Animator animator, float normalizedTime) {
+        animator.Play("state", 0, normalizedTime);
+        return animator.GetCurrentAnimatorStateInfo(0);
+    }
+
+    [Fact]
+    public void TheAnimatorControllerPlaysAStateAndCallsBackAtItsPointsAndAtItsExit() {
+        var go = new GameObject("hero");
+        var animator = go.AddComponent<Animator>();
+        var smb = Smb(animator, "attack");
+        var controller = go.AddComponent<DGS_AnimatorController>();
+        var calls = new List<string>();
+
+        controller.PlayAnimation("attack", () => calls.Add("strike"), 0.5f);
+        Assert.True(animator.GetBool("attack"));
+        smb.OnStateEnter(animator, At(animator, 0f), 0);
+        smb.OnStateUpdate(animator, At(animator, 0.4f), 0);
+        Assert.Empty(calls);
+        smb.OnStateUpdate(animator, At(animator, 0.6f), 0);
+        controller.StopAnimation("attack", () => calls.Add("done"), MecanimParam.AniCallExit, false, false);
+        Assert.False(animator.GetBool("attack"));
+        smb.OnStateExit(animator, At(animator, 1f), 0);
+
+        Assert.Equal(new[] { "strike", "done" }, calls);
+    }
+
+    // Two visits of the state: enter, updates at 0.3, 0.6 and 1.6, exit; enter, update at 0.6, exit.
+    [Theory]
+    [InlineData(MecanimParam.AniCallEnter, false, "enter")]
+    [InlineData(MecanimParam.AniCallPerFrame, false, "0.3 0.6 1.6 0.6b")]
+    [InlineData(MecanimParam.AniCallExit, false, "exit")]
+    [InlineData(0.5f, false, "0.6")]
+    [InlineData(1.5f, false, "1.6")]
+    [InlineData(0.5f, true, "0.6 0.6b")]
+    [InlineData(MecanimParam.AniCallEnter, true, "enter enterb")]
+    public void AStateCallbackFiresAtItsPointOnceOrOncePerVisitWhenPersistent(float progress, bool persist, string expected) {
+        var animator = new GameObject("hero").AddComponent<Animator>();
+        var smb = Smb(animator, "attack");
+        string step = "", got = "";
+        smb.RegisterAnimCallback(() => got += " " + step, progress, false, persist);
+
+        foreach (var visit in new[] { "", "b" }) {
+            step = "enter" + visit; smb.OnStateEnter(animator, At(animator, 0f), 0);
+            foreach (var t in visit == "" ? new[] { 0.3f, 0.6f, 1.6f } : new[] { 0.6f }) {
+                step = t + visit; smb.OnStateUpdate(animator, At(animator, t), 0);
+            }
+            step = "exit" + visit; smb.OnStateExit(animator, At(animator, 1f), 0);
+        }
+
+        Assert.Equal(expected, got.Trim());
+    }
+
+    static readonly AnimationCurve Linear = new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 1));
+
+    static DGS_ScrollFlow Flow(int count) {
+        var canvas = new GameObject("flow", typeof(RectTransform));
+        var flow = canvas.AddComponent<DGS_ScrollFlow>();
+        flow.Rect = canvas.GetComponent<RectTransform>();
+        flow.PositionCurve = flow.ScaleCurve = flow.AlphaCurve = Linear;
+        flow.animationSpeed = 1;
+        for (int i = 0; i < count; i++) {
+            var item = new GameObject("card" + i, typeof(RectTransform), typeof(Image)).AddComponent<DGS_ScrollFlowItem>();
+            item.itemName = "card" + i;
+            item.transform.SetParent(canvas.transform, false);
+        }
+        return flow;
+    }
+
+    static void Drag(DGS_ScrollFlow flow, float dx) {
+        var data = new PointerEventData(null) { position = Vector2.zero };
+        ExecuteEvents.Execute(flow.gameObject, data, ExecuteEvents.beginDragHandler);
+        data.position = new Vector2(dx, 0);
+        data.delta = new Vector2(dx, 0);
+        ExecuteEvents.Execute(flow.gameObject, data, ExecuteEvents.dragHandler);
+        ExecuteEvents.Execute(flow.gameObject, data, ExecuteEvents.endDragHandler);
+        EngineLoop.RunUntil(() => !flow.animation, 600);
+    }
+
+    [Fact]
+    public void TheScrollFlowSnapsADraggedCardToTheCentreAndTellsLuaWhichOneAndThatADragEnded() {
+        var flow = Flow(5);
+        var refresh = flow.gameObject.AddComponent<DGS_ScrollRefresh>();
+        refresh._ScrollFlow = flow;
+        EngineLoop.Step();
+        lua.DoString(@"moves = {} function setup(r)
+            r:SetMoveEndCallback(function(tag, name) moves[#moves + 1] = tag .. name end)
+            r:SetDragEndCallback(function() dragged = true end)
+            r:Refresh() end");
+
+        lua.GetFunction("setup").Call(refresh);
+        Drag(flow, -100);
+
+        Assert.Equal("0card0 1card1", (string)Lua("table.concat(moves, ' ')"));
+        Assert.Equal(true, Lua("dragged"));
+        Assert.Equal(0.5f, flow.curItem.itemValue, 4);
+        Assert.Equal(new[] { 0.1f, 0.3f, 0.5f, 0.7f, 0.9f }, flow.allItems.Select(i => (float)System.Math.Round(i.itemValue, 4)));
+    }
+
+    // Any drag moves on by at least one slot in its direction; items past the track wrap around.
+    [Theory]
+    [InlineData(-100, 1)]
+    [InlineData(100, 4)]
+    [InlineData(-500, 2)]
+    [InlineData(-2, 1)]
+    public void AReleasedDragSnapsTheNextSlotInItsDirectionToTheCentre(float dx, int centreTag) {
+        var flow = Flow(5);
+        flow.Refresh();
+
+        Drag(flow, dx);
+
+        Assert.Equal(centreTag, flow.CurTag);
+        Assert.Equal(0.5f, flow.curItem.itemValue, 4);
+    }
+
+    [Fact]
+    public void TheShadowManagerSetsUpItsLightCameraOverTheProjector() {
+        var go = new GameObject("shadow");
+        var projector = go.AddComponent<Projector>();
+        projector.material = new Material((Shader)null);
+        projector.orthographicSize = 7;
+        go.AddComponent<DGS_ShadowMgr>();
+
+        EngineLoop.Step();
+
+        var light = go.GetComponent<Camera>();
+        Assert.True(light.orthographic);
+        Assert.Equal(7, light.orthographicSize);
+        Assert.Equal(DGS_GlobalBase.LayerShadowIndex, light.cullingMask);
+        Assert.Same(light.targetTexture, projector.material.GetTexture("_ShadowTex"));
+        Assert.Equal(1024, light.targetTexture.width);
+        Assert.Equal(DGS_GlobalBase.LayerShadowCullingIndex, projector.ignoreLayers);
+    }
+
+    static T Field<T>(object o, string name) =>
+        (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+
+    [Fact]
+    public void TheDebuggersReportTheFrameRateAndTheMemoryInUse() {
+        var go = new GameObject("debug");
+        var debugger = go.AddComponent<DGS_SimpleDebugger>();
+        var fps = go.AddComponent<SELDAVEX_ShowFPS>();
+
+        RunFor(0.55f);
+
+        Assert.Equal("FPS: 60.00", Field<string>(debugger, "FPSAAA"));
+        Assert.StartsWith("MonoUsed:", Field<string>(debugger, "sUserMemory"));
+        Assert.Equal("帧率:59 质量:" + QualitySettings.names[QualitySettings.GetQualityLevel()], Field<System.Text.StringBuilder>(fps, "m_stringBuilder").ToString());
+    }
+
+    [Fact]
+    public void TheLuaBridgeHandsTheEngineMessagesToItsTable() {
+        var bridge = new GameObject("tower", typeof(BoxCollider)).AddComponent<SELDAVEX_LuaBridge>();
+        bridge.luaObject = Table(@"{ OnTriggerEnter = function(self, go) log = (log or '') .. 'in:' .. go.name end,
+            OnCollisionExit = function(self, go) log = log .. ' off:' .. go.name end }");
+        var rock = new GameObject("rock", typeof(BoxCollider));
+        lua.BeginModule(null); lua.BeginModule("UnityEngine"); UnityEngine_GameObjectWrap.Register(lua); lua.EndModule(); lua.EndModule();
+
+        bridge.SendMessage("OnTriggerEnter", rock.GetComponent<Collider>());
+        bridge.SendMessage("OnCollisionExit", new Collision { collider = rock.GetComponent<Collider>() });
+        bridge.Clear();
+        bridge.SendMessage("OnTriggerEnter", rock.GetComponent<Collider>());
+
+        Assert.Equal("in:rock off:rock", Lua("log"));
+    }
+
+    [Fact]
+    public void TheSceneManagerLoadsThroughTheEmptySceneReportsProgressAndSwitchesCamera() {
+        var go = new GameObject("SceneMgr");
+        Object.DontDestroyOnLoad(go);
+        var scenes = go.AddComponent<SELDAVEX_SceneMgr>();
+        bool battleCamera = false;
+        SELDAVEX_NotificationToLua.OnChangeToBattleCamera = () => battleCamera = true;
+        lua.DoString(@"progress = {} function open(m) m:OpenScene('battle', 2,
+            function(p) progress[#progress + 1] = p end, function() done = true end) end");
+
+        lua.GetFunction("open").Call(scenes);
+        EngineLoop.RunUntil(() => Lua("done") != null, 100);
+
+        Assert.Equal("battle", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        Assert.Equal("0 90 100", (string)Lua("table.concat(progress, ' ')"));
+        Assert.True(battleCamera);
+    }
+
+    [Fact]
+    public void TheSkeletonAnimationsTellLuaWhenTheirAnimationCompletes() {
+        var go = new GameObject("cloud", typeof(SkeletonGraphic));
+        var cloud = go.AddComponent<DGS_CloundAnimation>();
+        var skeleton = go.AddComponent<SELDAVEX_SkeletonAnimation>();
+        EngineLoop.Step();
+        lua.DoString(@"function listen(c, s) c:AddEventListener(function(name) cloud = name end)
+            s:SetSkeletonListener(SELDAVEX_SkeletonCode.COMPLETE, function(state, track, loops) done = state .. track .. loops end) end");
+
+        lua.GetFunction("listen").Call(cloud, skeleton);
+        cloud.SetAnimName("fly");
+        cloud.Play();
+        RunFor(1.1f);
+
+        Assert.Equal("fly", Lua("cloud"));
+        Assert.Equal("fly01", Lua("done"));
+    }
+
+    [Fact]
+    public void APointerListenerCallsItsLuaFunctionOnAClick() {
+        var button = new GameObject("ok", typeof(RectTransform));
+        var listener = button.AddComponent<SELDAVEX_PointerEventListener>();
+        lua.DoString("function bind(l) l.onClick = function(tf, e) clicked = true end end");
+
+        lua.GetFunction("bind").Call(listener);
+        ExecuteEvents.Execute(button, new PointerEventData(null), ExecuteEvents.pointerClickHandler);
+
+        Assert.Equal(true, Lua("clicked"));
+    }
+
+    [Theory]
+    [InlineData(2340, 1080, 1.2207f)]
+    [InlineData(1024, 768, 1.1094f)]
+    [InlineData(1136, 700, 1f)]
+    public void TheScreenScaleFactorFitsTheDesignSizeToTheScreen(int width, int height, float scale) {
+        var panel = new GameObject("panel").AddComponent<SELDAVEX_ScreenScaleFactor>();
+        EngineLoop.Step();
+
+        Screen.SetResolution(width, height, true);
+        EngineLoop.Step();
+
+        Assert.Equal(scale, panel.transform.localScale.x, 3);
+    }
+
+    [Fact]
+    public void TheUiDepthPutsItsCanvasOnTopAndAWorldObjectsRenderersToo() {
+        var ui = new GameObject("popup").AddComponent<SELDAVEX_UIDepth>();
+        ui.order = 30;
+        var world = new GameObject("fx", typeof(MeshRenderer)).AddComponent<SELDAVEX_UIDepth>();
+        world.order = 5;
+        world.isUI = false;
+
+        EngineLoop.Step();
+
+        Assert.True(ui.canvas.overrideSorting);
+        Assert.Equal(30, ui.canvas.sortingOrder);
+        Assert.NotNull(ui.GetComponent<GraphicRaycaster>());
+        Assert.Equal(5, world.GetComponent<Renderer>().sortingOrder);
+    }
+
+    [Fact]
+    public void TheLightmapControllerSwitchesBetweenDayAndNight() {
+        var lights = new GameObject("lights").AddComponent<SELDAVEX_LightmapController>();
+        var night0 = new Texture2D(1, 1) { name = "night_0" };
+        var night1 = new Texture2D(1, 1) { name = "night_1" };
+        lights.nightLightmapFar = new[] { night1, night0 };
+        lights.nightSkyboxMaterial = new Material((Shader)null);
+        lights.InitLT(1);
+
+        lights.ApplyRender();
+
+        Assert.Equal(SELDAVEX_LightmapController.LightmapType.Night, lights.curLT);
+        Assert.Equal(new[] { night0, night1 }, LightmapSettings.lightmaps.Select(l => l.lightmapFar));
+        Assert.Same(lights.nightSkyboxMaterial, RenderSettings.skybox);
+    }
+}
