@@ -2,7 +2,7 @@ using LuaInterface;
 using UnityEngine;
 using Xunit;
 
-public partial class ToLuaTests : System.IDisposable {
+public class ToLuaTests : System.IDisposable {
     readonly LuaState lua;
 
     public ToLuaTests() {
@@ -71,5 +71,25 @@ public partial class ToLuaTests : System.IDisposable {
         var d = (System.Action<int, bool>)DelegateFactory.CreateDelegate(typeof(System.Action<int, bool>), lua.GetFunction("onValue"));
         d(7, true);
         Assert.Equal(new object[] { 7.0, true }, lua.DoString("return got[1], got[2]"));
+    }
+
+    [Fact]
+    public void CsReachesAClassThatHasNoWrap() {
+        ManualWrap.Register(lua);
+        object[] r = lua.DoString(@"local sb = Cs.System_Text_StringBuilder('Lua')
+            sb:Append('!')
+            return sb:ToString(), Cs.LuaFramework_AppConst.GameFrameRate");
+        Assert.Equal(new object[] { "Lua!", 60.0 }, r);
+    }
+
+    [Fact]
+    public void LuaCallsUtilThroughItsWrap() {
+        lua.BeginModule(null);
+        lua.BeginModule("LuaFramework");
+        LuaFramework_UtilWrap.Register(lua);
+        lua.EndModule();
+        lua.EndModule();
+        object[] r = lua.DoString("return LuaFramework.Util.Md5('abc'), LuaFramework.Util.GetTimeFormat('90001')");
+        Assert.Equal(new object[] { "900150983cd24fb0d6963f7d28e17f72", "1天2小时" }, r);
     }
 }
