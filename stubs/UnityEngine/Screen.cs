@@ -16,5 +16,6 @@ namespace UnityEngine {
         public static bool autorotateToLandscapeRight { get; set; } = true;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; fullScreen = fullscreen; }
+        internal static void Reset() { SetResolution(1280, 720, false); orientation = ScreenOrientation.LandscapeLeft; autorotateToPortrait = autorotateToPortraitUpsideDown = false; autorotateToLandscapeLeft = autorotateToLandscapeRight = true; }
     }
 }
