@@ -11,6 +11,8 @@ using GALDELIX;
 /// </summary>
 public class BaiduUtil : MonoBehaviour
 {
+    public static string baiduHost = "http://api.map.baidu.com";
+
     /// <summary>
     /// //百度开发者 AK
     /// </summary>
@@ -19,17 +21,17 @@ public class BaiduUtil : MonoBehaviour
    /// <summary>
     /// 百度定位URL地址
    /// </summary>
-    private string baiduLoationURL = "http://api.map.baidu.com/geocoder/v2/?&location={0},{1}&output=json&pois=1&ak={2}";
+    private string baiduLoationURL = baiduHost + "/geocoder/v2/?&location={0},{1}&output=json&pois=1&ak={2}";
 
     /// <summary>
     /// 百度坐标转换URL地址
     /// </summary>
-    private string cdTransformURL = "http://api.map.baidu.com/geoconv/v1/?coords={0},{1}&from=1&to=5&ak={2}";
+    private string cdTransformURL = baiduHost + "/geoconv/v1/?coords={0},{1}&from=1&to=5&ak={2}";
 
     /// <summary>
     /// 百度距离计算URL地址
     /// </summary>
-    private string distanceURL = "http://api.map.baidu.com/routematrix/v2/walking?output=json&origins={0}&destinations={1}&ak={2}";
+    private string distanceURL = baiduHost + "/routematrix/v2/walking?output=json&origins={0}&destinations={1}&ak={2}";
 
     /// <summary>
     /// 地球半径

@@ -52,14 +52,17 @@ namespace UnityEngine {
     }
 
     public class AndroidJavaObject : IDisposable {
+        // stand-in only: what the Java side answers, by method or field name (unset: the default value)
+        public static readonly System.Collections.Generic.Dictionary<string, Func<object[], object>> java = new System.Collections.Generic.Dictionary<string, Func<object[], object>>();
         public AndroidJavaObject(string className, params object[] args) { }
-        static T Default<T>() => typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject("") : default;
-        public void Call(string methodName, params object[] args) { }
-        public T Call<T>(string methodName, params object[] args) => Default<T>();
-        public void CallStatic(string methodName, params object[] args) { }
-        public T CallStatic<T>(string methodName, params object[] args) => Default<T>();
-        public T Get<T>(string fieldName) => Default<T>();
-        public T GetStatic<T>(string fieldName) => Default<T>();
+        static T Answer<T>(string name, object[] args) =>
+            java.TryGetValue(name, out var f) ? (T)f(args) : typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject("") : default;
+        public void Call(string methodName, params object[] args) => Answer<object>(methodName, args);
+        public T Call<T>(string methodName, params object[] args) => Answer<T>(methodName, args);
+        public void CallStatic(string methodName, params object[] args) => Answer<object>(methodName, args);
+        public T CallStatic<T>(string methodName, params object[] args) => Answer<T>(methodName, args);
+        public T Get<T>(string fieldName) => Answer<T>(fieldName, null);
+        public T GetStatic<T>(string fieldName) => Answer<T>(fieldName, null);
         public void Dispose() { }
     }
     public class AndroidJavaClass : AndroidJavaObject {
