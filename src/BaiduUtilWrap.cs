@@ -16,6 +16,7 @@ public class BaiduUtilWrap
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", Lua_ToString);
 		L.RegVar("ipadress", get_ipadress, set_ipadress);
+		L.RegVar("baiduHost", get_baiduHost, set_baiduHost);
 		L.EndClass();
 	}
 
@@ -196,6 +197,20 @@ public class BaiduUtilWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_baiduHost(IntPtr L)
+	{
+		try
+		{
+			LuaDLL.lua_pushstring(L, BaiduUtil.baiduHost);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
 	static int set_ipadress(IntPtr L)
 	{
 		object o = null;
@@ -210,6 +225,21 @@ public class BaiduUtilWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index ipadress on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_baiduHost(IntPtr L)
+	{
+		try
+		{
+			string arg0 = ToLua.CheckString(L, 2);
+			BaiduUtil.baiduHost = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
 		}
 	}
 }
