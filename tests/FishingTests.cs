@@ -1,10 +1,20 @@
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using GALDELIX;
+using LuaFramework;
 using LuaInterface;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+
+public class PressRecorder : MonoBehaviour, IPointerDownHandler, IPointerUpHandler {
+    public readonly List<string> presses = new List<string>();
+    public void OnPointerDown(PointerEventData e) => presses.Add("down");
+    public void OnPointerUp(PointerEventData e) => presses.Add("up");
+}
 
 public class FishingTests : System.IDisposable {
     readonly LuaState lua;
@@ -39,6 +49,355 @@ public class FishingTests : System.IDisposable {
         var t = new Texture2D(w, h);
         t.SetPixels(Enumerable.Repeat(Color.white, w * h).ToArray());
         return t;
+    }
+
+    static int bundles;
+
+    static GameObject Child(GameObject parent, string name) {
+        var go = new GameObject(name);
+        go.transform.SetParent(parent.transform, false);
+        return go;
+    }
+
+    // The game's bundle "fish" of module "Fish" holds the prefabs, dressed as the editor made them.
+    static (string bundle, GameObject fish, GameObject bullet) FishBundle() {
+        AppInfo.moduleName = "Fish";
+        string name = "fishes" + ++bundles;
+        var data = new MemoryStream();
+        using (var zip = new ZipArchive(data, ZipArchiveMode.Create, true)) { zip.CreateEntry("Fish.prefab"); zip.CreateEntry("Bullet.prefab"); }
+        ResourceManager.AddBundle("fish_" + name, AssetBundle.LoadFromMemory(data.ToArray()), true);
+        var fish = (GameObject)ResourceManager.LoadAsset("fish_" + name, "Fish");
+        fish.AddComponent<Animator>();
+        fish.transform.position = new Vector3(0, 0, 5000); // its children stay in the stand-in's scene: out of the raycasts' reach
+        Child(fish, "Body");
+        Child(fish, "Collider").AddComponent<BoxCollider>().size = new Vector3(4, 4, 4);
+        Child(fish, "Mesh").AddComponent<SkinnedMeshRenderer>();
+        var lockNode = Child(fish, "LockNode");
+        Child(lockNode, "Self").SetActive(false);
+        Child(lockNode, "Other").SetActive(false);
+        fish.AddComponent<BY_FishAction>();
+        var bullet = (GameObject)ResourceManager.LoadAsset("fish_" + name, "Bullet");
+        bullet.AddComponent<BY_BulletAction>();
+        return (name, fish, bullet);
+    }
+
+    static readonly List<string> heard = new List<string>();
+
+    static void HearLua() {
+        heard.Clear();
+        BY_NotificationToLua.FishInScreen = id => heard.Add("in:" + id);
+        BY_NotificationToLua.FishOutScreen = (id, kept) => heard.Add("out:" + id + ":" + kept);
+        BY_NotificationToLua.DestroyFishFromLuaTable = id => heard.Add("recycled:" + id);
+        BY_NotificationToLua.LockSelfFish = id => heard.Add("lock:" + id);
+        BY_NotificationToLua.UnLockSelfFish = id => heard.Add("unlock:" + id);
+        BY_NotificationToLua.DestroyBullet = (name, locked) => heard.Add("bullet:" + name + ":" + locked);
+        BY_NotificationToLua.OnBuletHitFish = (name, id, x, y) => heard.Add("hit:" + name + ":" + id + ":" + x + "," + y);
+        BY_NotificationToLua.LowFpsEvent = () => heard.Add("lowfps");
+    }
+
+    // The game layer: BY_UnityToLua with its pool, a fish pool of two preloaded from the bundle.
+    static BY_UnityToLua FishGame(string bundle, int preload = 2) {
+        HearLua();
+        var layer = new GameObject("BY_GameLayer", typeof(BY_SpawnPool), typeof(BY_UnityToLua));
+        EngineLoop.Step();
+        BY_UnityToLua.inst.CreatePool(bundle, "Fish", preload);
+        EngineLoop.Run(2);
+        return layer.GetComponent<BY_UnityToLua>();
+    }
+
+    BY_FishAction SwimFrom(BY_UnityToLua game, string bundle, int id, int route, params float[] xy) {
+        Bind(BY_FishActionWrap.Register);
+        var fish = game.GetFishFromPool(bundle, "Fish", null).GetComponent<BY_FishAction>();
+        lua.DoString("function swim(f, id, route, ...) local p = {...} f:Init(id) f.routeType = route f.moveSpeed = 60 " +
+            "for i = 1, #p, 2 do f:AddMovePoint({x = p[i], y = p[i + 1]}) end f:Move(1) end");
+        lua.GetFunction("swim").Call(new object[] { fish, id, route }.Concat(xy.Cast<object>()).ToArray());
+        return fish;
+    }
+
+    [Fact]
+    public void FishPoolHandsOutItsPreloadedFishAndTakesThemBackForReuse() {
+        var (bundle, _, _) = FishBundle();
+        var game = FishGame(bundle);
+        Bind(BY_UnityToLuaWrap.Register);
+        var pooled = game.transform.Cast<Transform>().ToArray();
+        Assert.Equal(2, pooled.Length);
+        Assert.All(pooled, t => Assert.False(t.gameObject.activeSelf));
+
+        lua.DoString("function spawn() local g = BY_UnityToLua.inst return g:GetFishFromPool('" + bundle + "', 'Fish', nil), g:GetFishFromPool('" + bundle + "', 'Fish', nil) end " +
+            "function recycle(f) BY_UnityToLua.inst:RemoveFishToPool(f) end");
+        var two = lua.GetFunction("spawn").Call().Cast<Transform>().ToArray();
+        Assert.Equal(pooled.OrderBy(t => t.GetInstanceID()), two.OrderBy(t => t.GetInstanceID()));
+        var fish = two[0].GetComponent<BY_FishAction>();
+        fish.isDie = true;
+        fish.GetComponentInChildren<Collider>().enabled = false;
+        lua.GetFunction("spawn").Call();
+        Assert.Equal(4, game.transform.childCount);
+
+        lua.GetFunction("recycle").Call(two[0]);
+        Assert.True(two[0].gameObject.activeSelf);
+        Assert.Equal(new Vector3(1000, 0, 0), two[0].position);
+        Assert.Same(two[0], game.GetFishFromPool(bundle, "Fish", null));
+        Assert.False(fish.isDie);
+        Assert.True(fish.GetComponentInChildren<Collider>().enabled);
+        Assert.False(fish.GetComponent<Animator>().GetBool("die"));
+    }
+
+    [Fact]
+    public void ASpawnedFishFollowsItsBezierRouteAndIsRecycledAtItsEnd() {
+        var (bundle, _, _) = FishBundle();
+        var game = FishGame(bundle);
+        var fish = SwimFrom(game, bundle, 7, 1, 0, 0, 60, 60, 120, 0);
+        Vector2 Bezier(float t) => (1 - t) * (1 - t) * Vector2.zero + 2 * (1 - t) * t * new Vector2(60, 60) + t * t * new Vector2(120, 0);
+        Assert.Equal((Vector3)Bezier(1 / 45f), fish.transform.position);
+
+        EngineLoop.RunUntil(() => fish.curAimRoadPoint == 23, 300);
+        Vector2 at = fish.transform.position;
+        Assert.InRange(Vector2.Distance(at, Bezier(23 / 45f)), 0, 0.001f);
+        Assert.Empty(heard);
+        EngineLoop.RunUntil(() => heard.Count > 0, 300);
+        Assert.Equal(new[] { "recycled:7" }, heard);
+        Assert.True(fish.isDie);
+        Assert.Equal(new Vector3(1000, 0, 0), fish.transform.position);
+    }
+
+    [Theory]
+    [InlineData(1, 2, 120f, 60f)]
+    [InlineData(3, 2, 120f, 60f)]
+    [InlineData(2, 289, 1920f, 0f)] // sine: a period every 4 * 120, four periods pass the layer's width
+    public void EachRouteTypeBuildsItsRoadFromTheControlPoints(int route, int points, float endX, float endY) {
+        var (bundle, _, _) = FishBundle();
+        var game = FishGame(bundle);
+        BY_FishAction.SetLayerWH(1280, 720);
+        var fish = SwimFrom(game, bundle, 3, route, 0, 0, 120, 60);
+        var road = (List<Vector2>)typeof(BY_FishAction).GetField("roadList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(fish);
+        Assert.Equal(points, road.Count);
+        Assert.InRange(Vector2.Distance(new Vector2(endX, endY), road[^1]), 0, 0.001f);
+        if (route == 2) Assert.InRange(Vector2.Distance(new Vector2(120, 60), road[18]), 0, 0.001f);
+    }
+
+    [Theory]
+    [InlineData(1, "in:5,out:5:False,recycled:5", true)]
+    [InlineData(3, "in:5,out:5:True", false)]
+    public void ScreenEdgeTellsLuaWhenAFishEntersAndLeavesAndRecyclesItUnlessLuaDoes(int route, string told, bool recycled) {
+        var (bundle, _, _) = FishBundle();
+        var game = FishGame(bundle);
+        var screen = new GameObject("Screen", typeof(BoxCollider)).AddComponent<BY_CheckInScreen>();
+        var fish = SwimFrom(game, bundle, 5, route, 0, 0, 1000, 0);
+        var collider = fish.GetComponentInChildren<Collider>();
+        screen.SendMessage("OnTriggerEnter", collider);
+        Assert.True(fish.inScreen);
+        screen.SendMessage("OnTriggerExit", collider);
+        Assert.Equal(told, string.Join(",", heard));
+        Assert.False(fish.inScreen);
+        Assert.Equal(BY_UnityToLua.screenCollideLayer, screen.gameObject.layer);
+        Assert.Equal(recycled, fish.transform.position.x == 1000);
+    }
+
+    [Fact]
+    public void HitFishTintsBrieflyAndACapturedFishPlaysItsDeathThenIsRecycled() {
+        var (bundle, prefab, _) = FishBundle();
+        prefab.GetComponent<BY_FishAction>().deadAnim = new AnimationClip { length = 1f };
+        var game = FishGame(bundle);
+        var fish = SwimFrom(game, bundle, 9, 1, 0, 0, 1000, 0);
+        var material = fish.GetComponentInChildren<SkinnedMeshRenderer>().material;
+        Color normal = material.color;
+        fish.Hurt();
+        Assert.NotEqual(normal, material.color);
+        EngineLoop.Step(0.25f);
+        Assert.Equal(normal, material.color);
+
+        fish.OnCapture();
+        Assert.True(fish.GetComponent<Animator>().GetBool("die"));
+        Assert.False(fish.GetComponentInChildren<Collider>().enabled);
+        Vector3 stopped = fish.transform.position;
+        EngineLoop.Step(0.5f);
+        Assert.Equal(stopped, fish.transform.position);
+        Assert.Empty(heard);
+        EngineLoop.Run(40);
+        Assert.Equal(new[] { "recycled:9" }, heard);
+    }
+
+    [Fact]
+    public void FishWithoutADeathClipOnlyFlinchesWhenCaptured() {
+        var (bundle, _, _) = FishBundle();
+        var fish = SwimFrom(FishGame(bundle), bundle, 4, 1, 0, 0, 1000, 0);
+        fish.OnCapture();
+        Assert.True(fish.GetComponent<Animator>().GetBool("hurt"));
+        Assert.False(fish.isDie);
+        float x = fish.transform.position.x;
+        EngineLoop.Step();
+        Assert.True(fish.transform.position.x > x);
+    }
+
+    [Fact]
+    public void FishSwitchesToItsOtherSwimAndSpeedsUpForTheClipThenBack() {
+        var (bundle, prefab, _) = FishBundle();
+        var anim = prefab.AddComponent<BY_FishAnimController>();
+        anim.changeSwinSecond = 1;
+        anim.otherSwinAnim = new AnimationClip { length = 2 };
+        BY_FishAnimController.SetEnableChangeSwin(true);
+        BY_FishAnimController.SetChangeSwinSpeed(3);
+        var game = FishGame(bundle);
+        var fish = SwimFrom(game, bundle, 2, 1, 0, 0, 10000, 0);
+        var animator = fish.GetComponent<Animator>();
+        EngineLoop.Step(0.9f);
+        Assert.Equal((0, 1f), (animator.GetInteger("swimState"), fish.speedRatio));
+        EngineLoop.Step(0.2f);
+        Assert.Equal((2, 3f), (animator.GetInteger("swimState"), fish.speedRatio));
+        EngineLoop.Step(2f);
+        Assert.Equal((1, 1f), (animator.GetInteger("swimState"), fish.speedRatio));
+        EngineLoop.Step(1f);
+        Assert.Equal(2, animator.GetInteger("swimState"));
+        game.RemoveFishToPool(fish.transform);
+        Assert.Equal(1, animator.GetInteger("swimState"));
+        BY_FishAnimController.SetEnableChangeSwin(false);
+    }
+
+    static BY_BulletAction Bullet(BY_UnityToLua game, string bundle, Vector3 at, float angle) {
+        var camera = new GameObject("GameCamera").AddComponent<Camera>();
+        camera.orthographic = true;
+        BY_BulletAction.InitBoundyPos();
+        var bullet = game.GetObjectFromPool(bundle, "Bullet", game.transform).GetComponent<BY_BulletAction>();
+        bullet.transform.position = at;
+        bullet.transform.localEulerAngles = new Vector3(0, 0, angle);
+        return bullet;
+    }
+
+    [Fact]
+    public void ALockedBulletHomesInOnItsFishIgnoresOthersAndReportsTheHit() {
+        var (bundle, _, _) = FishBundle();
+        var game = FishGame(bundle);
+        var target = SwimFrom(game, bundle, 11, 1, 4, 0, 4, 1);
+        target.moveSpeed = 0;
+        var other = SwimFrom(game, bundle, 12, 1, -4, 0, -4, 1);
+        other.moveSpeed = 0;
+        var bullet = Bullet(game, bundle, new Vector3(0, -4, 0), 0);
+        var hitBox = target.GetComponentInChildren<Collider>();
+        bullet.LockFish = hitBox.transform;
+
+        EngineLoop.Step(0.1f);
+        Assert.Equal(new Vector3(0, -1, 0), bullet.transform.position);
+        EngineLoop.Step(0.01f);
+        Vector3 toFish = (target.transform.position - bullet.transform.position).normalized;
+        Assert.InRange(Vector3.Distance(bullet.transform.up, toFish), 0, 0.001f);
+        bullet.SendMessage("OnTriggerEnter", other.GetComponentInChildren<Collider>());
+        Assert.Empty(heard);
+        bullet.SendMessage("OnTriggerEnter", hitBox);
+        Assert.Equal(new[] { "hit:Bullet(Clone):11:4,0" }, heard);
+        Assert.NotEqual(Color.white, target.GetComponentInChildren<SkinnedMeshRenderer>().material.color);
+    }
+
+    [Theory]
+    [InlineData(9f, 0f, 315f, 45f)]   // right edge
+    [InlineData(-9f, 0f, 45f, 315f)]  // left edge
+    [InlineData(0f, 5f, 315f, 225f)]  // top edge
+    [InlineData(0f, -5f, 225f, 315f)] // bottom edge
+    public void AnOrdinaryBulletBouncesBackIntoTheScreenAtEachEdge(float x, float y, float angle, float bounced) {
+        var (bundle, _, _) = FishBundle();
+        var bullet = Bullet(FishGame(bundle), bundle, new Vector3(x, y, 0), angle);
+        Vector3 bound = GameObject.Find("GameCamera").GetComponent<Camera>().ScreenToWorldPoint(new Vector3(Screen.width, Screen.height, 0));
+        EngineLoop.Step();
+        Assert.Equal(bounced, bullet.transform.localEulerAngles.z, 3);
+        Vector3 p = bullet.transform.position;
+        Assert.True(Mathf.Abs(p.x) < bound.x && Mathf.Abs(p.y) < bound.y);
+        Assert.Empty(heard);
+    }
+
+    [Theory]
+    [InlineData(1, false, "bullet:Bullet(Clone):False")]
+    [InlineData(0, true, "bullet:Bullet(Clone):True")]
+    public void AThroughOrLockedBulletLeavingTheScreenIsReportedToLua(int type, bool locked, string told) {
+        var (bundle, _, _) = FishBundle();
+        var game = FishGame(bundle);
+        var fish = SwimFrom(game, bundle, 1, 1, 0, 0, 0, 1);
+        fish.moveSpeed = 0;
+        Bind(BY_BulletActionWrap.Register);
+        var bullet = Bullet(game, bundle, new Vector3(0, 4.9f, 0), 0);
+        lua.DoString("function kind(b, t) b:OnSetBulletType(t) end");
+        lua.GetFunction("kind").Call(bullet, type);
+        if (locked) bullet.LockFish = fish.GetComponentInChildren<Collider>().transform;
+        EngineLoop.Run(2);
+        Assert.Equal(told, heard.Distinct().Single());
+    }
+
+    [Fact]
+    public void HoldingThePointerInLockModeLocksTheFishUnderItAndPassesThePressOn() {
+        var (bundle, _, _) = FishBundle();
+        var game = FishGame(bundle);
+        var fish = SwimFrom(game, bundle, 6, 1, 0, 0, 0, 1);
+        fish.moveSpeed = 0;
+        var camera = new GameObject("GameCamera").AddComponent<Camera>();
+        camera.orthographic = true;
+        camera.transform.position = new Vector3(0, 0, -10);
+        var ui = new GameObject("UiLayer", typeof(RectTransform), typeof(GraphicRaycaster));
+        ui.AddComponent<EventSystem>();
+        GameObject Panel(string name) {
+            var go = Child(ui, name);
+            ((RectTransform)go.AddComponent<RectTransform>()).sizeDelta = new Vector2(Screen.width, Screen.height);
+            go.transform.position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
+            go.AddComponent<Image>();
+            return go;
+        }
+        var button = Panel("button").AddComponent<PressRecorder>();
+        var overlay = Panel("lock").AddComponent<BY_LockFishAction>();
+        overlay.gameCamera = camera;
+        overlay.LockSwitch = true;
+        var press = new PointerEventData(EventSystem.current) { position = camera.WorldToScreenPoint(Vector3.zero) };
+        Input.mousePosition = press.position;
+
+        ExecuteEvents.Execute(overlay.gameObject, press, ExecuteEvents.pointerDownHandler);
+        EngineLoop.Step(0.1f);
+        Assert.Equal(new[] { "lock:6" }, heard);
+        Assert.True(fish.isLock);
+        Assert.True(fish.transform.Find("LockNode/Self").gameObject.activeSelf);
+        EngineLoop.Step(0.1f);
+        Assert.Single(heard);
+        Input.mousePosition = new Vector3(10, 10, 0);
+        EngineLoop.Step(0.1f);
+        Assert.Equal(new[] { "lock:6", "unlock:6" }, heard);
+        ExecuteEvents.Execute(overlay.gameObject, press, ExecuteEvents.pointerUpHandler);
+        Input.mousePosition = press.position;
+        EngineLoop.Step(0.1f);
+        Assert.Equal(2, heard.Count);
+        Assert.Equal(new[] { "down", "up" }, button.presses);
+    }
+
+    [Theory]
+    [InlineData(0.05f, true)]
+    [InlineData(0.04f, false)]
+    public void TwentyFramesASecondOrFewerSwitchTheGameToItsLowQualityAndTellLua(float frameTime, bool low) {
+        QualitySettings.names = new[] { "Hall", "BuYuHighLevel", "BuYuLowLevel" };
+        var (bundle, _, _) = FishBundle();
+        var game = FishGame(bundle);
+        Assert.Equal(1, QualitySettings.GetQualityLevel());
+        var shadow = Child(Child(new GameObject("Main"), "BY_GameLayer"), "BYShadow");
+        game.BeginCheckFPS();
+        EngineLoop.FrameTime = frameTime;
+        EngineLoop.RunUntil(() => Time.time > 6f, 1000);
+        Assert.Equal(low ? new[] { "lowfps" } : new string[0], heard);
+        Assert.Equal(low ? 2 : 1, QualitySettings.GetQualityLevel());
+        Assert.Equal(!low, shadow.activeSelf);
+        Object.DestroyImmediate(game.gameObject);
+        Assert.Equal(0.02f, Time.fixedDeltaTime);
+    }
+
+    [Fact]
+    public void BackgroundShowsTheLevelsPictureAndACrossFadeRemovesTheOldScene() {
+        var data = new MemoryStream();
+        using (var zip = new ZipArchive(data, ZipArchiveMode.Create, true)) zip.CreateEntry("background_2.png");
+        ResourceManager.AddBundle("res_background", AssetBundle.LoadFromMemory(data.ToArray()));
+        var scene = new GameObject("scene", typeof(MeshRenderer));
+        var particle = Child(Child(scene, "particles"), "bubbles").AddComponent<MeshRenderer>();
+        particle.material.SetColor("_TintColor", Color.white);
+        var controller = scene.AddComponent<BY_SceneAnimController>();
+        controller.SetScene(2);
+        Assert.Equal("background_2", scene.GetComponent<Renderer>().material.GetTexture("_MainTex").name);
+
+        controller.SceneFadeCross();
+        RunFor(1f);
+        Assert.InRange(particle.material.GetColor("_TintColor").a, 0.1f, 0.9f);
+        RunFor(1.1f);
+        Assert.True(scene == null);
     }
 
     [Fact]

@@ -35,7 +35,10 @@ namespace UnityEngine {
 
     public static class QualitySettings {
         static int level = 2;
-        public static string[] names { get; } = { "Low", "Medium", "High" };
+        static readonly string[] defaults = { "Low", "Medium", "High" };
+        static QualitySettings() => EngineLoop.Resetting += () => { names = defaults; level = 2; };
+        /// <summary>Settable by a test: the project's own quality level names.</summary>
+        public static string[] names { get; set; } = defaults;
         public static int GetQualityLevel() => level;
         public static void SetQualityLevel(int index) => level = Mathf.Clamp(index, 0, names.Length - 1);
         public static void SetQualityLevel(int index, bool applyExpensiveChanges) => SetQualityLevel(index);
