@@ -81,22 +81,29 @@ public class FishingTests : System.IDisposable {
         return (name, fish, bullet);
     }
 
-    static readonly List<string> heard = new List<string>();
-
-    static void HearLua() {
-        heard.Clear();
-        BY_NotificationToLua.FishInScreen = id => heard.Add("in:" + id);
-        BY_NotificationToLua.FishOutScreen = (id, kept) => heard.Add("out:" + id + ":" + kept);
-        BY_NotificationToLua.DestroyFishFromLuaTable = id => heard.Add("recycled:" + id);
-        BY_NotificationToLua.LockSelfFish = id => heard.Add("lock:" + id);
-        BY_NotificationToLua.UnLockSelfFish = id => heard.Add("unlock:" + id);
-        BY_NotificationToLua.DestroyBullet = (name, locked) => heard.Add("bullet:" + name + ":" + locked);
-        BY_NotificationToLua.OnBuletHitFish = (name, id, x, y) => heard.Add("hit:" + name + ":" + id + ":" + x + "," + y);
-        BY_NotificationToLua.LowFpsEvent = () => heard.Add("lowfps");
+    // Lua's listeners, set on VK.BY_NotificationToLua through its wrap; each logs what it hears.
+    void HearLua() {
+        lua.BeginModule(null);
+        lua.BeginModule("VK");
+        VK_BY_NotificationToLuaWrap.Register(lua);
+        lua.EndModule();
+        lua.EndModule();
+        lua.DoString(@"heard = {} local n = VK.BY_NotificationToLua
+            local function log(...) heard[#heard + 1] = table.concat({...}, ':') end
+            n.FishInScreen = function(id) log('in', id) end
+            n.FishOutScreen = function(id, kept) log('out', id, tostring(kept)) end
+            n.DestroyFishFromLuaTable = function(id) log('recycled', id) end
+            n.LockSelfFish = function(id) log('lock', id) end
+            n.UnLockSelfFish = function(id) log('unlock', id) end
+            n.DestroyBullet = function(name, locked) log('bullet', name, tostring(locked)) end
+            n.OnBuletHitFish = function(name, id, x, y) log('hit', name, id, x .. ',' .. y) end
+            n.LowFpsEvent = function() log('lowfps') end");
     }
 
+    string[] heard => ((string)lua.DoString("return table.concat(heard, '|')")[0]).Split('|', System.StringSplitOptions.RemoveEmptyEntries);
+
     // The game layer: BY_UnityToLua with its pool, a fish pool of two preloaded from the bundle.
-    static BY_UnityToLua FishGame(string bundle, int preload = 2) {
+    BY_UnityToLua FishGame(string bundle, int preload = 2) {
         HearLua();
         var layer = new GameObject("BY_GameLayer", typeof(BY_SpawnPool), typeof(BY_UnityToLua));
         EngineLoop.Step();
@@ -154,7 +161,7 @@ public class FishingTests : System.IDisposable {
         Vector2 at = fish.transform.position;
         Assert.InRange(Vector2.Distance(at, Bezier(23 / 45f)), 0, 0.001f);
         Assert.Empty(heard);
-        EngineLoop.RunUntil(() => heard.Count > 0, 300);
+        EngineLoop.RunUntil(() => heard.Length > 0, 300);
         Assert.Equal(new[] { "recycled:7" }, heard);
         Assert.True(fish.isDie);
         Assert.Equal(new Vector3(1000, 0, 0), fish.transform.position);
@@ -176,8 +183,8 @@ public class FishingTests : System.IDisposable {
     }
 
     [Theory]
-    [InlineData(1, "in:5,out:5:False,recycled:5", true)]
-    [InlineData(3, "in:5,out:5:True", false)]
+    [InlineData(1, "in:5,out:5:false,recycled:5", true)]
+    [InlineData(3, "in:5,out:5:true", false)]
     public void ScreenEdgeTellsLuaWhenAFishEntersAndLeavesAndRecyclesItUnlessLuaDoes(int route, string told, bool recycled) {
         var (bundle, _, _) = FishBundle();
         var game = FishGame(bundle);
@@ -253,7 +260,7 @@ public class FishingTests : System.IDisposable {
         BY_FishAnimController.SetEnableChangeSwin(false);
     }
 
-    static BY_BulletAction Bullet(BY_UnityToLua game, string bundle, Vector3 at, float angle) {
+    BY_BulletAction Bullet(BY_UnityToLua game, string bundle, Vector3 at, float angle) {
         var camera = new GameObject("GameCamera").AddComponent<Camera>();
         camera.orthographic = true;
         BY_BulletAction.InitBoundyPos();
@@ -304,8 +311,8 @@ public class FishingTests : System.IDisposable {
     }
 
     [Theory]
-    [InlineData(1, false, "bullet:Bullet(Clone):False")]
-    [InlineData(0, true, "bullet:Bullet(Clone):True")]
+    [InlineData(1, false, "bullet:Bullet(Clone):false")]
+    [InlineData(0, true, "bullet:Bullet(Clone):true")]
     public void AThroughOrLockedBulletLeavingTheScreenIsReportedToLua(int type, bool locked, string told) {
         var (bundle, _, _) = FishBundle();
         var game = FishGame(bundle);
@@ -358,7 +365,7 @@ public class FishingTests : System.IDisposable {
         ExecuteEvents.Execute(overlay.gameObject, press, ExecuteEvents.pointerUpHandler);
         Input.mousePosition = press.position;
         EngineLoop.Step(0.1f);
-        Assert.Equal(2, heard.Count);
+        Assert.Equal(2, heard.Length);
         Assert.Equal(new[] { "down", "up" }, button.presses);
     }
 

@@ -22,15 +22,19 @@ namespace UnityEngine {
 
             AsyncOperation.RunPending();
             foreach (var mb in Live()) if (!mb.m_Started && mb.isActiveAndEnabled) { mb.m_Started = true; Messages.Call(mb, "Start"); }
+            float frameDelta = Time.deltaTime;
             while (Time.fixedTime + Time.fixedDeltaTime <= Time.time) {
                 Time.fixedTime += Time.fixedDeltaTime;
+                Time.deltaTime = Time.fixedDeltaTime;
                 Send("FixedUpdate");
                 Coroutines.Run(Coroutines.Phase.Fixed);
             }
+            Time.deltaTime = frameDelta;
             Send("Update");
             Coroutines.Run(Coroutines.Phase.Update);
             Invokes.Run();
             Send("LateUpdate");
+            foreach (var mb in Live()) if (mb.m_Started && mb.isActiveAndEnabled && mb.GetComponent<Camera>() != null) Messages.Find(mb.GetType(), "OnRenderImage", 2)?.Invoke(mb, new object[] { null, null });
             Coroutines.Run(Coroutines.Phase.EndOfFrame);
             foreach (var d in doomed.ToArray())
                 if (d.at <= Time.time) { doomed.Remove(d); DestroyNow(d.obj); }
@@ -45,7 +49,7 @@ namespace UnityEngine {
             foreach (var go in objects.ToArray()) if (go && go.transform.parent == null) DestroyNow(go);
             objects.Clear(); doomed.Clear(); Coroutines.running.Clear(); Invokes.Clear(); AsyncOperation.pending.Clear();
             SceneManagement.SceneManager.Reset();
-            Time.Reset(); PlayerPrefs.DeleteAll(); Application.Reset(); Input.Reset();
+            Time.Reset(); Screen.Reset(); PlayerPrefs.DeleteAll(); Application.Reset(); Input.Reset(); Microphone.Reset(); WebCamTexture.devices = new WebCamDevice[0];
             Random.InitState(0);
             FrameTime = 1f / 60f;
             Resetting?.Invoke();
