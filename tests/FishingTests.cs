@@ -18,6 +18,7 @@ public class PressRecorder : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
 
 public class FishingTests : System.IDisposable {
     readonly LuaState lua;
+    readonly string module = AppInfo.moduleName;
 
     public FishingTests() {
         EngineLoop.Reset();
@@ -25,7 +26,10 @@ public class FishingTests : System.IDisposable {
         lua.Start();
     }
 
-    public void Dispose() => lua.Dispose();
+    public void Dispose() {
+        lua.Dispose();
+        AppInfo.moduleName = module;
+    }
 
     static void RunFor(float seconds) => EngineLoop.Run(Mathf.RoundToInt(seconds / EngineLoop.FrameTime));
 
