@@ -9,21 +9,26 @@ public class PlaneTests : System.IDisposable {
 
     public PlaneTests() {
         EngineLoop.Reset();
-        Screen.SetResolution(1280, 720, false);
         lua = new LuaState();
         lua.Start();
+        LuaBinder.Bind(lua);
     }
 
+    // The hooks Lua set die with its state.
     public void Dispose() {
-        Screen.SetResolution(1280, 720, false);
+        CPlane_NotificationToLua.RemoveBulletObjectToPool = CPlane_NotificationToLua.BulletObjectStayTrigger = null;
+        CPlane_NotificationToLua.BulletObjectExitTrigger = CPlane_NotificationToLua.CallPlaneCollisions = null;
+        CF_NotificationToLua.OnTriggerEnter2D = null;
+        CF_NotificationToLua.OnTriggerStay2D = null;
+        CF_NotificationToLua.OnCombo = null;
+        CF_NotificationToLua.OnFruitMiss = null;
+        CF_NotificationToLua.OnCollisionBlenderEnter = null;
+        CF_NotificationToLua.OnCollisionBlenderExit = null;
+        NotificationToLua.OnSupportScreenRotate = null;
         lua.Dispose();
     }
 
-    void Bind(params System.Action<LuaState>[] wraps) {
-        lua.BeginModule(null);
-        foreach (var w in wraps) w(lua);
-        lua.EndModule();
-    }
+    object[] Lua(string chunk) => lua.DoString(chunk);
 
     static Camera MainCamera(float size) {
         var go = new GameObject("Main Camera") { tag = "MainCamera" };
@@ -104,8 +109,33 @@ public class PlaneTests : System.IDisposable {
     }
 
     [Fact]
+    public void KernelSpawnsFromItsPoolAndReusesWhatWasRecycled() {
+        string zip = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "planetests_plane_bullets.u3d");
+        System.IO.File.Delete(zip);
+        using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
+            archive.CreateEntry("bullet.prefab");
+        LuaFramework.ResourceManager.AddBundle("plane_bullets", AssetBundle.LoadFromFile(zip), true);
+        var kernel = new GameObject("kernel", typeof(PlanePathological.HP_SpawnPool), typeof(HP_GameKernel));
+        var layer = new GameObject("layer").transform;
+        EngineLoop.Step();
+        Lua(@"function spawn(parent) return HP_GameKernel.inst:GetObjectFromPool('bullets', 'bullet', parent) end
+            function recycle(t) HP_GameKernel.inst:RemoveObjectToPool(t) end");
+        Lua("HP_GameKernel.inst:CreatePool('bullets', 'bullet', 2)");
+        EngineLoop.Run(3);
+        Assert.Equal(2, kernel.transform.childCount);
+        var a = (Transform)lua.GetFunction("spawn").Call(layer)[0];
+        var b = (Transform)lua.GetFunction("spawn").Call(layer)[0];
+        Assert.NotSame(a, b);
+        Assert.All(new[] { a, b }, t => Assert.True(t.parent == layer && t.gameObject.activeSelf));
+        lua.GetFunction("recycle").Call(a);
+        Assert.False(a.gameObject.activeSelf);
+        Assert.Same(kernel.transform, a.parent);
+        Assert.Same(a, lua.GetFunction("spawn").Call(layer)[0]);
+        LuaFramework.ResourceManager.UnloadGameAssetBundles();
+    }
+
+    [Fact]
     public void GroundScrollsDownAndATileBelowTheEndJumpsBackToTheStart() {
-        Bind(HP_GameGroundWrap.Register);
         var a = new GameObject("a");
         var b = new GameObject("b");
         b.transform.localPosition = new Vector3(0, -9.5f, 0);
@@ -114,7 +144,7 @@ public class PlaneTests : System.IDisposable {
         ground.EndSence = new Vector3(0, -10, 0);
         ground.StartMountion = new Vector3(0, 10, 0);
         ground.Speed = 60;
-        lua.DoString("function tick(g) g:UpdateGround() end");
+        Lua("function tick(g) g:UpdateGround() end");
         for (int i = 0; i < 2; i++) {
             EngineLoop.Step();
             lua.GetFunction("tick").Call(ground);
@@ -125,8 +155,7 @@ public class PlaneTests : System.IDisposable {
 
     [Fact]
     public void GameCameraWidensANarrowScreenAndReportsRotationSupport() {
-        var reported = new List<int>();
-        NotificationToLua.OnSupportScreenRotate = r => reported.Add(r);
+        Lua("rotate = '' VK.NotificationToLua.OnSupportScreenRotate = function(r) rotate = rotate .. r end");
         Screen.SetResolution(1125, 2436, false);
         var cam = MainCamera(5.68f);
         var before = Screen.orientation;
@@ -138,19 +167,17 @@ public class PlaneTests : System.IDisposable {
         Assert.Equal(6.929f, cam.orthographicSize, 3);
         Object.DestroyImmediate(cam.gameObject);
         Assert.Equal(before, Screen.orientation);
-        Assert.Equal(new[] { 1, 0 }, reported);
-        NotificationToLua.OnSupportScreenRotate = null;
+        Assert.Equal("10", Lua("return rotate")[0]);
     }
 
     [Fact]
     public void BulletHitOnAPlaneReachesLuaOnEnterStayAndExit() {
-        Bind(CPlaneBulletWrap.Register, CPlane_NotificationToLuaWrap.Register);
         var enemy = Collider("EnemyPlane(Clone)");
         enemy.gameObject.AddComponent<CPlaneAction>().PlaneId = 3;
         var bullet = new GameObject("bullet").AddComponent<CPlaneBullet>();
         bullet.ObjType = new[] { "EnemyPlane" };
         bullet.BulletType = "player";
-        lua.DoString(@"hits = ''
+        Lua(@"hits = ''
             local function log(kind) return function(b, n, p, t) hits = hits .. kind .. b .. n .. p .. t .. ';' end end
             CPlane_NotificationToLua.RemoveBulletObjectToPool = log('enter')
             CPlane_NotificationToLua.BulletObjectStayTrigger = log('stay')
@@ -162,36 +189,31 @@ public class PlaneTests : System.IDisposable {
         bullet.SendMessage("OnTriggerExit2D", enemy);
         bullet.SendMessage("OnTriggerEnter2D", Collider("cloud"));
         Assert.Equal("enter7EnemyPlane(Clone)3player;stay7EnemyPlane(Clone)3player;exit7EnemyPlane(Clone)3player;",
-            lua.DoString("return hits")[0]);
-        CPlane_NotificationToLua.RemoveBulletObjectToPool = CPlane_NotificationToLua.BulletObjectStayTrigger = CPlane_NotificationToLua.BulletObjectExitTrigger = null;
+            Lua("return hits")[0]);
     }
 
     [Fact]
     public void PlaneCollisionReachesLua() {
-        Bind(CPlane_NotificationToLuaWrap.Register);
         var plane = new GameObject("player").AddComponent<CPlaneAction>();
         plane.PlaneId = 1;
         plane.PlaneType = "mine";
         plane.ObjType = new[] { "EnemyPlane" };
-        lua.DoString("CPlane_NotificationToLua.CallPlaneCollisions = function(id, n, t) hit = id .. n .. t end");
+        Lua("CPlane_NotificationToLua.CallPlaneCollisions = function(id, n, t) hit = id .. n .. t end");
         plane.SendMessage("OnTriggerEnter2D", Collider("EnemyPlane(Clone)"));
-        Assert.Equal("1EnemyPlane(Clone)mine", lua.DoString("return hit")[0]);
-        CPlane_NotificationToLua.CallPlaneCollisions = null;
+        Assert.Equal("1EnemyPlane(Clone)mine", Lua("return hit")[0]);
     }
 
     [Fact]
     public void ThrownFruitFliesItsArcAndIsReportedMissedBelowTheLimit() {
-        GameObject missed = null;
-        CF_NotificationToLua.OnFruitMiss = (name, go) => missed = go;
+        Lua("VK.CF_NotificationToLua.OnFruitMiss = function(name, go) missed = go end");
         var fruit = new GameObject("apple", typeof(RectTransform));
         fruit.AddComponent<CF_Throw>();
         EngineLoop.Run(30);
         Assert.InRange(fruit.transform.localPosition.x, 66, 78);
         Assert.InRange(fruit.transform.localPosition.y, 250, 320);
         Assert.True(EngineLoop.RunUntil(() => !fruit.activeSelf, 600));
-        Assert.Same(fruit, missed);
+        Assert.Same(fruit, Lua("return missed")[0]);
         Assert.True(fruit.transform.localPosition.y < -420);
-        CF_NotificationToLua.OnFruitMiss = null;
     }
 
     // The knife under the camera; the blade child carries the trigger.
@@ -211,10 +233,9 @@ public class PlaneTests : System.IDisposable {
 
     [Fact]
     public void KnifeFollowsTheTouchReportsEachCutAndAComboOfThree() {
-        var cuts = new List<(GameObject, float, float)>();
-        var combos = new List<int>();
-        CF_NotificationToLua.OnTriggerEnter2D = (go, z, slice) => cuts.Add((go, z, slice));
-        CF_NotificationToLua.OnCombo = n => combos.Add(n);
+        Lua(@"cuts = {} combos = ''
+            VK.CF_NotificationToLua.OnTriggerEnter2D = function(go, z, slice) cuts[#cuts + 1] = { go, z, slice } end
+            VK.CF_NotificationToLua.OnCombo = function(n) combos = combos .. n end");
         var blade = Knife();
         Finger(640, 360, TouchPhase.Began);
         Finger(712, 432, TouchPhase.Moved);
@@ -223,17 +244,16 @@ public class PlaneTests : System.IDisposable {
         blade.SendMessage("OnTriggerEnter2D", fruit);
         blade.SendMessage("OnTriggerEnter2D", Fruit(0));
         blade.SendMessage("OnTriggerEnter2D", Fruit(0));
-        Assert.Equal(fruit.gameObject, cuts[0].Item1);
-        Assert.Equal(30f, cuts[0].Item2, 3);
-        Assert.Equal(45f, cuts[0].Item3, 3);
-        Assert.Empty(combos);
+        var first = Lua("return cuts[1][1], cuts[1][2], cuts[1][3], combos");
+        Assert.Same(fruit.gameObject, first[0]);
+        Assert.Equal(30.0, System.Convert.ToDouble(first[1]), 3);
+        Assert.Equal(45.0, System.Convert.ToDouble(first[2]), 3);
+        Assert.Equal("", first[3]);
         EngineLoop.Run(6);
-        Assert.Equal(new[] { 3 }, combos);
+        Assert.Equal("3", Lua("return combos")[0]);
         Finger(712, 432, TouchPhase.Ended);
         blade.SendMessage("OnTriggerEnter2D", Fruit(0));
-        Assert.Equal(3, cuts.Count);
-        CF_NotificationToLua.OnTriggerEnter2D = null;
-        CF_NotificationToLua.OnCombo = null;
+        Assert.Equal(3L, System.Convert.ToInt64(Lua("return #cuts")[0]));
     }
 
     [Theory]
@@ -244,36 +264,29 @@ public class PlaneTests : System.IDisposable {
     [InlineData(100, -100, 135f)]
     [InlineData(-100, -100, 45f)]
     public void KnifeSliceAngleIsTheStrokeTurnedUpwardMeasuredFromTheRight(int dx, int dy, float angle) {
-        float slice = -1;
-        CF_NotificationToLua.OnTriggerStay2D = (go, z, s) => slice = s;
+        Lua("VK.CF_NotificationToLua.OnTriggerStay2D = function(go, z, s) slice = s end");
         var blade = Knife();
         Finger(640, 360, TouchPhase.Began);
         Finger(640 + dx, 360 + dy, TouchPhase.Moved);
         blade.SendMessage("OnTriggerStay2D", Fruit(0));
-        Assert.Equal(angle, slice, 3);
-        CF_NotificationToLua.OnTriggerStay2D = null;
+        Assert.Equal(angle, System.Convert.ToDouble(Lua("return slice")[0]), 3);
     }
 
     [Fact]
     public void BlenderReportsContactStartAndEnd() {
-        var events = new List<string>();
-        CF_NotificationToLua.OnCollisionBlenderEnter = go => events.Add("enter " + go.name);
-        CF_NotificationToLua.OnCollisionBlenderExit = go => events.Add("exit " + go.name);
+        Lua(@"events = ''
+            VK.CF_NotificationToLua.OnCollisionBlenderEnter = function(go) events = events .. 'enter ' .. go.name .. ';' end
+            VK.CF_NotificationToLua.OnCollisionBlenderExit = function(go) events = events .. 'exit ' .. go.name end");
         var blender = new GameObject("blender").AddComponent<CF_BlenderCollison>();
         var hit = new Collision2D { collider = Collider("knife") };
         blender.SendMessage("OnCollisionEnter2D", hit);
         blender.SendMessage("OnCollisionExit2D", hit);
-        Assert.Equal(new[] { "enter knife", "exit knife" }, events);
-        CF_NotificationToLua.OnCollisionBlenderEnter = null;
-        CF_NotificationToLua.OnCollisionBlenderExit = null;
+        Assert.Equal("enter knife;exit knife", Lua("return events")[0]);
     }
 }
 
 public class EvrivexTests {
-    public EvrivexTests() {
-        EngineLoop.Reset();
-        Screen.SetResolution(1280, 720, false);
-    }
+    public EvrivexTests() => EngineLoop.Reset();
 
     [Fact]
     public void AnimatorWalksWithADirectionClipToAPointInItsBandAndStops() {
@@ -359,6 +372,5 @@ public class EvrivexTests {
         Screen.SetResolution(w, h, false);
         EngineLoop.Step();
         Assert.Equal(scale, go.transform.localScale.x, 3);
-        Screen.SetResolution(1280, 720, false);
     }
 }
