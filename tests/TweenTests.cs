@@ -44,6 +44,20 @@ public class TweenTests : System.IDisposable {
     }
 
     [Fact]
+    public void ActionManagerFadesAGraphicForLuaAndCallsBackAtTheEnd() {
+        LuaBinder.Bind(lua);
+        var image = new GameObject("panel").AddComponent<UnityEngine.UI.Image>();
+        lua.DoString("function fade(t) ActionManager.inst:FadeTo(t, 0, 0.5, function() done = true end) end");
+        lua.GetFunction("fade").Call(image.transform);
+        RunFor(0.25f);
+        Assert.InRange(image.color.a, 0.1f, 0.9f);
+        Assert.Null(lua.DoString("return done")[0]);
+        RunFor(0.3f);
+        Assert.Equal(0f, image.color.a);
+        Assert.Equal(true, lua.DoString("return done")[0]);
+    }
+
+    [Fact]
     public void CloudAnimationHandsTheCompletedAnimationToItsLuaListener() {
         var go = new GameObject("cloud");
         go.AddComponent<SkeletonGraphic>();

@@ -11,11 +11,14 @@ public class UiTests {
     // Lua logs each call by name (with a plain second argument); result() returns the log and the last arguments.
     const string Recorder = "log = {} function on(name) return function(a, b) first, second = a, b " +
         "log[#log + 1] = type(b) == 'userdata' and name or name .. ':' .. tostring(b) end end " +
-        "function result() return table.concat(log, ','), first, second end ";
+        "function result() return table.concat(log, ','), first, second end " +
+        "function listen(t, ...) for _, e in ipairs({...}) do t['on' .. e] = on(e) end end ";
 
     static LuaState Lua(string chunk) {
         var L = new LuaState();
         L.Start();
+        LuaBinder.Bind(L);
+        ManualWrap.Register(L);
         L.DoString(Recorder + chunk);
         return L;
     }
@@ -31,6 +34,12 @@ public class UiTests {
         var go = new GameObject(name, typeof(RectTransform));
         if (parent != null) go.transform.SetParent(parent, false);
         return go;
+    }
+
+    static Camera Ortho() {
+        var camera = new GameObject("camera").AddComponent<Camera>();
+        camera.orthographic = true;
+        return camera;
     }
 
     static PointerEventData Pointer(Vector2 position, Vector2 delta, Camera camera = null) {
@@ -49,16 +58,8 @@ public class UiTests {
         var go = Ui("button");
         var num = Ui("Num", go.transform).AddComponent<Image>();
         go.AddComponent<ImageColor>();
-        var listener = go.AddComponent<PointerEventListener>();
-        listener.onClick = Fn(L, "click");
-        listener.onDown = Fn(L, "down");
-        listener.onUp = Fn(L, "up");
-        listener.onBeginDrag = Fn(L, "begin");
-        listener.onDrag = Fn(L, "drag");
-        listener.onEndDrag = Fn(L, "finish");
-        listener.onMove = Fn(L, "move");
-        var camera = new GameObject("camera").AddComponent<Camera>();
-        camera.orthographic = true;
+        L.GetFunction("listen").Call(go.transform, "Click", "Down", "Up", "BeginDrag", "Drag", "EndDrag", "Move");
+        var camera = Ortho();
         EngineLoop.Step();
 
         var data = Pointer(new Vector2(100, 100), new Vector2(30, 0), camera);
@@ -72,7 +73,7 @@ public class UiTests {
         ExecuteEvents.Execute(go, data, ExecuteEvents.endDragHandler);
 
         var result = Result(L);
-        Assert.Equal("down,up,click,begin,drag,move,finish", result[0]);
+        Assert.Equal("Down,Up,Click,BeginDrag,Drag,Move,EndDrag", result[0]);
         Assert.Same(go.transform, result[1]);
         Assert.Same(data, result[2]);
         Vector3 moved = camera.ScreenToWorldPoint(data.position) - camera.ScreenToWorldPoint(data.position - data.delta);
@@ -88,11 +89,25 @@ public class UiTests {
         var L = Lua("");
         var go = Ui("button");
         go.AddComponent<Button>().interactable = interactable;
-        go.AddComponent<PointerEventListener>().onClick = Fn(L, "click");
+        L.GetFunction("listen").Call(go.transform, "Click");
         var data = Pointer(Vector2.zero, Vector2.zero);
         data.dragging = dragging;
         ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler);
-        Assert.Equal(reached ? "click" : "", Result(L)[0]);
+        Assert.Equal(reached ? "Click" : "", Result(L)[0]);
+    }
+
+    [Theory]
+    [InlineData("on('Moved')", "Moved", true)]
+    [InlineData("true", "", true)]
+    [InlineData("false", "", false)]
+    public void OnMoveTakesAFunctionTrueClearsItsHandlerAndFalseRemovesTheMove(string value, string reached, bool moves) {
+        var L = Lua("function set(t) t.onMove = on('Move') t.onMove = " + value + " end");
+        var go = Ui("piece");
+        L.GetFunction("set").Call(go.transform);
+        EngineLoop.Step();
+        ExecuteEvents.Execute(go, Pointer(new Vector2(100, 100), new Vector2(30, 0), Ortho()), ExecuteEvents.dragHandler);
+        Assert.Equal(reached, Result(L)[0]);
+        Assert.Equal(moves, go.transform.position.x > 0);
     }
 
     [Fact]
@@ -146,6 +161,53 @@ public class UiTests {
         Assert.Equal(0.5, System.Convert.ToDouble(Result(L)[1]), 3);
         Assert.Equal(12f, layout.spacing);
         Assert.Equal(TextAnchor.MiddleCenter, layout.childAlignment);
+    }
+
+    [Fact]
+    public void DropdownUIFillsItsOptionsAndReportsTheChoice() {
+        var L = Lua("function fill(t) DropdownUI.SetDropdown(t, 1, {'low', 'mid', 'high'}, nil) DropdownUI.AddDropdownOnValueChange(t, on('chose')) end");
+        var go = Ui("dropdown");
+        var dropdown = go.AddComponent<Dropdown>();
+        dropdown.captionText = Ui("Label", go.transform).AddComponent<Text>();
+        L.GetFunction("fill").Call(go.transform);
+        Assert.Equal(new[] { "low", "mid", "high" }, dropdown.options.ConvertAll(o => o.text));
+        Assert.Equal("mid", dropdown.captionText.text);
+        dropdown.value = 2;
+        Assert.Equal("chose:nil", Result(L)[0]);
+        Assert.Equal(2.0, System.Convert.ToDouble(Result(L)[1]));
+    }
+
+    [Fact]
+    public void AnimatorManagerPlaysTheStateAndCallsBackOnTheClipsEndEvent() {
+        var L = Lua("");
+        new GameObject("Main").AddComponent<LuaFramework.Main>();
+        var zip = new System.IO.MemoryStream();
+        using (var archive = new System.IO.Compression.ZipArchive(zip, System.IO.Compression.ZipArchiveMode.Create, true)) archive.CreateEntry("win.prefab");
+        LuaFramework.ResourceManager.AddBundle("uitests_fx", AssetBundle.LoadFromMemory(zip.ToArray()));
+        var prefab = (GameObject)LuaFramework.ResourceManager.LoadAsset("uitests_fx", "win");
+        prefab.AddComponent<Animator>();
+        prefab.AddComponent<AnimatorComplete>();
+
+        var fx = (Transform)L.DoString("return AnimatorManager.inst:PlayAnimator('uitests_fx', 'win', on('started'), on('ended'))")[0];
+        Assert.True(fx.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("win"));
+        Assert.Equal("started:nil", Result(L)[0]);
+        fx.gameObject.SendMessage("OnComplete");
+        Assert.Equal("started:nil,ended:nil", Result(L)[0]);
+        Assert.Same(fx.gameObject, Result(L)[1]);
+    }
+
+    [Fact]
+    public void ScaleToScreenMultipliesItsScaleByTheMainScaleAtStart() {
+        LuaFramework.Main.Scale = new Vector3(1.5f, 0.5f, 1);
+        try {
+            var go = Ui("panel");
+            go.transform.localScale = new Vector3(2, 2, 2);
+            go.AddComponent<LuaFramework.ScaleToScreen>();
+            EngineLoop.Step();
+            Assert.Equal(new Vector3(3, 1, 2), go.transform.localScale);
+        } finally {
+            LuaFramework.Main.Scale = Vector3.one;
+        }
     }
 
     class Cell : MonoBehaviour {
