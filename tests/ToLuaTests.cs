@@ -7,7 +7,6 @@ public class ToLuaTests : System.IDisposable {
 
     public ToLuaTests() {
         EngineLoop.Reset();
-        LuaFramework.LuaLoader.inst = (LuaFramework.LuaLoader)System.Activator.CreateInstance(typeof(LuaFramework.LuaLoader), true); // no bundles left by a start test
         lua = new LuaState();
         lua.Start();
     }
