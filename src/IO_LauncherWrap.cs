@@ -124,7 +124,7 @@ public class IO_LauncherWrap
 		{
 			ToLua.CheckArgsCount(L, 3);
 			string arg0 = ToLua.CheckString(L, 1);
-			LuaInterface.LuaByteBuffer arg1 = (LuaInterface.LuaByteBuffer)ToLua.CheckObject(L, 2, typeof(LuaInterface.LuaByteBuffer));
+			LuaInterface.LuaByteBuffer arg1 = new LuaInterface.LuaByteBuffer(ToLua.CheckByteBuffer(L, 2));
 			System.Action<ushort, LuaInterface.LuaByteBuffer> arg2 = null;
 			if (LuaDLL.lua_type(L, 3) != LuaTypes.LUA_TFUNCTION) arg2 = (System.Action<ushort, LuaInterface.LuaByteBuffer>)ToLua.CheckObject(L, 3, typeof(System.Action<ushort, LuaInterface.LuaByteBuffer>));
 			else arg2 = DelegateFactory.CreateDelegate(typeof(System.Action<ushort, LuaInterface.LuaByteBuffer>), ToLua.ToLuaFunction(L, 3)) as System.Action<ushort, LuaInterface.LuaByteBuffer>;
@@ -144,7 +144,7 @@ public class IO_LauncherWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			string arg0 = ToLua.CheckString(L, 1);
-			LuaInterface.LuaByteBuffer arg1 = (LuaInterface.LuaByteBuffer)ToLua.CheckObject(L, 2, typeof(LuaInterface.LuaByteBuffer));
+			LuaInterface.LuaByteBuffer arg1 = new LuaInterface.LuaByteBuffer(ToLua.CheckByteBuffer(L, 2));
 			IO.Launcher.Push(arg0, arg1);
 			return 0;
 		}

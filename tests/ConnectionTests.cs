@@ -58,25 +58,22 @@ public class ConnectionTests : IDisposable
 {
     readonly MomServer _server = new MomServer();
     readonly LuaState _lua = new LuaState();
-    readonly Action<string, string, LuaByteBuffer> _trigger;
-    readonly Action<ushort, LuaByteBuffer> _reply;
 
     public ConnectionTests()
     {
         EngineLoop.Reset();
         new GameObject("UiLoop").AddComponent<UiLoop>();
         _lua.Start();
-        _lua.BeginModule(null);
-        _lua.BeginModule("IO");
-        IO_LauncherArgsWrap.Register(_lua);
-        _lua.EndModule();
-        _lua.EndModule();
+        LuaBinder.Bind(_lua);
         _lua.DoString(@"events = {}
             function trigger(name, arg, data) events[#events + 1] = name .. ':' .. arg .. ':' .. tostring(data) end
-            function reply(err, data) events[#events + 1] = 'reply:' .. err .. ':' .. tostring(data) end");
-        LuaFunction trigger = _lua.GetFunction("trigger"), reply = _lua.GetFunction("reply");
-        _trigger = (name, arg, data) => trigger.Call(name, arg, data);
-        _reply = (err, data) => reply.Call(err, data);
+            function reply(err, data) events[#events + 1] = 'reply:' .. err .. ':' .. tostring(data) end
+            function Start(settings)
+                local a = IO.LauncherArgs.New()
+                a.ConnectionStr = '127.0.0.1:" + _server.Port + @"'
+                for k, v in pairs(settings or {}) do a[k] = v end
+                IO.Launcher.Start('game', a, trigger)
+            end");
     }
 
     // Launcher keeps one mom loop per process; after UiLoop's OnDestroy stops it, a fresh Init may start it again.
@@ -92,18 +89,15 @@ public class ConnectionTests : IDisposable
 
     string Events => (string)_lua.DoString("return table.concat(events, '|')")[0];
 
-    void WaitFor(string evt)
+    void WaitFor(string evt, int count = 1)
     {
-        EngineLoop.RunUntil(() => { Thread.Sleep(1); return Events.Contains(evt); }, 3000);
-        Assert.Contains(evt, Events);
+        EngineLoop.RunUntil(() => { Thread.Sleep(1); return Events.Split('|').Count(e => e.StartsWith(evt)) >= count; }, 3000);
+        Assert.Equal(count, Events.Split('|').Count(e => e.StartsWith(evt)));
     }
-
-    LauncherArgs Args(string settings = "") => (LauncherArgs)_lua.DoString(
-        "local a = IO.LauncherArgs.New() a.ConnectionStr = '127.0.0.1:" + _server.Port + "' " + settings + " return a")[0];
 
     void Open()
     {
-        Launcher.Start("game", Args(), _trigger);
+        _lua.DoString("Start()");
         _server.Accept();
         WaitFor("OnOpen:0:");
     }
@@ -112,9 +106,9 @@ public class ConnectionTests : IDisposable
     public void RequestWithoutSessionGetsErrorEight()
     {
         _server.Dispose();
-        Launcher.Start("game", Args("a.AutoReconnectEnabled = false"), _trigger);
+        _lua.DoString("Start({AutoReconnectEnabled = false})");
         WaitFor("OnError:");
-        Launcher.Request("game", new LuaByteBuffer(new byte[] { 1 }), _reply);
+        _lua.DoString("IO.Launcher.Request('game', 'x', reply)");
         WaitFor("reply:8:");
     }
 
@@ -122,7 +116,7 @@ public class ConnectionTests : IDisposable
     public void RequestGetsServerReply()
     {
         Open();
-        Launcher.Request("game", new LuaByteBuffer(Encoding.UTF8.GetBytes("abc")), _reply);
+        _lua.DoString("IO.Launcher.Request('game', 'abc', reply)");
         var (kind, id, payload) = _server.Read();
         Assert.Equal(MomServer.Request, kind);
         _server.Send(MomServer.Response, id, new byte[] { 3, 0 }.Concat(payload.Reverse()).ToArray());
@@ -144,14 +138,13 @@ public class ConnectionTests : IDisposable
         _server.CloseClient();
         WaitFor("OnClose:ClosedByServer:");
         _server.Accept();
-        EngineLoop.RunUntil(() => { Thread.Sleep(1); return Events.Split('|').Count(e => e == "OnOpen:0:") == 2; }, 3000);
-        Assert.Equal(2, Events.Split('|').Count(e => e == "OnOpen:0:"));
+        WaitFor("OnOpen:0:", 2);
     }
 
     [Fact]
     public void SilentServerGivesKeepAliveTimeout()
     {
-        Launcher.Start("game", Args("a.AutoReconnectEnabled = false a.KeepAliveInterval = 30 a.KeepAliveCountDeadLine = 2"), _trigger);
+        _lua.DoString("Start({AutoReconnectEnabled = false, KeepAliveInterval = 30, KeepAliveCountDeadLine = 2})");
         _server.Accept();
         WaitFor("OnClose:KeepAliveTimeout:");
     }
@@ -159,7 +152,8 @@ public class ConnectionTests : IDisposable
     [Fact]
     public void SecondStartWithSameTagIsRefused()
     {
-        Launcher.Start("game", Args("a.AutoReconnectEnabled = false"), _trigger);
-        Assert.Throws<ArgumentException>(() => Launcher.Start("game", Args("a.AutoReconnectEnabled = false"), _trigger));
+        _lua.DoString("Start({AutoReconnectEnabled = false})");
+        var e = Assert.Throws<LuaException>(() => _lua.DoString("Start({AutoReconnectEnabled = false})"));
+        Assert.Contains("same key", e.Message);
     }
 }
