@@ -8,8 +8,6 @@ using UnityEngine.UI;
 using Xunit;
 using Z3_Core;
 
-// DelegateFactory is not in the build yet: a notification callback is set here as its Lua
-// delegate would set it, a C# delegate calling the Lua function.
 public class BattleTests : System.IDisposable {
     readonly LuaState lua;
 
@@ -17,16 +15,8 @@ public class BattleTests : System.IDisposable {
         EngineLoop.Reset();
         lua = new LuaState();
         lua.Start();
-        lua.BeginModule(null);
-        DGS_DBattleControllerWrap.Register(lua);
-        DGS_DObjectMonsterWrap.Register(lua);
-        DGS_CloundAnimationWrap.Register(lua);
-        DGS_ScrollRefreshWrap.Register(lua);
-        SELDAVEX_SceneMgrWrap.Register(lua);
-        SELDAVEX_SkeletonAnimationWrap.Register(lua);
-        SELDAVEX_SkeletonCodeWrap.Register(lua);
-        SELDAVEX_PointerEventListenerWrap.Register(lua);
-        lua.EndModule();
+        LuaBinder.Bind(lua);
+        DelegateFactory.Register();
         typeof(SELDAVEX_NotificationToLua).GetFields().ToList().ForEach(f => f.SetValue(null, null));
         var main = new GameObject("Main");
         var camera = main.AddComponent<Camera>();
@@ -59,9 +49,8 @@ public class BattleTests : System.IDisposable {
     public void ATouchOnTheBossTellsLuaWhichBossWasHitAndWhere() {
         var boss = Monster("boss", DGS_GlobalBase.LayerBoss, new Vector3(0, 0, 10));
         boss.luaObject = Table("{ name = 'dragon' }");
-        lua.DoString("function onBoss(t, p) hit = t.name .. '@' .. p.z end function touch(c) c:IsMousePointBossIndex(100) end");
-        var onBoss = lua.GetFunction("onBoss");
-        SELDAVEX_NotificationToLua.IsMousePointBossIndexCallback = (t, p) => onBoss.Call(t, p);
+        lua.DoString(@"SELDAVEX_NotificationToLua.IsMousePointBossIndexCallback = function(t, p) hit = t.name .. '@' .. p.z end
+            function touch(c) c:IsMousePointBossIndex(100) end");
         Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2);
 
         lua.GetFunction("touch").Call(new GameObject("battle").AddComponent<DGS_DBattleController>());
@@ -170,18 +159,20 @@ public class BattleTests : System.IDisposable {
         var smb = Smb(animator, "attack");
         var controller = go.AddComponent<DGS_AnimatorController>();
         var calls = new List<string>();
+        lua.DoString("function play(c) c:PlayAnimation('attack', function() strike = true end, 0.5) end");
 
-        controller.PlayAnimation("attack", () => calls.Add("strike"), 0.5f);
+        lua.GetFunction("play").Call(controller);
         Assert.True(animator.GetBool("attack"));
         smb.OnStateEnter(animator, At(animator, 0f), 0);
         smb.OnStateUpdate(animator, At(animator, 0.4f), 0);
-        Assert.Empty(calls);
+        Assert.Null(Lua("strike"));
         smb.OnStateUpdate(animator, At(animator, 0.6f), 0);
+        Assert.Equal(true, Lua("strike"));
         controller.StopAnimation("attack", () => calls.Add("done"), MecanimParam.AniCallExit, false, false);
         Assert.False(animator.GetBool("attack"));
         smb.OnStateExit(animator, At(animator, 1f), 0);
 
-        Assert.Equal(new[] { "strike", "done" }, calls);
+        Assert.Equal(new[] { "done" }, calls);
     }
 
     // Two visits of the state: enter, updates at 0.3, 0.6 and 1.6, exit; enter, update at 0.6, exit.
@@ -313,7 +304,6 @@ public class BattleTests : System.IDisposable {
         bridge.luaObject = Table(@"{ OnTriggerEnter = function(self, go) log = (log or '') .. 'in:' .. go.name end,
             OnCollisionExit = function(self, go) log = log .. ' off:' .. go.name end }");
         var rock = new GameObject("rock", typeof(BoxCollider));
-        lua.BeginModule(null); lua.BeginModule("UnityEngine"); UnityEngine_GameObjectWrap.Register(lua); lua.EndModule(); lua.EndModule();
 
         bridge.SendMessage("OnTriggerEnter", rock.GetComponent<Collider>());
         bridge.SendMessage("OnCollisionExit", new Collision { collider = rock.GetComponent<Collider>() });
@@ -328,9 +318,8 @@ public class BattleTests : System.IDisposable {
         var go = new GameObject("SceneMgr");
         Object.DontDestroyOnLoad(go);
         var scenes = go.AddComponent<SELDAVEX_SceneMgr>();
-        bool battleCamera = false;
-        SELDAVEX_NotificationToLua.OnChangeToBattleCamera = () => battleCamera = true;
-        lua.DoString(@"progress = {} function open(m) m:OpenScene('battle', 2,
+        lua.DoString(@"SELDAVEX_NotificationToLua.OnChangeToBattleCamera = function() battleCamera = true end
+            progress = {} function open(m) m:OpenScene('battle', 2,
             function(p) progress[#progress + 1] = p end, function() done = true end) end");
 
         lua.GetFunction("open").Call(scenes);
@@ -338,7 +327,7 @@ public class BattleTests : System.IDisposable {
 
         Assert.Equal("battle", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
         Assert.Equal("0 90 100", (string)Lua("table.concat(progress, ' ')"));
-        Assert.True(battleCamera);
+        Assert.Equal(true, Lua("battleCamera"));
     }
 
     [Fact]
@@ -415,5 +404,94 @@ public class BattleTests : System.IDisposable {
         Assert.Equal(SELDAVEX_LightmapController.LightmapType.Night, lights.curLT);
         Assert.Equal(new[] { night0, night1 }, LightmapSettings.lightmaps.Select(l => l.lightmapFar));
         Assert.Same(lights.nightSkyboxMaterial, RenderSettings.skybox);
+    }
+    static int bundles;
+
+    // A bundle of blank prefabs, added as the start adds the downloaded bundles.
+    static string Bundle(params string[] prefabs) {
+        string name = "dgs_test" + ++bundles, zip = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + ".u3d");
+        System.IO.File.Delete(zip);
+        using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
+            foreach (var p in prefabs) archive.CreateEntry(p + ".prefab");
+        LuaFramework.ResourceManager.AddBundle(name, AssetBundle.LoadFromFile(zip));
+        return name;
+    }
+
+    [Fact]
+    public void ThePoolManagerLoadsAMonsterOnceRecyclesItAndGoesOnWithoutAPoolThatWasNeverMade() {
+        new GameObject("MonsterPool").AddComponent<TorraRel.DGS_SpawnPool>();
+        var pools = new GameObject("Pools").AddComponent<DGS_DPoolMgr>();
+        EngineLoop.Step();
+        lua.DoString(@"function load(m, b) local a = m:LoadMonster(b, 'Wolf', 2) local c = m:LoadMonster(b, 'Wolf', 2)
+            m:DestroyMonster(a) return a, c, m:LoadMonster(b, 'Wolf', 2), m:LoadUI(b, 'Wolf', 1) end");
+
+        var got = lua.GetFunction("load").Call(pools, Bundle("Wolf"));
+        var hud = new GameObject("hud").transform;
+        pools.DestroyUI(hud);
+        EngineLoop.Step();
+
+        Assert.Equal("Wolf", ((Transform)got[0]).name.Substring(0, 4));
+        Assert.NotSame(got[0], got[1]);
+        Assert.Same(got[0], got[2]);
+        Assert.True(((Transform)got[2]).gameObject.activeSelf);
+        Assert.Null(got[3]);
+        Assert.True(hud == null);
+    }
+
+    [Fact]
+    public void TheResourceManagerPutsALoadedUiUnderTheMainUiAndHandsItToLua() {
+        var ui = new GameObject("UIMain2D");
+        SELDAVEX_GlobalMgr.Instance.UIMain2D = ui;
+        lua.DoString("function load(b) local tf = SELDAVEX_ResMgr.LoadUIPrefab(b, 'Shop') shop = tf.parent.name .. '/' .. tf.name end");
+
+        lua.GetFunction("load").Call(Bundle("Shop"));
+
+        Assert.Equal("UIMain2D/Shop", Lua("shop"));
+    }
+
+    static void Inspector(object o, string field, object value) =>
+        o.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(o, value);
+
+    [Fact]
+    public void TheMeshManagerClonesAMonsterAndHandsItsRenderersToTheBaker() {
+        var types = new GameObject("type0").transform;
+        var template = new GameObject("Ghost", typeof(MeshRenderer));
+        template.transform.SetParent(types);
+        template.SetActive(false);
+        var baker = new GameObject("baker0").AddComponent<DigitalOpus.MB.Core.MB3_MultiMeshBaker>();
+        var meshes = new GameObject("meshes").AddComponent<SELDAVEX_MeshMgr>();
+        Inspector(meshes, "m_meshType0", types);
+        Inspector(meshes, "m_mulMeshBaker0", baker);
+
+        var ghost = meshes.LoadMonster("Ghost", 0);
+
+        Assert.True(ghost.gameObject.activeSelf);
+        Assert.Equal(new[] { ghost.gameObject }, baker.objsToMesh);
+        Assert.True(ghost.GetComponent<Renderer>().enabled);
+        Assert.Empty(ghost.GetComponent<Renderer>().materials);
+        Assert.Null(meshes.LoadMonster("Ghost", 4));
+        meshes.DestroyMonster(ghost, 0);
+        Assert.Empty(baker.objsToMesh);
+    }
+
+    [Fact]
+    public void ALuaComponentCallsItsTableOnAwakeStartTriggerAndDestroy() {
+        var tower = new GameObject("tower", typeof(BoxCollider));
+        lua.DoString(@"log = {} Tower = { name = 'Tower' }
+            function Tower:New() return setmetatable({ name = 'Tower' }, { __index = Tower }) end
+            function Tower:Awake(go) log[#log + 1] = 'awake:' .. go.name end
+            function Tower:Start(go) log[#log + 1] = 'start' end
+            function Tower:OnTriggerEnter(go) log[#log + 1] = 'hit:' .. go.name end
+            function Tower:OnDestroy(go) log[#log + 1] = 'destroy' end
+            function add(go) local t = SELDAVEX_LuaComponent.Add(go, Tower) return rawequal(t, SELDAVEX_LuaComponent.Get(go, Tower)) end");
+
+        Assert.Equal(true, lua.GetFunction("add").Call(tower)[0]);
+        EngineLoop.Step();
+        tower.SendMessage("OnTriggerEnter", new GameObject("arrow", typeof(BoxCollider)).GetComponent<Collider>());
+        lua.DoString("function remove(go) SELDAVEX_LuaComponent.Remove(go, Tower) end");
+        lua.GetFunction("remove").Call(tower);
+        EngineLoop.Step();
+
+        Assert.Equal("awake:tower start hit:arrow destroy", Lua("table.concat(log, ' ')"));
     }
 }
