@@ -46,11 +46,11 @@ public class ToLuaTests : System.IDisposable {
     public void RequireFindsScriptsThroughTheLuaLoader() {
         string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "toluatests");
         System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "game"));
-        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Main.lua"), "local u = require('game.util') return { Init = function() return u.twice(21) end }");
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "LoaderMain.lua"), "local u = require('game.util') return { Init = function() return u.twice(21) end }");
         System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "game", "util.lua"), "return { twice = function(n) return n * 2 end }");
         LuaFramework.LuaLoader.inst.AddSearchPath(dir);
         Assert.Same(LuaFramework.LuaLoader.inst, LuaFileUtils.Instance);
-        Assert.Equal(42.0, lua.DoString("local Main = require('Main') return Main.Init()")[0]);
+        Assert.Equal(42.0, lua.DoString("local Main = require('LoaderMain') return Main.Init()")[0]);
         Assert.Contains("no file 'Missing'", Assert.Throws<LuaException>(() => lua.DoString("require('Missing')")).Message);
     }
 
