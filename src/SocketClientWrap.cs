@@ -129,7 +129,7 @@ public class SocketClientWrap
 			{
 				SocketClient obj = (SocketClient)ToLua.CheckObject(L, 1, typeof(SocketClient));
 				ushort arg0 = (ushort)LuaDLL.luaL_checknumber(L, 2);
-				LuaInterface.LuaByteBuffer arg1 = (LuaInterface.LuaByteBuffer)ToLua.CheckObject(L, 3, typeof(LuaInterface.LuaByteBuffer));
+				LuaInterface.LuaByteBuffer arg1 = new LuaInterface.LuaByteBuffer(ToLua.CheckByteBuffer(L, 3));
 				byte arg2 = (byte)LuaDLL.luaL_checknumber(L, 4);
 				obj.Send(arg0, arg1, arg2);
 				return 0;
@@ -138,7 +138,7 @@ public class SocketClientWrap
 			{
 				SocketClient obj = (SocketClient)ToLua.CheckObject(L, 1, typeof(SocketClient));
 				ushort arg0 = (ushort)LuaDLL.luaL_checknumber(L, 2);
-				LuaInterface.LuaByteBuffer arg1 = (LuaInterface.LuaByteBuffer)ToLua.CheckObject(L, 3, typeof(LuaInterface.LuaByteBuffer));
+				LuaInterface.LuaByteBuffer arg1 = new LuaInterface.LuaByteBuffer(ToLua.CheckByteBuffer(L, 3));
 				byte arg2 = (byte)LuaDLL.luaL_checknumber(L, 4);
 				int arg3 = (int)LuaDLL.luaL_checknumber(L, 5);
 				obj.Send(arg0, arg1, arg2, arg3);

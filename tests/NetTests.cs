@@ -19,7 +19,9 @@ public class SocketClientTests : IDisposable {
     static LuaState NewLua() {
         var L = new LuaState();
         L.Start();
+        LuaBinder.Bind(L);
         L.DoString("got = {} function onSocket(client, cmd, body) got[#got + 1] = { cmd = cmd, body = body } end");
+        L.DoString("function send(c, t, id) c:Send(300, '\\1\\2\\3', t, id) end");
         return L;
     }
 
@@ -64,7 +66,7 @@ public class SocketClientTests : IDisposable {
     [InlineData(39, 70000, "12000000" + "04" + "70110100" + "00000000" + "0F04" + "2C010000" + "010203")]
     public void SendWritesTheFrame(byte targetType, int serverId, string hex) {
         NetworkStream s = Connect().GetStream();
-        client.Send(300, new LuaByteBuffer(new byte[] { 1, 2, 3 }), targetType, serverId);
+        lua.GetFunction("send").Call(client, targetType, serverId);
         byte[] frame = new byte[hex.Length / 2];
         for (int n = 0; n < frame.Length; ) n += s.Read(frame, n, frame.Length - n);
         Assert.Equal(hex, Convert.ToHexString(frame));
