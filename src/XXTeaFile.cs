@@ -7,7 +7,7 @@ using System.Text;
 /// </summary>
 public class XXTeaFile
 {
-    public static string Key = "JB_PLATFORM_ACCOUNT";
+    public static string Key = "account-file-key";
     const uint Delta = 0x9E3779B9;
 
     public static string LoadFileByXXTea(string path)
