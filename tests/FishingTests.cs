@@ -9,6 +9,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+using static Authoring;
 
 public class PressRecorder : MonoBehaviour, IPointerDownHandler, IPointerUpHandler {
     public readonly List<string> presses = new List<string>();
@@ -38,15 +39,6 @@ public class FishingTests : System.IDisposable {
         lua.BeginModule(null);
         foreach (var w in wraps) w(lua);
         lua.EndModule();
-    }
-
-    // A component whose inspector fields are set before its Awake runs.
-    static T Authored<T>(GameObject go, System.Action<T> inspector) where T : Component {
-        go.SetActive(false);
-        var c = go.AddComponent<T>();
-        inspector(c);
-        go.SetActive(true);
-        return c;
     }
 
     static Texture2D Opaque(int w, int h) {

@@ -3,6 +3,7 @@ using GALDELIX;
 using LuaInterface;
 using UnityEngine;
 using Xunit;
+using static Authoring;
 
 public class PlaneTests : System.IDisposable {
     readonly LuaState lua;
@@ -37,14 +38,6 @@ public class PlaneTests : System.IDisposable {
         cam.orthographic = true;
         cam.orthographicSize = size;
         return cam;
-    }
-
-    static T Authored<T>(GameObject go, System.Action<T> inspector) where T : Component {
-        go.SetActive(false);
-        var c = go.AddComponent<T>();
-        inspector(c);
-        go.SetActive(true);
-        return c;
     }
 
     static void SetPrivate(object o, string field, object value) =>

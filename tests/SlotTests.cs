@@ -6,6 +6,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+using static Authoring;
 
 public class SlotTests : System.IDisposable {
     readonly LuaState lua;
@@ -33,14 +34,6 @@ public class SlotTests : System.IDisposable {
     string Last => (string)lua.DoString("return last")[0];
 
     static void RunFor(float seconds) => EngineLoop.Run(Mathf.CeilToInt(seconds / EngineLoop.FrameTime));
-
-    static T Authored<T>(GameObject go, System.Action<T> inspector) where T : Component {
-        go.SetActive(false);
-        var c = go.AddComponent<T>();
-        inspector(c);
-        go.SetActive(true);
-        return c;
-    }
 
     static GameObject Ui(string name, Transform parent, params System.Type[] components) {
         var go = new GameObject(name, new[] { typeof(RectTransform) }.Concat(components).ToArray());
