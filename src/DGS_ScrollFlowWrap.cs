@@ -40,6 +40,9 @@ public class DGS_ScrollFlowWrap
 		L.RegVar("CurTag", get_CurTag, null);
 		L.RegVar("CanDrag", get_CanDrag, set_CanDrag);
 		L.RegVar("CurItem", get_CurItem, null);
+		L.RegVar("MoveEnd", get_MoveEnd, set_MoveEnd);
+		L.RegVar("ClickEnd", get_ClickEnd, set_ClickEnd);
+		L.RegVar("DragEnd", get_DragEnd, set_DragEnd);
 		L.EndClass();
 	}
 
@@ -863,6 +866,114 @@ public class DGS_ScrollFlowWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index CanDrag on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_MoveEnd(IntPtr L)
+	{
+		ToLua.Push(L, new EventObject(typeof(CallBack<DGS_ScrollFlowItem>)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_MoveEnd(IntPtr L)
+	{
+		try
+		{
+			DGS_ScrollFlow obj = (DGS_ScrollFlow)ToLua.CheckObject(L, 1, typeof(DGS_ScrollFlow));
+			EventObject arg0 = null;
+			if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TUSERDATA) arg0 = (EventObject)ToLua.ToObject(L, 2);
+			else return LuaDLL.luaL_throw(L, "The event 'DGS_ScrollFlow.MoveEnd' can only appear on the left hand side of += or -= when used outside of the type 'DGS_ScrollFlow'");
+			if (arg0.op == EventOp.Add)
+			{
+				CallBack<DGS_ScrollFlowItem> ev = (CallBack<DGS_ScrollFlowItem>)DelegateFactory.CreateDelegate(typeof(CallBack<DGS_ScrollFlowItem>), arg0.func);
+				obj.MoveEnd += ev;
+			}
+			else if (arg0.op == EventOp.Sub)
+			{
+				foreach (Delegate d in LuaMisc.GetEventHandler(obj, typeof(DGS_ScrollFlow), "MoveEnd"))
+				{
+					if (d.Target is LuaDelegate ld && ld.func == arg0.func) obj.MoveEnd -= (CallBack<DGS_ScrollFlowItem>)d;
+				}
+			}
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_ClickEnd(IntPtr L)
+	{
+		ToLua.Push(L, new EventObject(typeof(ClickCallBack<DGS_ScrollFlowItem>)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_ClickEnd(IntPtr L)
+	{
+		try
+		{
+			DGS_ScrollFlow obj = (DGS_ScrollFlow)ToLua.CheckObject(L, 1, typeof(DGS_ScrollFlow));
+			EventObject arg0 = null;
+			if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TUSERDATA) arg0 = (EventObject)ToLua.ToObject(L, 2);
+			else return LuaDLL.luaL_throw(L, "The event 'DGS_ScrollFlow.ClickEnd' can only appear on the left hand side of += or -= when used outside of the type 'DGS_ScrollFlow'");
+			if (arg0.op == EventOp.Add)
+			{
+				ClickCallBack<DGS_ScrollFlowItem> ev = (ClickCallBack<DGS_ScrollFlowItem>)DelegateFactory.CreateDelegate(typeof(ClickCallBack<DGS_ScrollFlowItem>), arg0.func);
+				obj.ClickEnd += ev;
+			}
+			else if (arg0.op == EventOp.Sub)
+			{
+				foreach (Delegate d in LuaMisc.GetEventHandler(obj, typeof(DGS_ScrollFlow), "ClickEnd"))
+				{
+					if (d.Target is LuaDelegate ld && ld.func == arg0.func) obj.ClickEnd -= (ClickCallBack<DGS_ScrollFlowItem>)d;
+				}
+			}
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_DragEnd(IntPtr L)
+	{
+		ToLua.Push(L, new EventObject(typeof(DragCallBack)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_DragEnd(IntPtr L)
+	{
+		try
+		{
+			DGS_ScrollFlow obj = (DGS_ScrollFlow)ToLua.CheckObject(L, 1, typeof(DGS_ScrollFlow));
+			EventObject arg0 = null;
+			if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TUSERDATA) arg0 = (EventObject)ToLua.ToObject(L, 2);
+			else return LuaDLL.luaL_throw(L, "The event 'DGS_ScrollFlow.DragEnd' can only appear on the left hand side of += or -= when used outside of the type 'DGS_ScrollFlow'");
+			if (arg0.op == EventOp.Add)
+			{
+				DragCallBack ev = (DragCallBack)DelegateFactory.CreateDelegate(typeof(DragCallBack), arg0.func);
+				obj.DragEnd += ev;
+			}
+			else if (arg0.op == EventOp.Sub)
+			{
+				foreach (Delegate d in LuaMisc.GetEventHandler(obj, typeof(DGS_ScrollFlow), "DragEnd"))
+				{
+					if (d.Target is LuaDelegate ld && ld.func == arg0.func) obj.DragEnd -= (DragCallBack)d;
+				}
+			}
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
 		}
 	}
 }

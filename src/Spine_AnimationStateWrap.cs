@@ -11,6 +11,10 @@ public class Spine_AnimationStateWrap
 		L.RegFunction("New", _CreateSpine_AnimationState);
 		L.RegFunction("__tostring", Lua_ToString);
 		L.RegVar("AnimationDuration", get_AnimationDuration, set_AnimationDuration);
+		L.RegVar("Start", get_Start, set_Start);
+		L.RegVar("End", get_End, set_End);
+		L.RegVar("Event", get_Event, set_Event);
+		L.RegVar("Complete", get_Complete, set_Complete);
 		L.RegFunction("StartEndDelegate", Spine_AnimationState_StartEndDelegate);
 		L.RegFunction("EventDelegate", Spine_AnimationState_EventDelegate);
 		L.RegFunction("CompleteDelegate", Spine_AnimationState_CompleteDelegate);
@@ -118,6 +122,150 @@ public class Spine_AnimationStateWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index AnimationDuration on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_Start(IntPtr L)
+	{
+		ToLua.Push(L, new EventObject(typeof(Spine.AnimationState.StartEndDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_Start(IntPtr L)
+	{
+		try
+		{
+			Spine.AnimationState obj = (Spine.AnimationState)ToLua.CheckObject(L, 1, typeof(Spine.AnimationState));
+			EventObject arg0 = null;
+			if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TUSERDATA) arg0 = (EventObject)ToLua.ToObject(L, 2);
+			else return LuaDLL.luaL_throw(L, "The event 'Spine.AnimationState.Start' can only appear on the left hand side of += or -= when used outside of the type 'Spine.AnimationState'");
+			if (arg0.op == EventOp.Add)
+			{
+				Spine.AnimationState.StartEndDelegate ev = (Spine.AnimationState.StartEndDelegate)DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.StartEndDelegate), arg0.func);
+				obj.Start += ev;
+			}
+			else if (arg0.op == EventOp.Sub)
+			{
+				foreach (Delegate d in LuaMisc.GetEventHandler(obj, typeof(Spine.AnimationState), "Start"))
+				{
+					if (d.Target is LuaDelegate ld && ld.func == arg0.func) obj.Start -= (Spine.AnimationState.StartEndDelegate)d;
+				}
+			}
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_End(IntPtr L)
+	{
+		ToLua.Push(L, new EventObject(typeof(Spine.AnimationState.StartEndDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_End(IntPtr L)
+	{
+		try
+		{
+			Spine.AnimationState obj = (Spine.AnimationState)ToLua.CheckObject(L, 1, typeof(Spine.AnimationState));
+			EventObject arg0 = null;
+			if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TUSERDATA) arg0 = (EventObject)ToLua.ToObject(L, 2);
+			else return LuaDLL.luaL_throw(L, "The event 'Spine.AnimationState.End' can only appear on the left hand side of += or -= when used outside of the type 'Spine.AnimationState'");
+			if (arg0.op == EventOp.Add)
+			{
+				Spine.AnimationState.StartEndDelegate ev = (Spine.AnimationState.StartEndDelegate)DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.StartEndDelegate), arg0.func);
+				obj.End += ev;
+			}
+			else if (arg0.op == EventOp.Sub)
+			{
+				foreach (Delegate d in LuaMisc.GetEventHandler(obj, typeof(Spine.AnimationState), "End"))
+				{
+					if (d.Target is LuaDelegate ld && ld.func == arg0.func) obj.End -= (Spine.AnimationState.StartEndDelegate)d;
+				}
+			}
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_Event(IntPtr L)
+	{
+		ToLua.Push(L, new EventObject(typeof(Spine.AnimationState.EventDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_Event(IntPtr L)
+	{
+		try
+		{
+			Spine.AnimationState obj = (Spine.AnimationState)ToLua.CheckObject(L, 1, typeof(Spine.AnimationState));
+			EventObject arg0 = null;
+			if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TUSERDATA) arg0 = (EventObject)ToLua.ToObject(L, 2);
+			else return LuaDLL.luaL_throw(L, "The event 'Spine.AnimationState.Event' can only appear on the left hand side of += or -= when used outside of the type 'Spine.AnimationState'");
+			if (arg0.op == EventOp.Add)
+			{
+				Spine.AnimationState.EventDelegate ev = (Spine.AnimationState.EventDelegate)DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.EventDelegate), arg0.func);
+				obj.Event += ev;
+			}
+			else if (arg0.op == EventOp.Sub)
+			{
+				foreach (Delegate d in LuaMisc.GetEventHandler(obj, typeof(Spine.AnimationState), "Event"))
+				{
+					if (d.Target is LuaDelegate ld && ld.func == arg0.func) obj.Event -= (Spine.AnimationState.EventDelegate)d;
+				}
+			}
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_Complete(IntPtr L)
+	{
+		ToLua.Push(L, new EventObject(typeof(Spine.AnimationState.CompleteDelegate)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_Complete(IntPtr L)
+	{
+		try
+		{
+			Spine.AnimationState obj = (Spine.AnimationState)ToLua.CheckObject(L, 1, typeof(Spine.AnimationState));
+			EventObject arg0 = null;
+			if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TUSERDATA) arg0 = (EventObject)ToLua.ToObject(L, 2);
+			else return LuaDLL.luaL_throw(L, "The event 'Spine.AnimationState.Complete' can only appear on the left hand side of += or -= when used outside of the type 'Spine.AnimationState'");
+			if (arg0.op == EventOp.Add)
+			{
+				Spine.AnimationState.CompleteDelegate ev = (Spine.AnimationState.CompleteDelegate)DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.CompleteDelegate), arg0.func);
+				obj.Complete += ev;
+			}
+			else if (arg0.op == EventOp.Sub)
+			{
+				foreach (Delegate d in LuaMisc.GetEventHandler(obj, typeof(Spine.AnimationState), "Complete"))
+				{
+					if (d.Target is LuaDelegate ld && ld.func == arg0.func) obj.Complete -= (Spine.AnimationState.CompleteDelegate)d;
+				}
+			}
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
 		}
 	}
 

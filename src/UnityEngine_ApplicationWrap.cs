@@ -22,6 +22,7 @@ public class UnityEngine_ApplicationWrap
 		L.RegVar("runInBackground", get_runInBackground, set_runInBackground);
 		L.RegVar("internetReachability", get_internetReachability, set_internetReachability);
 		L.RegVar("userAuthorizations", get_userAuthorizations, set_userAuthorizations);
+		L.RegVar("logMessageReceived", get_logMessageReceived, set_logMessageReceived);
 		L.RegFunction("LogCallback", UnityEngine_Application_LogCallback);
 		L.RegFunction("AdvertisingIdentifierCallback", UnityEngine_Application_AdvertisingIdentifierCallback);
 		L.EndClass();
@@ -374,6 +375,41 @@ public class UnityEngine_ApplicationWrap
 		{
 			UnityEngine.UserAuthorization arg0 = (UnityEngine.UserAuthorization)ToLua.CheckObject(L, 2, typeof(UnityEngine.UserAuthorization));
 			UnityEngine.Application.userAuthorizations = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_logMessageReceived(IntPtr L)
+	{
+		ToLua.Push(L, new EventObject(typeof(UnityEngine.Application.LogCallback)));
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_logMessageReceived(IntPtr L)
+	{
+		try
+		{
+			EventObject arg0 = null;
+			if (LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TUSERDATA) arg0 = (EventObject)ToLua.ToObject(L, 2);
+			else return LuaDLL.luaL_throw(L, "The event 'UnityEngine.Application.logMessageReceived' can only appear on the left hand side of += or -= when used outside of the type 'UnityEngine.Application'");
+			if (arg0.op == EventOp.Add)
+			{
+				UnityEngine.Application.LogCallback ev = (UnityEngine.Application.LogCallback)DelegateFactory.CreateDelegate(typeof(UnityEngine.Application.LogCallback), arg0.func);
+				UnityEngine.Application.logMessageReceived += ev;
+			}
+			else if (arg0.op == EventOp.Sub)
+			{
+				foreach (Delegate d in LuaMisc.GetEventHandler(null, typeof(UnityEngine.Application), "logMessageReceived"))
+				{
+					if (d.Target is LuaDelegate ld && ld.func == arg0.func) UnityEngine.Application.logMessageReceived -= (UnityEngine.Application.LogCallback)d;
+				}
+			}
 			return 0;
 		}
 		catch (Exception e)

@@ -30,4 +30,22 @@ public class BinderTests : System.IDisposable {
         Assert.Equal(new object[] { 1.0, "900150983cd24fb0d6963f7d28e17f72", DG.Tweening.Ease.OutQuad, 12.0, true }, r);
         Assert.Equal(12, fish.mFishId);
     }
+
+    [Fact]
+    public void LuaAddsAndRemovesAHandlerOfACSharpEvent() {
+        new GameObject("skeleton").AddComponent<Spine.Unity.SkeletonGraphic>();
+        L.DoString(@"
+            local state = UnityEngine.GameObject.Find('skeleton'):GetComponent('SkeletonGraphic').AnimationState
+            done = 0
+            function onComplete(s, track) done = done + 1 end
+            state.Complete = state.Complete + onComplete
+            state:SetAnimation(0, 'win', false)
+            function stop() state.Complete = state.Complete - onComplete state:SetAnimation(0, 'win', false) end");
+        EngineLoop.Run(70);
+        Assert.Equal(1.0, L.DoString("return done")[0]);
+        L.DoString("stop()");
+        EngineLoop.Run(70);
+        Assert.Equal(1.0, L.DoString("return done")[0]);
+        Assert.Contains("left hand side of += or -=", Assert.Throws<LuaException>(() => L.DoString("UnityEngine.GameObject.Find('skeleton'):GetComponent('SkeletonGraphic').AnimationState.Complete = onComplete")).Message);
+    }
 }

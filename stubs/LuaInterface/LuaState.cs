@@ -196,6 +196,7 @@ return ERR, wrap, index, newindex, call, traceback";
             lua.GetField(-1, "concat");
             lua.Remove(-2);
             lua.Call(4, 0);
+            EventObject.Register(this);
         }
 
         static int Log(IntPtr L)
