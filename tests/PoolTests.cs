@@ -9,8 +9,8 @@ public class PoolMessages : MonoBehaviour {
     void OnDespawned() => despawned++;
 }
 
-// BY_UnityToLua, HP_GameKernel and DGS_DPoolMgr are not in the build yet: their pools are called
-// here as those users call them.
+// The pool rules, called as their users call them; the fishing, plane and battle games' own pool
+// jobs are tested in FishingTests, PlaneTests and BattleTests.
 public class PoolTests {
     readonly Transform prefab;
 
