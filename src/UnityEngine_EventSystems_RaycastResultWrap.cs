@@ -7,12 +7,12 @@ public class UnityEngine_EventSystems_RaycastResultWrap
 	{
 		L.BeginClass(typeof(UnityEngine.EventSystems.RaycastResult), null, null);
 		L.RegFunction("New", _CreateUnityEngine_EventSystems_RaycastResult);
-		L.RegVar("module", get_module, null);
-		L.RegVar("distance", get_distance, null);
-		L.RegVar("depth", get_depth, null);
-		L.RegVar("worldPosition", get_worldPosition, null);
-		L.RegVar("screenPosition", get_screenPosition, null);
-		L.RegVar("gameObject", get_gameObject, null);
+		L.RegVar("module", get_module, set_module);
+		L.RegVar("distance", get_distance, set_distance);
+		L.RegVar("depth", get_depth, set_depth);
+		L.RegVar("worldPosition", get_worldPosition, set_worldPosition);
+		L.RegVar("screenPosition", get_screenPosition, set_screenPosition);
+		L.RegVar("gameObject", get_gameObject, set_gameObject);
 		L.RegVar("isValid", get_isValid, null);
 		L.EndClass();
 	}
@@ -156,6 +156,120 @@ public class UnityEngine_EventSystems_RaycastResultWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index isValid on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_module(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.EventSystems.RaycastResult obj = (UnityEngine.EventSystems.RaycastResult)o;
+			UnityEngine.EventSystems.BaseRaycaster arg0 = (UnityEngine.EventSystems.BaseRaycaster)ToLua.CheckUnityObject(L, 2, typeof(UnityEngine.EventSystems.BaseRaycaster));
+			obj.module = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index module on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_distance(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.EventSystems.RaycastResult obj = (UnityEngine.EventSystems.RaycastResult)o;
+			float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
+			obj.distance = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index distance on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_depth(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.EventSystems.RaycastResult obj = (UnityEngine.EventSystems.RaycastResult)o;
+			int arg0 = (int)LuaDLL.luaL_checknumber(L, 2);
+			obj.depth = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index depth on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_worldPosition(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.EventSystems.RaycastResult obj = (UnityEngine.EventSystems.RaycastResult)o;
+			UnityEngine.Vector3 arg0 = ToLua.ToVector3(L, 2);
+			obj.worldPosition = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index worldPosition on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_screenPosition(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.EventSystems.RaycastResult obj = (UnityEngine.EventSystems.RaycastResult)o;
+			UnityEngine.Vector2 arg0 = ToLua.ToVector2(L, 2);
+			obj.screenPosition = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index screenPosition on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_gameObject(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.EventSystems.RaycastResult obj = (UnityEngine.EventSystems.RaycastResult)o;
+			UnityEngine.GameObject arg0 = (UnityEngine.GameObject)ToLua.CheckUnityObject(L, 2, typeof(UnityEngine.GameObject));
+			obj.gameObject = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index gameObject on a nil value");
 		}
 	}
 }

@@ -9,13 +9,13 @@ public class UnityEngine_RectWrap
 		L.RegFunction("Contains", Contains);
 		L.RegFunction("Overlaps", Overlaps);
 		L.RegFunction("New", _CreateUnityEngine_Rect);
-		L.RegVar("x", get_x, null);
-		L.RegVar("y", get_y, null);
-		L.RegVar("width", get_width, null);
-		L.RegVar("height", get_height, null);
+		L.RegVar("x", get_x, set_x);
+		L.RegVar("y", get_y, set_y);
+		L.RegVar("width", get_width, set_width);
+		L.RegVar("height", get_height, set_height);
 		L.RegVar("zero", get_zero, null);
-		L.RegVar("position", get_position, null);
-		L.RegVar("size", get_size, null);
+		L.RegVar("position", get_position, set_position);
+		L.RegVar("size", get_size, set_size);
 		L.RegVar("center", get_center, null);
 		L.RegVar("min", get_min, null);
 		L.RegVar("max", get_max, null);
@@ -79,6 +79,7 @@ public class UnityEngine_RectWrap
 				UnityEngine.Vector2 arg0 = ToLua.ToVector2(L, 2);
 				bool o = obj.Contains(arg0);
 				LuaDLL.lua_pushboolean(L, o);
+				ToLua.SetBack(L, 1, obj);
 				return 1;
 			}
 			else if (count == 2 && ToLua.ToVarObject(L, 2) is UnityEngine.Vector3)
@@ -87,6 +88,7 @@ public class UnityEngine_RectWrap
 				UnityEngine.Vector3 arg0 = ToLua.ToVector3(L, 2);
 				bool o = obj.Contains(arg0);
 				LuaDLL.lua_pushboolean(L, o);
+				ToLua.SetBack(L, 1, obj);
 				return 1;
 			}
 			else
@@ -110,6 +112,7 @@ public class UnityEngine_RectWrap
 			UnityEngine.Rect arg0 = (UnityEngine.Rect)ToLua.CheckObject(L, 2, typeof(UnityEngine.Rect));
 			bool o = obj.Overlaps(arg0);
 			LuaDLL.lua_pushboolean(L, o);
+			ToLua.SetBack(L, 1, obj);
 			return 1;
 		}
 		catch (Exception e)
@@ -363,6 +366,120 @@ public class UnityEngine_RectWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index yMax on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_x(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.Rect obj = (UnityEngine.Rect)o;
+			float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
+			obj.x = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index x on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_y(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.Rect obj = (UnityEngine.Rect)o;
+			float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
+			obj.y = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index y on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_width(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.Rect obj = (UnityEngine.Rect)o;
+			float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
+			obj.width = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index width on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_height(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.Rect obj = (UnityEngine.Rect)o;
+			float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
+			obj.height = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index height on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_position(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.Rect obj = (UnityEngine.Rect)o;
+			UnityEngine.Vector2 arg0 = ToLua.ToVector2(L, 2);
+			obj.position = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index position on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_size(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.Rect obj = (UnityEngine.Rect)o;
+			UnityEngine.Vector2 arg0 = ToLua.ToVector2(L, 2);
+			obj.size = arg0;
+			ToLua.SetBack(L, 1, obj);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index size on a nil value");
 		}
 	}
 }

@@ -48,4 +48,10 @@ public class BinderTests : System.IDisposable {
         Assert.Equal(1.0, L.DoString("return done")[0]);
         Assert.Contains("left hand side of += or -=", Assert.Throws<LuaException>(() => L.DoString("UnityEngine.GameObject.Find('skeleton'):GetComponent('SkeletonGraphic').AnimationState.Complete = onComplete")).Message);
     }
+
+    [Fact]
+    public void AValueTypeChangedFromLuaKeepsTheChange() {
+        object[] r = L.DoString("local r = UnityEngine.Rect.New(0, 0, 10, 10) r.x = 5 r.width = 2 return r.x, r.xMax, r");
+        Assert.Equal(new object[] { 5.0, 7.0, new Rect(5, 0, 2, 10) }, r);
+    }
 }

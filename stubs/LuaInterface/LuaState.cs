@@ -492,6 +492,15 @@ return ERR, wrap, index, newindex, call, traceback";
             return objects[System.Runtime.InteropServices.Marshal.ReadInt32(lua.ToUserData(idx))];
         }
 
+        internal void SetUserObject(Lua lua, int idx, object o)
+        {
+            if (lua.Type(idx) != LuaType.UserData || lua.RawLen(idx) != 4) return;
+            int id = System.Runtime.InteropServices.Marshal.ReadInt32(lua.ToUserData(idx));
+            objectIds.Remove(objects[id]);
+            objects[id] = o;
+            objectIds[o] = id;
+        }
+
         public void LuaSetTop(int newTop)
         {
             lua.SetTop(newTop);

@@ -121,6 +121,12 @@ namespace LuaInterface
             PushObject(L, o);
         }
 
+        // A value type held by Lua as userdata takes back its changed copy, as tolua's does.
+        public static void SetBack(IntPtr L, int idx, object o)
+        {
+            LuaState.Get(L).SetUserObject(S(L), idx, o);
+        }
+
         public static object ToObject(IntPtr L, int idx)
         {
             return LuaState.Get(L).ToUserObject(S(L), idx);
