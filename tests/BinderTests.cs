@@ -23,12 +23,15 @@ public class BinderTests : System.IDisposable {
             local fish = UnityEngine.GameObject.Find('fish')
             fish.transform:SetParent(root.transform)
             local action = fish:GetComponent('BY_FishAction')
+            fish:AddComponent(typeof(UnityEngine.UI.Text)).text = 'fish'
+
             action.mFishId = 12
             VK.BY_NotificationToLua.FishInScreen = System.Action_int(function(id) seen = id end)
             action:InScreen()
             return root.transform.childCount, LuaFramework.Util.Md5('abc'), DG.Tweening.Ease.OutQuad, seen, action.inScreen");
         Assert.Equal(new object[] { 1.0, "900150983cd24fb0d6963f7d28e17f72", DG.Tweening.Ease.OutQuad, 12.0, true }, r);
         Assert.Equal(12, fish.mFishId);
+        Assert.Equal("fish", fish.GetComponent<UnityEngine.UI.Text>().text);
     }
 
     [Fact]

@@ -185,7 +185,7 @@ return ERR, wrap, index, newindex, call, traceback";
             lua.SetMetaTable(-2);
         }
 
-        // As tolua's, print goes to the engine's log.
+        // As tolua's, print goes to the engine's log, and typeof(Class) gives the class's System.Type.
         public void Start()
         {
             lua.LoadString("local log, select, tostring, concat = ... print = function(...) local t = {} for i = 1, select('#', ...) do t[i] = tostring((select(i, ...))) end log(concat(t, '\\t')) end");
@@ -196,6 +196,7 @@ return ERR, wrap, index, newindex, call, traceback";
             lua.GetField(-1, "concat");
             lua.Remove(-2);
             lua.Call(4, 0);
+            lua.DoString("typeof = function(c) return rawget(c, '.type') end");
             EventObject.Register(this);
         }
 
@@ -247,6 +248,8 @@ return ERR, wrap, index, newindex, call, traceback";
             if (!classes.ContainsKey(t))
             {
                 classes[t] = classRef;
+                PushUserObject(lua, t);
+                lua.SetField(-2, ".type");
                 if (pendingBase.TryGetValue(t, out List<int> derived))
                 {
                     foreach (int d in derived)
