@@ -8,6 +8,7 @@ public class DGS_EventTriggerUtilityWrap
 		L.BeginClass(typeof(DGS_EventTriggerUtility), typeof(object), null);
 		L.RegFunction("New", _CreateDGS_EventTriggerUtility);
 		L.RegFunction("__tostring", Lua_ToString);
+		L.RegFunction("VoidDelegate", DGS_EventTriggerUtility_VoidDelegate);
 		L.EndClass();
 	}
 
@@ -40,5 +41,21 @@ public class DGS_EventTriggerUtilityWrap
 			LuaDLL.lua_pushnil(L);
 		}
 		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int DGS_EventTriggerUtility_VoidDelegate(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(DGS_EventTriggerUtility.VoidDelegate), func);
+			ToLua.Push(L, arg0);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
 	}
 }

@@ -22,16 +22,16 @@ public class MessageFuncWrap
 			int count = LuaDLL.lua_gettop(L);
 			if (count == 1 && LuaDLL.lua_type(L, 1) == LuaTypes.LUA_TFUNCTION)
 			{
-				CSFunction arg0 = null;
-				if (LuaDLL.lua_type(L, 1) != LuaTypes.LUA_TFUNCTION) arg0 = (CSFunction)ToLua.CheckObject(L, 1, typeof(CSFunction));
-				else arg0 = DelegateFactory.CreateDelegate(typeof(CSFunction), ToLua.ToLuaFunction(L, 1)) as CSFunction;
+				LuaInterface.LuaFunction arg0 = ToLua.CheckLuaFunction(L, 1);
 				MessageFunc o = new MessageFunc(arg0);
 				ToLua.Push(L, o);
 				return 1;
 			}
 			else if (count == 1 && LuaDLL.lua_type(L, 1) == LuaTypes.LUA_TFUNCTION)
 			{
-				LuaInterface.LuaFunction arg0 = ToLua.CheckLuaFunction(L, 1);
+				CSFunction arg0 = null;
+				if (LuaDLL.lua_type(L, 1) != LuaTypes.LUA_TFUNCTION) arg0 = (CSFunction)ToLua.CheckObject(L, 1, typeof(CSFunction));
+				else arg0 = DelegateFactory.CreateDelegate(typeof(CSFunction), ToLua.ToLuaFunction(L, 1)) as CSFunction;
 				MessageFunc o = new MessageFunc(arg0);
 				ToLua.Push(L, o);
 				return 1;

@@ -57,4 +57,18 @@ public class BinderTests : System.IDisposable {
         object[] r = L.DoString("local r = UnityEngine.Rect.New(0, 0, 10, 10) r.x = 5 r.width = 2 return r.x, r.xMax, r");
         Assert.Equal(new object[] { 5.0, 7.0, new Rect(5, 0, 2, 10) }, r);
     }
+
+    [Fact]
+    public void ALuaFunctionGoesToTheLuaFunctionOverload() {
+        Assert.Equal(new object[] { true, null }, L.DoString("local f = function() end local m = MessageFunc.New(f) return m.luaFunc == f, m.csFunc"));
+    }
+
+    [Fact]
+    public void LuaShootsASlotBulletWithACallback() {
+        var bullet = new GameObject("bullet").AddComponent<BELBENEX_Bullet>();
+        L.DoString("UnityEngine.GameObject.Find('bullet'):GetComponent('BELBENEX_Bullet'):Shoot({x = 10, y = 0, z = 0}, 0.5, function() hit = true end)");
+        EngineLoop.Run(40);
+        Assert.Equal(true, L.DoString("return hit")[0]);
+        Assert.Equal(new Vector3(10, 0, 0), bullet.transform.localPosition);
+    }
 }
