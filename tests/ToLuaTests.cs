@@ -92,4 +92,51 @@ public class ToLuaTests : System.IDisposable {
         object[] r = lua.DoString("return LuaFramework.Util.Md5('abc'), LuaFramework.Util.GetTimeFormat('90001')");
         Assert.Equal(new object[] { "900150983cd24fb0d6963f7d28e17f72", "1天2小时" }, r);
     }
+
+    [Fact]
+    public void AHandlerReleasedByADestroyedListenerIsNotCalledInPlaceOfAnotherFunction() {
+        LuaBinder.Bind(lua);
+        new GameObject("a").AddComponent<SELDAVEX_PointerEventListener>();
+        new GameObject("b").AddComponent<SELDAVEX_PointerEventListener>();
+        lua.DoString(@"function onClick() clicks = (clicks or 0) + 1 end
+            UnityEngine.GameObject.Find('a'):GetComponent('SELDAVEX_PointerEventListener').onClick = onClick
+            UnityEngine.GameObject.Find('b'):GetComponent('SELDAVEX_PointerEventListener').onClick = onClick");
+        Object.Destroy(GameObject.Find("a"));
+        EngineLoop.Step();
+        lua.DoString("UnityEngine.GameObject.New('c'):AddComponent(typeof(SELDAVEX_PointerEventListener)).onClick = function() other = true end");
+        Assert.Throws<LuaException>(() => GameObject.Find("b").GetComponent<SELDAVEX_OnClickFunc>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData(null)));
+        Assert.Null(lua.DoString("return other")[0]);
+    }
+
+    [Fact]
+    public void ArraysFromWrapsHaveLengthAndZeroBasedIndexing() {
+        LuaBinder.Bind(lua);
+        var root = new GameObject("root");
+        new GameObject("child").transform.SetParent(root.transform);
+        object[] r = lua.DoString(@"local ts = UnityEngine.GameObject.Find('root'):GetComponentsInChildren(typeof(UnityEngine.Transform))
+            return ts.Length, ts[1].name, (pcall(function() return ts[2] end))");
+        Assert.Equal(new object[] { 2.0, "child", false }, r);
+    }
+
+    [Fact]
+    public void ADestroyedUnityObjectPassedAsAnArgumentIsALuaError() {
+        LuaBinder.Bind(lua);
+        var parent = new GameObject("parent");
+        var child = new GameObject("child");
+        lua.DoString("function keep(p) kept = p end");
+        lua.GetFunction("keep").Call(parent.transform);
+        Object.Destroy(parent);
+        EngineLoop.Step();
+        object[] r = lua.DoString("return pcall(function() UnityEngine.GameObject.Find('child').transform:SetParent(kept) end)");
+        Assert.Equal(false, r[0]);
+        Assert.Contains("UnityEngine.Transform expected, got nil", (string)r[1]);
+    }
+
+    [Fact]
+    public void AWholeFloatReadAsAStringHasNoDecimalPoint() {
+        LuaBinder.Bind(lua);
+        var go = new GameObject("go");
+        lua.DoString("local go = UnityEngine.GameObject.Find('go') go.name = 10 / 2 go.tag = 1 / 4");
+        Assert.Equal(("5", "0.25"), (go.name, go.tag));
+    }
 }

@@ -22,6 +22,7 @@ namespace LuaInterface
 
         internal void PushSelf(IntPtr L)
         {
+            if (count == 0 || luaState.L == IntPtr.Zero) throw new LuaException(GetType().Name + " has been disposed");
             LuaState.LuaOf(L).RawGetInteger(KeraLua.LuaRegistry.Index, reference);
         }
 

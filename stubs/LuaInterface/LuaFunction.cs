@@ -26,10 +26,11 @@ namespace LuaInterface
 
         public void BeginPCall()
         {
-            Lua lua = luaState.lua;
-            oldTops.Push(lua.GetTop());
-            lua.RawGetInteger(LuaRegistry.Index, luaState.refTraceback);
             PushSelf(luaState.L);
+            Lua lua = luaState.lua;
+            oldTops.Push(lua.GetTop() - 1);
+            lua.RawGetInteger(LuaRegistry.Index, luaState.refTraceback);
+            lua.Insert(-2);
         }
 
         public void Push(object o)

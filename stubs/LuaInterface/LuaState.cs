@@ -21,6 +21,7 @@ local function index(t, k)
     if v ~= nil then return v end
     local g = rawget(c, '.get')[k]
     if g then return g(t) end
+    if type(k) == 'number' and rawget(c, '.geti') then return rawget(c, '.geti')(t, k) end
     c = rawget(c, '.base')
   end
   if type(t) == 'userdata' then error('field or property ' .. tostring(k) .. ' does not exist', 2) end
@@ -198,6 +199,28 @@ return ERR, wrap, index, newindex, call, traceback";
             lua.Call(4, 0);
             lua.DoString("typeof = function(c) return rawget(c, '.type') end");
             EventObject.Register(this);
+            BeginModule(null);
+            BeginModule("System");
+            BeginClass(typeof(Array), null);
+            RegVar("Length", ArrayLength, null);
+            PushCSFunction(ArrayGet);
+            lua.SetField(-2, ".geti");
+            EndClass();
+            EndModule();
+            EndModule();
+        }
+
+        // As tolua's, a C# array has Length and is indexed from 0.
+        static int ArrayLength(IntPtr L)
+        {
+            ToLua.Push(L, ((Array)ToLua.CheckObject(L, 1, typeof(Array))).Length);
+            return 1;
+        }
+
+        static int ArrayGet(IntPtr L)
+        {
+            ToLua.Push(L, ((Array)ToLua.CheckObject(L, 1, typeof(Array))).GetValue(LuaDLL.luaL_checkinteger(L, 2)));
+            return 1;
         }
 
         static int Log(IntPtr L)

@@ -181,7 +181,8 @@ namespace LuaInterface
         public static object CheckUnityObject(IntPtr L, int idx, Type type)
         {
             object o = CheckObject(L, idx, type);
-            return o is UnityEngine.Object u && u == null ? null : o;
+            if (o is UnityEngine.Object u && u == null) throw new LuaException(string.Format("bad argument #{0} ({1} expected, got nil)", idx, LuaMisc.GetTypeName(type)));
+            return o;
         }
 
         public static string CheckString(IntPtr L, int idx)
@@ -189,7 +190,9 @@ namespace LuaInterface
             Lua lua = S(L);
             if (lua.IsNil(idx)) return null;
             if (!lua.IsStringOrNumber(idx)) throw LuaDLL.ArgError(L, idx, "string");
-            return lua.ToString(idx, false);
+            // As LuaJIT's, a whole float reads without ".0".
+            double d = lua.Type(idx) == LuaType.Number && !lua.IsInteger(idx) ? lua.ToNumber(idx) : 0.5;
+            return d == Math.Floor(d) && Math.Abs(d) < 1e15 ? ((long)d).ToString() : lua.ToString(idx, false);
         }
 
         public static LuaFunction CheckLuaFunction(IntPtr L, int idx)
