@@ -42,12 +42,8 @@ namespace UnityEngine {
         }
         public Vector3 ScreenToWorldPoint(Vector3 position) => ViewportToWorldPoint(new Vector3(position.x / pixelWidth, position.y / pixelHeight, position.z));
         public Ray ScreenPointToRay(Vector3 position) {
-            if (orthographic) {
-                var o = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
-                return new Ray(o, transform.forward);
-            }
-            var far = ScreenToWorldPoint(new Vector3(position.x, position.y, 1f));
-            return new Ray(transform.position, far - transform.position);
+            var o = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
+            return new Ray(o, orthographic ? transform.forward : o - transform.position);
         }
     }
 
