@@ -5,7 +5,7 @@ public class UnityEngine_AnimatorWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(UnityEngine.Animator), typeof(UnityEngine.Behaviour), null);
+		L.BeginClass(typeof(UnityEngine.Animator), typeof(UnityEngine.Experimental.Director.DirectorPlayer), null);
 		L.RegFunction("StringToHash", StringToHash);
 		L.RegFunction("Play", Play);
 		L.RegFunction("SetTrigger", SetTrigger);

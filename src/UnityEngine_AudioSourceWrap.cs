@@ -9,6 +9,7 @@ public class UnityEngine_AudioSourceWrap
 		L.RegFunction("Play", Play);
 		L.RegFunction("Stop", Stop);
 		L.RegFunction("Pause", Pause);
+		L.RegFunction("PlayClipAtPoint", PlayClipAtPoint);
 		L.RegFunction("PlayOneShot", PlayOneShot);
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", Lua_ToString);
@@ -61,6 +62,23 @@ public class UnityEngine_AudioSourceWrap
 			ToLua.CheckArgsCount(L, 1);
 			UnityEngine.AudioSource obj = (UnityEngine.AudioSource)ToLua.CheckObject(L, 1, typeof(UnityEngine.AudioSource));
 			obj.Pause();
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int PlayClipAtPoint(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			UnityEngine.AudioClip arg0 = (UnityEngine.AudioClip)ToLua.CheckUnityObject(L, 1, typeof(UnityEngine.AudioClip));
+			UnityEngine.Vector3 arg1 = ToLua.ToVector3(L, 2);
+			UnityEngine.AudioSource.PlayClipAtPoint(arg0, arg1);
 			return 0;
 		}
 		catch (Exception e)

@@ -12,6 +12,7 @@ public class UnityEngine_ParticleSystemWrap
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", Lua_ToString);
 		L.RegVar("isPlaying", get_isPlaying, null);
+		L.RegVar("loop", get_loop, set_loop);
 		L.RegVar("isStopped", get_isStopped, null);
 		L.EndClass();
 	}
@@ -158,6 +159,24 @@ public class UnityEngine_ParticleSystemWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_loop(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.ParticleSystem obj = (UnityEngine.ParticleSystem)o;
+			bool ret = obj.loop;
+			LuaDLL.lua_pushboolean(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index loop on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
 	static int get_isStopped(IntPtr L)
 	{
 		object o = null;
@@ -172,6 +191,24 @@ public class UnityEngine_ParticleSystemWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index isStopped on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_loop(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.ParticleSystem obj = (UnityEngine.ParticleSystem)o;
+			bool arg0 = LuaDLL.luaL_checkboolean(L, 2);
+			obj.loop = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index loop on a nil value");
 		}
 	}
 }

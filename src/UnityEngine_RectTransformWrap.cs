@@ -15,6 +15,7 @@ public class UnityEngine_RectTransformWrap
 		L.RegVar("anchorMax", get_anchorMax, set_anchorMax);
 		L.RegVar("anchoredPosition", get_anchoredPosition, set_anchoredPosition);
 		L.RegVar("rect", get_rect, null);
+		L.RegFunction("ReapplyDrivenProperties", UnityEngine_RectTransform_ReapplyDrivenProperties);
 		L.EndClass();
 	}
 
@@ -264,6 +265,22 @@ public class UnityEngine_RectTransformWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index anchoredPosition on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int UnityEngine_RectTransform_ReapplyDrivenProperties(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(UnityEngine.RectTransform.ReapplyDrivenProperties), func);
+			ToLua.Push(L, arg0);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
 		}
 	}
 }

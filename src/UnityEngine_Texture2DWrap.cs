@@ -16,6 +16,7 @@ public class UnityEngine_Texture2DWrap
 		L.RegFunction("ReadPixels", ReadPixels);
 		L.RegFunction("Apply", Apply);
 		L.RegFunction("EncodeToPNG", EncodeToPNG);
+		L.RegFunction("EncodeToJPG", EncodeToJPG);
 		L.RegFunction("LoadImage", LoadImage);
 		L.RegFunction("New", _CreateUnityEngine_Texture2D);
 		L.RegFunction("__eq", op_Equality);
@@ -226,6 +227,24 @@ public class UnityEngine_Texture2DWrap
 			ToLua.CheckArgsCount(L, 1);
 			UnityEngine.Texture2D obj = (UnityEngine.Texture2D)ToLua.CheckObject(L, 1, typeof(UnityEngine.Texture2D));
 			byte[] o = obj.EncodeToPNG();
+			ToLua.Push(L, o);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int EncodeToJPG(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			UnityEngine.Texture2D obj = (UnityEngine.Texture2D)ToLua.CheckObject(L, 1, typeof(UnityEngine.Texture2D));
+			int arg0 = (int)LuaDLL.luaL_checknumber(L, 2);
+			byte[] o = obj.EncodeToJPG(arg0);
 			ToLua.Push(L, o);
 			return 1;
 		}

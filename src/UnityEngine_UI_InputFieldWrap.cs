@@ -27,6 +27,7 @@ public class UnityEngine_UI_InputFieldWrap
 		L.RegVar("text", get_text, set_text);
 		L.RegVar("interactable", get_interactable, set_interactable);
 		L.RegVar("targetGraphic", get_targetGraphic, set_targetGraphic);
+		L.RegFunction("OnValidateInput", UnityEngine_UI_InputField_OnValidateInput);
 		L.EndClass();
 	}
 
@@ -552,6 +553,22 @@ public class UnityEngine_UI_InputFieldWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index targetGraphic on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int UnityEngine_UI_InputField_OnValidateInput(IntPtr L)
+	{
+		try
+		{
+			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
+			Delegate arg0 = DelegateFactory.CreateDelegate(typeof(UnityEngine.UI.InputField.OnValidateInput), func);
+			ToLua.Push(L, arg0);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
 		}
 	}
 }

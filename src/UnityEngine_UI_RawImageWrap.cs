@@ -6,6 +6,7 @@ public class UnityEngine_UI_RawImageWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginClass(typeof(UnityEngine.UI.RawImage), typeof(UnityEngine.MonoBehaviour), null);
+		L.RegFunction("SetNativeSize", SetNativeSize);
 		L.RegFunction("SetAllDirty", SetAllDirty);
 		L.RegFunction("SetVerticesDirty", SetVerticesDirty);
 		L.RegFunction("SetMaterialDirty", SetMaterialDirty);
@@ -25,6 +26,22 @@ public class UnityEngine_UI_RawImageWrap
 		L.RegVar("rectTransform", get_rectTransform, null);
 		L.RegVar("canvas", get_canvas, null);
 		L.EndClass();
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int SetNativeSize(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			UnityEngine.UI.RawImage obj = (UnityEngine.UI.RawImage)ToLua.CheckObject(L, 1, typeof(UnityEngine.UI.RawImage));
+			obj.SetNativeSize();
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

@@ -21,6 +21,8 @@ public class UnityEngine_UI_TextWrap
 		L.RegVar("alignment", get_alignment, set_alignment);
 		L.RegVar("supportRichText", get_supportRichText, set_supportRichText);
 		L.RegVar("lineSpacing", get_lineSpacing, set_lineSpacing);
+		L.RegVar("horizontalOverflow", get_horizontalOverflow, set_horizontalOverflow);
+		L.RegVar("verticalOverflow", get_verticalOverflow, set_verticalOverflow);
 		L.RegVar("preferredWidth", get_preferredWidth, null);
 		L.RegVar("preferredHeight", get_preferredHeight, null);
 		L.RegVar("maskable", get_maskable, set_maskable);
@@ -296,6 +298,42 @@ public class UnityEngine_UI_TextWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_horizontalOverflow(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
+			UnityEngine.HorizontalWrapMode ret = obj.horizontalOverflow;
+			ToLua.Push(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index horizontalOverflow on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_verticalOverflow(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
+			UnityEngine.VerticalWrapMode ret = obj.verticalOverflow;
+			ToLua.Push(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index verticalOverflow on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
 	static int get_preferredWidth(IntPtr L)
 	{
 		object o = null;
@@ -562,6 +600,42 @@ public class UnityEngine_UI_TextWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index lineSpacing on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_horizontalOverflow(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
+			UnityEngine.HorizontalWrapMode arg0 = (UnityEngine.HorizontalWrapMode)ToLua.CheckObject(L, 2, typeof(UnityEngine.HorizontalWrapMode));
+			obj.horizontalOverflow = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index horizontalOverflow on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_verticalOverflow(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
+			UnityEngine.VerticalWrapMode arg0 = (UnityEngine.VerticalWrapMode)ToLua.CheckObject(L, 2, typeof(UnityEngine.VerticalWrapMode));
+			obj.verticalOverflow = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index verticalOverflow on a nil value");
 		}
 	}
 
