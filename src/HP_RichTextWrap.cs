@@ -11,7 +11,7 @@ public class HP_RichTextWrap
 	{
 		// Naming MonoBehaviour as the base type lets scripts also reach members registered for the
 		// base class on this type. The null third argument means no outer class.
-		L.BeginClass(typeof(HP_RichText), typeof(UnityEngine.MonoBehaviour), null);
+		L.BeginClass(typeof(HP_RichText), typeof(UnityEngine.MonoBehaviour), "HP_RichText");
 		L.RegFunction("CalculateLayoutInputHorizontal", new LuaInterface.LuaCSFunction(CalculateLayoutInputHorizontal));
 		L.RegFunction("CalculateLayoutInputVertical", new LuaInterface.LuaCSFunction(CalculateLayoutInputVertical));
 		L.RegFunction("OnPointerClick", new LuaInterface.LuaCSFunction(OnPointerClick));

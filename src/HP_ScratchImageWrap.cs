@@ -12,12 +12,12 @@ public class HP_ScratchImageWrap
 	{
 	}
 
-	public static void Register(LuaState L)
+	public static void Register(LuaState L, string name = "HP_ScratchImage")
 	{
 		// The MonoBehaviour base lets Lua scripts reach inherited Unity members through the base
 		// class metatable; no New is registered, so Lua can only work with instances created on
 		// the C# side.
-		L.BeginClass(typeof(HP_ScratchImage), typeof(UnityEngine.MonoBehaviour), null);
+		L.BeginClass(typeof(HP_ScratchImage), typeof(UnityEngine.MonoBehaviour), name);
 		// Compares as UnityEngine.Object, so Unity's overloaded equality applies: a destroyed
 		// component compares equal to nil rather than by reference.
 		L.RegFunction("__eq", new LuaCSFunction(HP_ScratchImageWrap.op_Equality));

@@ -41,7 +41,9 @@ public static class LuaBinder
 		BY_SceneAnimControllerWrap.Register(L);
 		BY_LockFishActionWrap.Register(L);
 		BY_FishAnimControllerWrap.Register(L);
+		BY_ScratchImageWrap.Register(L);
 		BY_ScreenWaveEffectWrap.Register(L);
+		BY_NumberManagerWrap.Register(L);
 		BY_NumberManagerWrap.Register(L);
 		BY_SlotMachineWrap.Register(L);
 		BY_CreateLightningWrap.Register(L);
@@ -61,36 +63,36 @@ public static class LuaBinder
 		CF_ThrowWrap.Register(L);
 		YDM_ScreenScaleFactorWrap.Register(L);
 		DGS_DPoolMgrWrap.Register(L);
-		SELDAVEX_MeshMgrWrap.Register(L);
-		SELDAVEX_LuaComponentWrap.Register(L);
+		DGS_MeshMgrWrap.Register(L);
+		DGS_LuaComponentWrap.Register(L);
 		DGS_DBattleControllerWrap.Register(L);
-		SELDAVEX_SceneMgrWrap.Register(L);
+		DGS_SceneMgrWrap.Register(L);
 		DGS_EventTriggerUtilityWrap.Register(L);
-		SELDAVEX_GlobalMgrWrap.Register(L);
+		DGS_GlobalMgrWrap.Register(L);
 		DGS_ScrollRefreshWrap.Register(L);
 		DGS_CloundAnimationWrap.Register(L);
-		SELDAVEX_SkeletonAnimationWrap.Register(L);
-		SELDAVEX_SkeletonCodeWrap.Register(L);
+		DGS_SkeletonAnimationWrap.Register(L);
+		DGS_SkeletonCodeWrap.Register(L);
 		DGS_ScrollFlowWrap.Register(L);
 		DGS_ScrollFlowItemWrap.Register(L);
 		DGS_AnimatorControllerWrap.Register(L);
-		SELDAVEX_PaotaiControllerWrap.Register(L);
+		DGS_PaotaiControllerWrap.Register(L);
 		DGS_GlobalBaseWrap.Register(L);
 		DGS_BezierMgrWrap.Register(L);
-		SELDAVEX_ResMgrWrap.Register(L);
-		SELDAVEX_WidgetControllerWrap.Register(L);
-		SELDAVEX_ScreenScaleFactorWrap.Register(L);
-		SELDAVEX_UIDepthWrap.Register(L);
+		DGS_ResMgrWrap.Register(L);
+		DGS_WidgetControllerWrap.Register(L);
+		DGS_ScreenScaleFactorWrap.Register(L);
+		DGS_UIDepthWrap.Register(L);
 		DGS_UtilWrap.Register(L);
-		SELDAVEX_SimpleDebuggerWrap.Register(L);
-		SELDAVEX_PointerEventListenerWrap.Register(L);
+		DGS_SimpleDebuggerWrap.Register(L);
+		DGS_PointerEventListenerWrap.Register(L);
 		DGS_DObjectMonsterWrap.Register(L);
 		DGS_DObjectWeaponWrap.Register(L);
 		DGS_DObjectWidgetWrap.Register(L);
 		DGS_DCollisionControllerWrap.Register(L);
-		SELDAVEX_NotificationToLuaWrap.Register(L);
-		SELDAVEX_LuaBridgeWrap.Register(L);
-		SELDAVEX_LightmapControllerWrap.Register(L);
+		DGS_NotificationToLuaWrap.Register(L);
+		DGS_LuaBridgeWrap.Register(L);
+		DGS_LightmapControllerWrap.Register(L);
 		UIDepthWrap.Register(L);
 		HP_GameGroundWrap.Register(L);
 		HP_GameKernelWrap.Register(L);
@@ -99,6 +101,7 @@ public static class LuaBinder
 		HP_PropertyActionWrap.Register(L);
 		CPlane_NotificationToLuaWrap.Register(L);
 		HP_ScratchImageWrap.Register(L);
+		HP_RichTextWrap.Register(L);
 		NumberRollerWrap.Register(L);
 		HP_PlaneBaseActionWrap.Register(L);
 
@@ -144,7 +147,9 @@ public static class LuaBinder
 		UnityEngine_KeyCodeWrap.Register(L);
 		UnityEngine_SpaceWrap.Register(L);
 		UnityEngine_AnimationWrap.Register(L);
+		UnityEngine_AnimationClipWrap.Register(L);
 		UnityEngine_AnimationStateWrap.Register(L);
+		UnityEngine_MeshRendererWrap.Register(L);
 		UnityEngine_SpriteWrap.Register(L);
 		UnityEngine_RectWrap.Register(L);
 		UnityEngine_LineRendererWrap.Register(L);
@@ -189,6 +194,7 @@ public static class LuaBinder
 		UnityEngine_UI_DropdownWrap.Register(L);
 		UnityEngine_UI_LoopScrollRectWrap.Register(L);
 		UnityEngine_UI_ScrollRectWrap.Register(L);
+		UnityEngine_UI_DropdownWrap.Register(L);
 		UnityEngine_UI_MaskWrap.Register(L);
 		UnityEngine_UI_RawImageWrap.Register(L);
 		UnityEngine_UI_GraphicRaycasterWrap.Register(L);
@@ -227,7 +233,7 @@ public static class LuaBinder
 		LuaFramework_ResourceManagerWrap.Register(L);
 		LuaFramework_SceneManagerWrap.Register(L);
 		LuaFramework_GameManagerWrap.Register(L);
-		LuaFramework_SELDAVEX_SoundManagerWrap.Register(L);
+		LuaFramework_DGS_SoundManagerWrap.Register(L);
 		L.EndModule();
 
 

@@ -49,7 +49,7 @@ public class BattleTests : System.IDisposable {
     public void ATouchOnTheBossTellsLuaWhichBossWasHitAndWhere() {
         var boss = Monster("boss", DGS_GlobalBase.LayerBoss, new Vector3(0, 0, 10));
         boss.luaObject = Table("{ name = 'dragon' }");
-        lua.DoString(@"SELDAVEX_NotificationToLua.IsMousePointBossIndexCallback = function(t, p) hit = t.name .. '@' .. p.z end
+        lua.DoString(@"DGS_NotificationToLua.IsMousePointBossIndexCallback = function(t, p) hit = t.name .. '@' .. p.z end
             function touch(c) c:IsMousePointBossIndex(100) end");
         Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2);
 
@@ -318,7 +318,7 @@ public class BattleTests : System.IDisposable {
         var go = new GameObject("SceneMgr");
         Object.DontDestroyOnLoad(go);
         var scenes = go.AddComponent<SELDAVEX_SceneMgr>();
-        lua.DoString(@"SELDAVEX_NotificationToLua.OnChangeToBattleCamera = function() battleCamera = true end
+        lua.DoString(@"DGS_NotificationToLua.OnChangeToBattleCamera = function() battleCamera = true end
             progress = {} function open(m) m:OpenScene('battle', 2,
             function(p) progress[#progress + 1] = p end, function() done = true end) end");
 
@@ -337,7 +337,7 @@ public class BattleTests : System.IDisposable {
         var skeleton = go.AddComponent<SELDAVEX_SkeletonAnimation>();
         EngineLoop.Step();
         lua.DoString(@"function listen(c, s) c:AddEventListener(function(name) cloud = name end)
-            s:SetSkeletonListener(SELDAVEX_SkeletonCode.COMPLETE, function(state, track, loops) done = state .. track .. loops end) end");
+            s:SetSkeletonListener(DGS_SkeletonCode.COMPLETE, function(state, track, loops) done = state .. track .. loops end) end");
 
         lua.GetFunction("listen").Call(cloud, skeleton);
         cloud.SetAnimName("fly");
@@ -442,7 +442,7 @@ public class BattleTests : System.IDisposable {
     public void TheResourceManagerPutsALoadedUiUnderTheMainUiAndHandsItToLua() {
         var ui = new GameObject("UIMain2D");
         SELDAVEX_GlobalMgr.Instance.UIMain2D = ui;
-        lua.DoString("function load(b) local tf = SELDAVEX_ResMgr.LoadUIPrefab(b, 'Shop') shop = tf.parent.name .. '/' .. tf.name end");
+        lua.DoString("function load(b) local tf = DGS_ResMgr.LoadUIPrefab(b, 'Shop') shop = tf.parent.name .. '/' .. tf.name end");
 
         lua.GetFunction("load").Call(Bundle("Shop"));
 
@@ -483,12 +483,12 @@ public class BattleTests : System.IDisposable {
             function Tower:Start(go) log[#log + 1] = 'start' end
             function Tower:OnTriggerEnter(go) log[#log + 1] = 'hit:' .. go.name end
             function Tower:OnDestroy(go) log[#log + 1] = 'destroy' end
-            function add(go) local t = SELDAVEX_LuaComponent.Add(go, Tower) return rawequal(t, SELDAVEX_LuaComponent.Get(go, Tower)) end");
+            function add(go) local t = DGS_LuaComponent.Add(go, Tower) return rawequal(t, DGS_LuaComponent.Get(go, Tower)) end");
 
         Assert.Equal(true, lua.GetFunction("add").Call(tower)[0]);
         EngineLoop.Step();
         tower.SendMessage("OnTriggerEnter", new GameObject("arrow", typeof(BoxCollider)).GetComponent<Collider>());
-        lua.DoString("function remove(go) SELDAVEX_LuaComponent.Remove(go, Tower) end");
+        lua.DoString("function remove(go) DGS_LuaComponent.Remove(go, Tower) end");
         lua.GetFunction("remove").Call(tower);
         EngineLoop.Step();
 

@@ -71,4 +71,37 @@ public class BinderTests : System.IDisposable {
         Assert.Equal(true, L.DoString("return hit")[0]);
         Assert.Equal(new Vector3(10, 0, 0), bullet.transform.localPosition);
     }
+
+    static void TextBundle(string bundle, string entry, string text) {
+        var data = new System.IO.MemoryStream();
+        using (var zip = new System.IO.Compression.ZipArchive(data, System.IO.Compression.ZipArchiveMode.Create, true))
+            using (var w = new System.IO.StreamWriter(zip.CreateEntry(entry).Open())) w.Write(text);
+        LuaFramework.ResourceManager.AddBundle(bundle, AssetBundle.LoadFromMemory(data.ToArray()));
+    }
+
+    [Fact]
+    public void EachLuaBinderLineReachesItsClassUnderTheNameItGives() {
+        TextBundle("binder_names", "rules.txt", "odds=3");
+        object[] r = L.DoString(@"
+            local go = UnityEngine.GameObject.New('card')
+            go:SetActive(false)
+            local card = go:AddComponent(typeof(HP_ScratchImage))
+            card.scrapeRate = 95
+            local found = go:GetComponent(typeof(BY_ScratchImage))
+            return rawequal(found, card), found.scrapeRate, DGS_ResMgr.LoadTextAsset('binder_names', 'rules').name");
+        Assert.Equal(new object[] { true, 95.0, "rules" }, r);
+    }
+
+    [Fact]
+    public void LuaReadsABundlesTextWithTostringAndWritesBackTheBytesItRead() {
+        TextBundle("binder_text", "table.txt", "id,name\n1,shark");
+        string from = System.IO.Path.GetTempFileName(), to = from + ".copy";
+        System.IO.File.WriteAllBytes(from, new byte[] { 0, 255, 7 });
+        object[] r = L.DoString($@"
+            local asset = LuaFramework.ResourceManager.LoadAsset('binder_text', 'table')
+            LuaFramework.Util.WriteBytes('{to}', LuaFramework.Util.ReadBytes('{from}'))
+            return asset.name, tostring(asset)");
+        Assert.Equal(new object[] { "table", "id,name\n1,shark" }, r);
+        Assert.Equal(new byte[] { 0, 255, 7 }, System.IO.File.ReadAllBytes(to));
+    }
 }

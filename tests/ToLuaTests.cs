@@ -103,7 +103,7 @@ public class ToLuaTests : System.IDisposable {
             UnityEngine.GameObject.Find('b'):GetComponent('SELDAVEX_PointerEventListener').onClick = onClick");
         Object.Destroy(GameObject.Find("a"));
         EngineLoop.Step();
-        lua.DoString("UnityEngine.GameObject.New('c'):AddComponent(typeof(SELDAVEX_PointerEventListener)).onClick = function() other = true end");
+        lua.DoString("UnityEngine.GameObject.New('c'):AddComponent(typeof(DGS_PointerEventListener)).onClick = function() other = true end");
         Assert.Throws<LuaException>(() => GameObject.Find("b").GetComponent<SELDAVEX_OnClickFunc>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData(null)));
         Assert.Null(lua.DoString("return other")[0]);
     }

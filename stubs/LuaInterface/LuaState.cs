@@ -37,7 +37,8 @@ local function newindex(t, k, v)
 end
 local function call(c, ...) return c.New(...) end
 local function traceback(msg) return debug.traceback(msg, 2) end
-return ERR, wrap, index, newindex, call, traceback";
+local function tostr(o) if type(o) == 'userdata' then return o:ToString() end return tostring(rawget(o, '.type')) end
+return ERR, wrap, index, newindex, call, traceback, tostr";
 
         static readonly Dictionary<IntPtr, LuaState> states = new Dictionary<IntPtr, LuaState>();
         static readonly NativeFunction trampoline = Trampoline, gc = CollectObject;
@@ -56,7 +57,7 @@ return ERR, wrap, index, newindex, call, traceback";
         readonly Dictionary<int, LuaBaseRef> refObjects = new Dictionary<int, LuaBaseRef>();
         readonly List<LuaBaseRef> delayed = new List<LuaBaseRef>();
         internal int refErr, refTraceback;
-        int refWrap, refIndex, refNewIndex, refCall, refUbox, refRefs, refObjectClass;
+        int refWrap, refIndex, refNewIndex, refCall, refUbox, refRefs, refToString;
         string className;
 
         public LuaState()
@@ -66,7 +67,8 @@ return ERR, wrap, index, newindex, call, traceback";
             L = lua.Handle;
             lock (states) states[L] = this;
             lua.LoadString(Boot, "tolua");
-            lua.Call(0, 6);
+            lua.Call(0, 7);
+            refToString = lua.Ref(LuaRegistry.Index);
             refTraceback = lua.Ref(LuaRegistry.Index);
             refCall = lua.Ref(LuaRegistry.Index);
             refNewIndex = lua.Ref(LuaRegistry.Index);
@@ -81,8 +83,7 @@ return ERR, wrap, index, newindex, call, traceback";
             refUbox = lua.Ref(LuaRegistry.Index);
             lua.NewTable();
             refRefs = lua.Ref(LuaRegistry.Index);
-            NewClass();
-            refObjectClass = lua.Ref(LuaRegistry.Index);
+            BaseWraps.Register(this);
             AddLoader();
         }
 
@@ -180,6 +181,8 @@ return ERR, wrap, index, newindex, call, traceback";
             lua.SetField(-2, "__newindex");
             lua.RawGetInteger(LuaRegistry.Index, refCall);
             lua.SetField(-2, "__call");
+            lua.RawGetInteger(LuaRegistry.Index, refToString);
+            lua.SetField(-2, "__tostring");
             lua.PushCFunction(gc);
             lua.SetField(-2, "__gc");
             lua.PushCopy(-1);
@@ -256,14 +259,19 @@ return ERR, wrap, index, newindex, call, traceback";
             lua.Pop(1);
         }
 
+        // A type registered before under another name stands under this one too: both names are one class table.
         public void BeginClass(Type t, Type baseType, string name = null)
         {
             className = name = name ?? t.Name;
-            lua.PushString(name);
-            if (lua.RawGet(-2) != LuaType.Table)
+            if (classes.TryGetValue(t, out int known)) lua.RawGetInteger(LuaRegistry.Index, known);
+            else
             {
-                lua.Pop(1);
-                NewClass();
+                lua.PushString(name);
+                if (lua.RawGet(-2) != LuaType.Table)
+                {
+                    lua.Pop(1);
+                    NewClass();
+                }
             }
             lua.PushCopy(-1);
             int classRef = lua.Ref(LuaRegistry.Index);
@@ -285,7 +293,8 @@ return ERR, wrap, index, newindex, call, traceback";
                     pendingBase.Remove(t);
                 }
             }
-            if (baseType == null) return;
+            if (t == typeof(object)) return;
+            baseType = baseType ?? typeof(object);
             if (classes.TryGetValue(baseType, out int b))
             {
                 lua.RawGetInteger(LuaRegistry.Index, b);
@@ -303,9 +312,9 @@ return ERR, wrap, index, newindex, call, traceback";
             lua.SetField(-2, className);
         }
 
-        public void BeginEnum(Type t)
+        public void BeginEnum(Type t, string name = null)
         {
-            BeginClass(t, null);
+            BeginClass(t, null, name);
         }
 
         public void EndEnum()
@@ -499,15 +508,8 @@ return ERR, wrap, index, newindex, call, traceback";
         int MetaOf(Type t)
         {
             if (metaCache.TryGetValue(t, out int r)) return r;
-            r = refObjectClass;
-            for (Type c = t; c != null; c = c.BaseType)
-            {
-                if (classes.TryGetValue(c, out int found))
-                {
-                    r = found;
-                    break;
-                }
-            }
+            Type c = t;
+            while (!classes.TryGetValue(c, out r)) c = c.BaseType ?? typeof(object);
             metaCache[t] = r;
             return r;
         }

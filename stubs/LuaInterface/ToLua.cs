@@ -215,6 +215,7 @@ namespace LuaInterface
         {
             Lua lua = S(L);
             if (lua.IsNil(idx)) return null;
+            if (ToObject(L, idx) is byte[] bytes) return bytes;
             if (!lua.IsStringOrNumber(idx)) throw LuaDLL.ArgError(L, idx, "string");
             return lua.ToBuffer(idx, false);
         }

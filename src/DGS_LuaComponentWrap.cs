@@ -1,11 +1,11 @@
 using System;
 using LuaInterface;
 
-public class SELDAVEX_LuaComponentWrap
+public class DGS_LuaComponentWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(SELDAVEX_LuaComponent), typeof(UnityEngine.MonoBehaviour), null);
+		L.BeginClass(typeof(SELDAVEX_LuaComponent), typeof(UnityEngine.MonoBehaviour), "DGS_LuaComponent");
 		L.RegFunction("Add", Add);
 		L.RegFunction("Get", Get);
 		L.RegFunction("Remove", Remove);

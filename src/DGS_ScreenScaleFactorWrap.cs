@@ -5,17 +5,17 @@ using LuaInterface;
 /// Exposes SELDAVEX_ScreenScaleFactor to Lua. Every callback returns how many values it left on the
 /// Lua stack.
 /// </summary>
-public class SELDAVEX_ScreenScaleFactorWrap
+public class DGS_ScreenScaleFactorWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(SELDAVEX_ScreenScaleFactor), typeof(UnityEngine.MonoBehaviour), null);
-		L.RegFunction("__eq", new LuaCSFunction(SELDAVEX_ScreenScaleFactorWrap.op_Equality));
-		L.RegFunction("__tostring", new LuaCSFunction(SELDAVEX_ScreenScaleFactorWrap.Lua_ToString));
-		L.RegVar("DesignResolution_Width", new LuaCSFunction(SELDAVEX_ScreenScaleFactorWrap.get_DesignResolution_Width), new LuaCSFunction(SELDAVEX_ScreenScaleFactorWrap.set_DesignResolution_Width));
-		L.RegVar("DesignResolution_Height", new LuaCSFunction(SELDAVEX_ScreenScaleFactorWrap.get_DesignResolution_Height), new LuaCSFunction(SELDAVEX_ScreenScaleFactorWrap.set_DesignResolution_Height));
-		L.RegVar("BgResolution_Width", new LuaCSFunction(SELDAVEX_ScreenScaleFactorWrap.get_BgResolution_Width), new LuaCSFunction(SELDAVEX_ScreenScaleFactorWrap.set_BgResolution_Width));
-		L.RegVar("BgResolution_Height", new LuaCSFunction(SELDAVEX_ScreenScaleFactorWrap.get_BgResolution_Height), new LuaCSFunction(SELDAVEX_ScreenScaleFactorWrap.set_BgResolution_Height));
+		L.BeginClass(typeof(SELDAVEX_ScreenScaleFactor), typeof(UnityEngine.MonoBehaviour), "DGS_ScreenScaleFactor");
+		L.RegFunction("__eq", new LuaCSFunction(DGS_ScreenScaleFactorWrap.op_Equality));
+		L.RegFunction("__tostring", new LuaCSFunction(DGS_ScreenScaleFactorWrap.Lua_ToString));
+		L.RegVar("DesignResolution_Width", new LuaCSFunction(DGS_ScreenScaleFactorWrap.get_DesignResolution_Width), new LuaCSFunction(DGS_ScreenScaleFactorWrap.set_DesignResolution_Width));
+		L.RegVar("DesignResolution_Height", new LuaCSFunction(DGS_ScreenScaleFactorWrap.get_DesignResolution_Height), new LuaCSFunction(DGS_ScreenScaleFactorWrap.set_DesignResolution_Height));
+		L.RegVar("BgResolution_Width", new LuaCSFunction(DGS_ScreenScaleFactorWrap.get_BgResolution_Width), new LuaCSFunction(DGS_ScreenScaleFactorWrap.set_BgResolution_Width));
+		L.RegVar("BgResolution_Height", new LuaCSFunction(DGS_ScreenScaleFactorWrap.get_BgResolution_Height), new LuaCSFunction(DGS_ScreenScaleFactorWrap.set_BgResolution_Height));
 		L.EndClass();
 	}
 

@@ -1,11 +1,11 @@
 using System;
 using LuaInterface;
 
-public class SELDAVEX_ResMgrWrap
+public class DGS_ResMgrWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(SELDAVEX_ResMgr), typeof(LuaFramework.ResourceManager), null);
+		L.BeginClass(typeof(SELDAVEX_ResMgr), typeof(LuaFramework.ResourceManager), "DGS_ResMgr");
 		L.RegFunction("LoadTextAsset", LoadTextAsset);
 		L.RegFunction("LoadTextAssetAsync", LoadTextAssetAsync);
 		L.RegFunction("LoadSpriteAsset", LoadSpriteAsset);

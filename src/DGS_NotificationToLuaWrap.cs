@@ -1,11 +1,11 @@
 using System;
 using LuaInterface;
 
-public class SELDAVEX_NotificationToLuaWrap
+public class DGS_NotificationToLuaWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(SELDAVEX_NotificationToLua), typeof(object), null);
+		L.BeginClass(typeof(SELDAVEX_NotificationToLua), typeof(object), "DGS_NotificationToLua");
 		L.RegVar("IsMousePointBossIndexCallback", get_IsMousePointBossIndexCallback, set_IsMousePointBossIndexCallback);
 		L.RegVar("IsMousePointCollisionIndexCallback", get_IsMousePointCollisionIndexCallback, set_IsMousePointCollisionIndexCallback);
 		L.RegVar("IsMousePointNormalIndexCallback", get_IsMousePointNormalIndexCallback, set_IsMousePointNormalIndexCallback);

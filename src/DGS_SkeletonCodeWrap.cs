@@ -1,9 +1,9 @@
-public class SELDAVEX_SkeletonCodeWrap
+public class DGS_SkeletonCodeWrap
 {
 	public static void Register(LuaInterface.LuaState L)
 	{
 		// Registered as an enum; the null setters make the four members read-only from Lua.
-		L.BeginEnum(typeof(SELDAVEX_SkeletonCode));
+		L.BeginEnum(typeof(SELDAVEX_SkeletonCode), "DGS_SkeletonCode");
 		L.RegVar("EVENT", get_EVENT, null);
 		L.RegVar("START", get_START, null);
 		L.RegVar("END", get_END, null);

@@ -1,11 +1,11 @@
 using System;
 using LuaInterface;
 
-public class SELDAVEX_LuaBridgeWrap
+public class DGS_LuaBridgeWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(SELDAVEX_LuaBridge), typeof(UnityEngine.MonoBehaviour), null);
+		L.BeginClass(typeof(SELDAVEX_LuaBridge), typeof(UnityEngine.MonoBehaviour), "DGS_LuaBridge");
 		L.RegFunction("Clear", Clear);
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", Lua_ToString);

@@ -1,18 +1,18 @@
-public class SELDAVEX_UIDepthWrap
+public class DGS_UIDepthWrap
 {
     public static void Register(LuaInterface.LuaState L)
     {
         // Registering MonoBehaviour as the base lets scripts reach inherited members through the
         // base class metatable.
-        L.BeginClass(typeof(SELDAVEX_UIDepth), typeof(UnityEngine.MonoBehaviour), null);
-        L.RegFunction("__eq", new LuaInterface.LuaCSFunction(SELDAVEX_UIDepthWrap.op_Equality));
-        L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(SELDAVEX_UIDepthWrap.Lua_ToString));
+        L.BeginClass(typeof(SELDAVEX_UIDepth), typeof(UnityEngine.MonoBehaviour), "DGS_UIDepth");
+        L.RegFunction("__eq", new LuaInterface.LuaCSFunction(DGS_UIDepthWrap.op_Equality));
+        L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(DGS_UIDepthWrap.Lua_ToString));
         // These names are the keys scripts use, so renaming one breaks every script that reads or
         // writes it.
-        L.RegVar("order", new LuaInterface.LuaCSFunction(SELDAVEX_UIDepthWrap.get_order), new LuaInterface.LuaCSFunction(SELDAVEX_UIDepthWrap.set_order));
-        L.RegVar("isUI", new LuaInterface.LuaCSFunction(SELDAVEX_UIDepthWrap.get_isUI), new LuaInterface.LuaCSFunction(SELDAVEX_UIDepthWrap.set_isUI));
-        L.RegVar("canvas", new LuaInterface.LuaCSFunction(SELDAVEX_UIDepthWrap.get_canvas), new LuaInterface.LuaCSFunction(SELDAVEX_UIDepthWrap.set_canvas));
-        L.RegVar("graphicRaycaster", new LuaInterface.LuaCSFunction(SELDAVEX_UIDepthWrap.get_graphicRaycaster), new LuaInterface.LuaCSFunction(SELDAVEX_UIDepthWrap.set_graphicRaycaster));
+        L.RegVar("order", new LuaInterface.LuaCSFunction(DGS_UIDepthWrap.get_order), new LuaInterface.LuaCSFunction(DGS_UIDepthWrap.set_order));
+        L.RegVar("isUI", new LuaInterface.LuaCSFunction(DGS_UIDepthWrap.get_isUI), new LuaInterface.LuaCSFunction(DGS_UIDepthWrap.set_isUI));
+        L.RegVar("canvas", new LuaInterface.LuaCSFunction(DGS_UIDepthWrap.get_canvas), new LuaInterface.LuaCSFunction(DGS_UIDepthWrap.set_canvas));
+        L.RegVar("graphicRaycaster", new LuaInterface.LuaCSFunction(DGS_UIDepthWrap.get_graphicRaycaster), new LuaInterface.LuaCSFunction(DGS_UIDepthWrap.set_graphicRaycaster));
         L.EndClass();
     }
 

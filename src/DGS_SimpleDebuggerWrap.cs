@@ -1,5 +1,5 @@
 using SELDAVEX_SimpleDebugger = DGS_SimpleDebugger;
-public class SELDAVEX_SimpleDebuggerWrap
+public class DGS_SimpleDebuggerWrap
 {
 	/// <summary>
 	/// Exposes the overlay type to Lua as a subclass of MonoBehaviour. Every name registered

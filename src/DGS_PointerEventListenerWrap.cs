@@ -1,11 +1,11 @@
 using System;
 using LuaInterface;
 
-public class SELDAVEX_PointerEventListenerWrap
+public class DGS_PointerEventListenerWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(SELDAVEX_PointerEventListener), typeof(UnityEngine.MonoBehaviour), null);
+		L.BeginClass(typeof(SELDAVEX_PointerEventListener), typeof(UnityEngine.MonoBehaviour), "DGS_PointerEventListener");
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", Lua_ToString);
 		L.RegVar("onClick", null, set_onClick);

@@ -5,7 +5,7 @@ using System;
 /// Lua bindings for SELDAVEX_WidgetController. Each callback returns how many values it left on the
 /// Lua stack.
 /// </summary>
-public class SELDAVEX_WidgetControllerWrap
+public class DGS_WidgetControllerWrap
 {
 	public static void Register(LuaInterface.LuaState L)
 	{

@@ -1,11 +1,11 @@
 using System;
 using LuaInterface;
 
-public class LuaFramework_SELDAVEX_SoundManagerWrap
+public class LuaFramework_DGS_SoundManagerWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(LuaFramework.SELDAVEX_SoundManager), typeof(object), null);
+		L.BeginClass(typeof(LuaFramework.SELDAVEX_SoundManager), typeof(object), "DGS_SoundManager");
 		L.RegFunction("PlayBacksound", PlayBacksound);
 		L.RegFunction("PlaySound", PlaySound);
 		L.RegFunction("SetBackMusicVolume", SetBackMusicVolume);

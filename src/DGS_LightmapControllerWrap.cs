@@ -1,11 +1,11 @@
 using System;
 using LuaInterface;
 
-public class SELDAVEX_LightmapControllerWrap
+public class DGS_LightmapControllerWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(SELDAVEX_LightmapController), typeof(UnityEngine.MonoBehaviour), null);
+		L.BeginClass(typeof(SELDAVEX_LightmapController), typeof(UnityEngine.MonoBehaviour), "DGS_LightmapController");
 		L.RegFunction("InitLT", InitLT);
 		L.RegFunction("GetLightmap", GetLightmap);
 		L.RegFunction("ApplyLightmap", ApplyLightmap);

@@ -1,11 +1,11 @@
 using System;
 using LuaInterface;
 
-public class SELDAVEX_GlobalMgrWrap
+public class DGS_GlobalMgrWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(SELDAVEX_GlobalMgr), typeof(UnityEngine.MonoBehaviour), null);
+		L.BeginClass(typeof(SELDAVEX_GlobalMgr), typeof(UnityEngine.MonoBehaviour), "DGS_GlobalMgr");
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", Lua_ToString);
 		L.RegVar("MainCamera", get_MainCamera, set_MainCamera);

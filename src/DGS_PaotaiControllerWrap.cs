@@ -1,11 +1,11 @@
 using System;
 using LuaInterface;
 
-public class SELDAVEX_PaotaiControllerWrap
+public class DGS_PaotaiControllerWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(SELDAVEX_PaotaiController), typeof(UnityEngine.MonoBehaviour), null);
+		L.BeginClass(typeof(SELDAVEX_PaotaiController), typeof(UnityEngine.MonoBehaviour), "DGS_PaotaiController");
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", Lua_ToString);
 		L.RegVar("LinkJoint", get_LinkJoint, null);

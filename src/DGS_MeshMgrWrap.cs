@@ -1,31 +1,48 @@
 using System;
 using LuaInterface;
 
-public class SELDAVEX_SceneMgrWrap
+public class DGS_MeshMgrWrap
 {
 	public static void Register(LuaState L)
 	{
-		L.BeginClass(typeof(SELDAVEX_SceneMgr), typeof(UnityEngine.MonoBehaviour), null);
-		L.RegFunction("OpenScene", OpenScene);
+		L.BeginClass(typeof(SELDAVEX_MeshMgr), typeof(UnityEngine.MonoBehaviour), "DGS_MeshMgr");
+		L.RegFunction("LoadMonster", LoadMonster);
+		L.RegFunction("DestroyMonster", DestroyMonster);
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", Lua_ToString);
 		L.RegVar("Instance", get_Instance, set_Instance);
-		L.RegVar("SceneName", get_SceneName, null);
 		L.EndClass();
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int OpenScene(IntPtr L)
+	static int LoadMonster(IntPtr L)
 	{
 		try
 		{
-			ToLua.CheckArgsCount(L, 5);
-			SELDAVEX_SceneMgr obj = (SELDAVEX_SceneMgr)ToLua.CheckObject(L, 1, typeof(SELDAVEX_SceneMgr));
+			ToLua.CheckArgsCount(L, 3);
+			SELDAVEX_MeshMgr obj = (SELDAVEX_MeshMgr)ToLua.CheckObject(L, 1, typeof(SELDAVEX_MeshMgr));
 			string arg0 = ToLua.CheckString(L, 2);
 			int arg1 = (int)LuaDLL.luaL_checknumber(L, 3);
-			LuaInterface.LuaFunction arg2 = ToLua.CheckLuaFunction(L, 4);
-			LuaInterface.LuaFunction arg3 = ToLua.CheckLuaFunction(L, 5);
-			obj.OpenScene(arg0, arg1, arg2, arg3);
+			UnityEngine.Transform o = obj.LoadMonster(arg0, arg1);
+			ToLua.Push(L, o);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int DestroyMonster(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 3);
+			SELDAVEX_MeshMgr obj = (SELDAVEX_MeshMgr)ToLua.CheckObject(L, 1, typeof(SELDAVEX_MeshMgr));
+			UnityEngine.Transform arg0 = (UnityEngine.Transform)ToLua.CheckUnityObject(L, 2, typeof(UnityEngine.Transform));
+			int arg1 = (int)LuaDLL.luaL_checknumber(L, 3);
+			obj.DestroyMonster(arg0, arg1);
 			return 0;
 		}
 		catch (Exception e)
@@ -72,7 +89,7 @@ public class SELDAVEX_SceneMgrWrap
 	{
 		try
 		{
-			ToLua.Push(L, SELDAVEX_SceneMgr.Instance);
+			ToLua.Push(L, SELDAVEX_MeshMgr.Instance);
 			return 1;
 		}
 		catch (Exception e)
@@ -82,30 +99,12 @@ public class SELDAVEX_SceneMgrWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_SceneName(IntPtr L)
-	{
-		object o = null;
-		try
-		{
-			o = ToLua.ToObject(L, 1);
-			SELDAVEX_SceneMgr obj = (SELDAVEX_SceneMgr)o;
-			string ret = obj.SceneName;
-			LuaDLL.lua_pushstring(L, ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e, o != null ? e.Message : "attempt to index SceneName on a nil value");
-		}
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
 	static int set_Instance(IntPtr L)
 	{
 		try
 		{
-			SELDAVEX_SceneMgr arg0 = (SELDAVEX_SceneMgr)ToLua.CheckUnityObject(L, 2, typeof(SELDAVEX_SceneMgr));
-			SELDAVEX_SceneMgr.Instance = arg0;
+			SELDAVEX_MeshMgr arg0 = (SELDAVEX_MeshMgr)ToLua.CheckUnityObject(L, 2, typeof(SELDAVEX_MeshMgr));
+			SELDAVEX_MeshMgr.Instance = arg0;
 			return 0;
 		}
 		catch (Exception e)

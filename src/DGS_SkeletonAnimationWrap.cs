@@ -1,4 +1,4 @@
-public class SELDAVEX_SkeletonAnimationWrap
+public class DGS_SkeletonAnimationWrap
 {
 	/// <summary>
 	/// Only methods and the two metamethods are registered; no fields or properties of the
@@ -6,7 +6,7 @@ public class SELDAVEX_SkeletonAnimationWrap
 	/// </summary>
 	public static void Register(LuaInterface.LuaState L)
 	{
-		L.BeginClass(typeof(SELDAVEX_SkeletonAnimation), typeof(UnityEngine.MonoBehaviour));
+		L.BeginClass(typeof(SELDAVEX_SkeletonAnimation), typeof(UnityEngine.MonoBehaviour), "DGS_SkeletonAnimation");
 		L.RegFunction("SetSkeletonListener", SetSkeletonListener);
 		L.RegFunction("SetAnimName", SetAnimName);
 		L.RegFunction("Play", Play);
