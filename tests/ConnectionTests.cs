@@ -150,6 +150,20 @@ public class ConnectionTests : IDisposable
     }
 
     [Fact]
+    public void StartBeforeUiLoopExistsKeepsTheLoopRunning()
+    {
+        var ins = typeof(UiLoop).GetProperty("Ins");
+        var uiLoop = ins.GetValue(null);
+        ins.SetValue(null, null);
+        _lua.DoString("Start()");
+        _server.Accept();
+        Thread.Sleep(300); // the open event and its log fail on the loop thread without a UiLoop
+        ins.SetValue(null, uiLoop);
+        _server.CloseClient();
+        WaitFor("OnClose:ClosedByServer:");
+    }
+
+    [Fact]
     public void SecondStartWithSameTagIsRefused()
     {
         _lua.DoString("Start({AutoReconnectEnabled = false})");

@@ -58,6 +58,21 @@ public class TweenTests : System.IDisposable {
     }
 
     [Fact]
+    public void ActionManagerFadeOnAnObjectWithoutGraphicLeavesALaterMoveRunning() {
+        LuaBinder.Bind(lua);
+        var bare = new GameObject("bare").transform;
+        var mover = new GameObject("mover").transform;
+        lua.DoString(@"function go(bare, mover)
+            ActionManager.inst:FadeTo(bare, 0, 0.5, nil)
+            ActionManager.inst:MoveTo(mover, {x = 10, y = 0, z = 0}, 0.5, function() done = true end)
+        end");
+        lua.GetFunction("go").Call(bare, mover);
+        RunFor(0.6f);
+        Assert.Equal(10f, mover.localPosition.x);
+        Assert.Equal(true, lua.DoString("return done")[0]);
+    }
+
+    [Fact]
     public void CloudAnimationHandsTheCompletedAnimationToItsLuaListener() {
         var go = new GameObject("cloud");
         go.AddComponent<SkeletonGraphic>();

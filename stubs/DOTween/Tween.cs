@@ -11,13 +11,15 @@ namespace DG.Tweening {
         internal virtual void Startup() { }
         internal abstract void Apply(float time);
 
-        // Moves to time t (kept within the duration); as in DOTween's safe mode a destroyed target kills the tween and a failing callback is logged.
+        // Moves to time t (kept within the duration); as in DOTween's safe mode a destroyed target or a failing getter/setter kills the tween (logged) and a failing callback is logged.
         internal void Goto(float t) {
             if (killed || complete) return;
             if (target is UnityEngine.Object o && o == null) { killed = true; return; }
-            if (!started) { started = true; Startup(); }
-            position = t < duration ? t : duration;
-            Apply(position);
+            try {
+                if (!started) { started = true; Startup(); }
+                position = t < duration ? t : duration;
+                Apply(position);
+            } catch (System.Exception e) { killed = true; UnityEngine.Debug.LogWarning(e); return; }
             if (position < duration) return;
             complete = true;
             try { onComplete?.Invoke(); } catch (System.Exception e) { UnityEngine.Debug.LogWarning(e); }

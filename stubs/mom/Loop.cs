@@ -24,7 +24,9 @@ namespace mom
                 }
                 catch (Exception e)
                 {
-                    Logger.Ins?.Exception("mom loop job", e);
+                    // A logger that fails (e.g. the project's before its UiLoop exists) must not end the loop thread.
+                    try { Logger.Ins?.Exception("mom loop job", e); }
+                    catch (Exception) { Console.Error.WriteLine("mom loop job: " + e); }
                 }
             }
         }
