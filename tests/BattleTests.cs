@@ -439,6 +439,20 @@ public class BattleTests : System.IDisposable {
     }
 
     [Fact]
+    public void TheSoundManagerPlaysMusicFromTheSoundBundle() {
+        string zip = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sound" + ++bundles + ".u3d");
+        System.IO.File.Delete(zip);
+        using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create)) archive.CreateEntry("bgm_battle.mp3");
+        LuaFramework.ResourceManager.AddBundle("sound", AssetBundle.LoadFromFile(zip));
+
+        lua.DoString("LuaFramework.SELDAVEX_SoundManager.PlayBacksound('bgm_battle', true)");
+
+        var music = GameObject.Find("musicAudio").GetComponent<AudioSource>();
+        Assert.True(music.isPlaying);
+        Assert.Equal("bgm_battle", music.clip.name);
+    }
+
+    [Fact]
     public void TheResourceManagerPutsALoadedUiUnderTheMainUiAndHandsItToLua() {
         var ui = new GameObject("UIMain2D");
         SELDAVEX_GlobalMgr.Instance.UIMain2D = ui;

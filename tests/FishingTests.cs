@@ -202,10 +202,12 @@ public class FishingTests : System.IDisposable {
         prefab.GetComponent<BY_FishAction>().deadAnim = new AnimationClip { length = 1f };
         var game = FishGame(bundle);
         var fish = SwimFrom(game, bundle, 9, 1, 0, 0, 1000, 0);
+        var other = SwimFrom(game, bundle, 10, 1, 0, 0, 1000, 0);
         var material = fish.GetComponentInChildren<SkinnedMeshRenderer>().material;
         Color normal = material.color;
         fish.Hurt();
         Assert.NotEqual(normal, material.color);
+        Assert.Equal(normal, other.GetComponentInChildren<SkinnedMeshRenderer>().material.color);
         EngineLoop.Step(0.25f);
         Assert.Equal(normal, material.color);
 

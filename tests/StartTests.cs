@@ -23,7 +23,7 @@ public class StartTests
     }
 
     [Fact]
-    public void ASecondStartFindsTheStampAndLoadsWhatIsThereWithoutCopying()
+    public void ASecondStartFindsTheStampAndThePlayerPrefsAndLoadsWhatIsThereWithoutCopying()
     {
         string run = StartRun.NewRunDir();
         StartRun.Launch(run);
@@ -31,6 +31,7 @@ public class StartTests
         string index = Path.Combine(run, "Data", "AssetsList.ini");
         File.AppendAllText(index, "; kept\n");
         var logs = StartRun.Launch(run);
+        Assert.Equal("UNKNOWN", Util.GetFromPlayerPrefs("Main.Start"));
         Assert.True(StartRun.Started());
         Assert.EndsWith("; kept\n", File.ReadAllText(index));
         Assert.Contains(logs, l => l.EndsWith("[Log]Main.Start on UNKNOWN"));

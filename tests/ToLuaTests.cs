@@ -89,8 +89,8 @@ public class ToLuaTests : System.IDisposable {
         LuaFramework_UtilWrap.Register(lua);
         lua.EndModule();
         lua.EndModule();
-        object[] r = lua.DoString("return LuaFramework.Util.Md5('abc'), LuaFramework.Util.GetTimeFormat('90001')");
-        Assert.Equal(new object[] { "900150983cd24fb0d6963f7d28e17f72", "1天2小时" }, r);
+        object[] r = lua.DoString("return LuaFramework.Util.Md5('abc'), LuaFramework.Util.GetTimeFormat('90001'), LuaFramework.Util.Md5_GB('中文')");
+        Assert.Equal(new object[] { "900150983cd24fb0d6963f7d28e17f72", "1天2小时", "bcce109775e8e1972e9f5fcda3e12895" }, r);
     }
 
     [Fact]

@@ -4,10 +4,9 @@ using UnityEngine;
 
 public class QPWX : MonoBehaviour {
     public readonly List<string[]> requests = new List<string[]>();
-    public bool useable = true;
 
     public void Editor2Json(string type, string way, string url, string title, string text, string imagePath, string token) {
         requests.Add(new[] { type, way, url, title, text, imagePath, token });
     }
-    public bool CheckWXUseable() => useable;
+    public bool CheckWXUseable() => true;
 }

@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: Application as a desktop player; paths are set by the host or a test.
+// Stand-in for the Unity engine: Application as a desktop player; paths are set by the host or a test (a reset gives a new, empty storage folder);
+// the code pages (GB2312) registered at its first use, as Unity's Mono has them.
 using System;
 
 namespace UnityEngine {
@@ -13,6 +14,7 @@ namespace UnityEngine {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
         public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
 
+        static Application() => System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
         static string Here => AppContext.BaseDirectory.TrimEnd('/', '\\');
         public static string dataPath { get; set; } = Here;
         public static string persistentDataPath { get; set; } = Here;
@@ -39,6 +41,7 @@ namespace UnityEngine {
         internal static void Reset() {
             logMessageReceived = null;
             targetFrameRate = -1; runInBackground = false; userAuthorizations = 0;
+            persistentDataPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "device", Guid.NewGuid().ToString("N"));
             internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         }
     }

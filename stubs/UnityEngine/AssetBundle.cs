@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: a bundle is a zip archive of named assets; a TextAsset is an entry's bytes,
-// any other asset a blank placeholder named after the entry.
+// any other asset (an .mp3/.ogg/.wav entry an AudioClip) a blank placeholder named after the entry.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -57,7 +57,8 @@ namespace UnityEngine {
 
         Object Make(string key, Type type) {
             string name = Path.GetFileNameWithoutExtension(key), ext = Path.GetExtension(key).ToLowerInvariant();
-            if (type == typeof(Object)) type = ext == ".prefab" ? typeof(GameObject) : ext == ".png" || ext == ".jpg" ? typeof(Texture2D) : typeof(TextAsset);
+            if (type == typeof(Object)) type = ext == ".prefab" ? typeof(GameObject) : ext == ".png" || ext == ".jpg" ? typeof(Texture2D)
+                : ext == ".mp3" || ext == ".ogg" || ext == ".wav" ? typeof(AudioClip) : typeof(TextAsset);
             Object asset;
             if (type == typeof(TextAsset)) asset = new TextAsset(m_Entries[key]);
             else if (type == typeof(GameObject)) asset = GameObject.Asset(name);

@@ -9,14 +9,13 @@ namespace UnityEngine {
         public bool isDone { get; private set; }
         public float progress { get; private set; }
         public bool allowSceneActivation { get; set; } = true;
-        public event Action<AsyncOperation> completed;
         internal override bool keepWaitingNow => !isDone;
 
         internal AsyncOperation(Action work = null) {
             m_Work = work;
             if (work == null) Finish(); else pending.Add(this);
         }
-        void Finish() { isDone = true; progress = 1f; completed?.Invoke(this); }
+        void Finish() { isDone = true; progress = 1f; }
 
         internal static void RunPending() {
             foreach (var op in pending.ToArray()) {

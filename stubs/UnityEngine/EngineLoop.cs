@@ -49,7 +49,7 @@ namespace UnityEngine {
             foreach (var go in objects.ToArray()) if (go && go.transform.parent == null) DestroyNow(go);
             objects.Clear(); doomed.Clear(); Coroutines.running.Clear(); Invokes.Clear(); AsyncOperation.pending.Clear();
             SceneManagement.SceneManager.Reset();
-            Time.Reset(); Screen.Reset(); PlayerPrefs.DeleteAll(); Application.Reset(); Input.Reset(); Microphone.Reset(); AndroidJavaObject.java.Clear(); WebCamTexture.devices = new WebCamDevice[0];
+            Time.Reset(); Screen.Reset(); PlayerPrefs.Reset(); Application.Reset(); Input.Reset(); Microphone.Reset(); AndroidJavaObject.java.Clear(); WebCamTexture.devices = new WebCamDevice[0];
             Random.InitState(0);
             FrameTime = 1f / 60f;
             Resetting?.Invoke();

@@ -3,8 +3,12 @@ namespace UnityEngine {
     public class Renderer : Component {
         Material[] m_Materials = { new Material((Shader)null) };
         public bool enabled { get; set; } = true;
-        public Material material { get => m_Materials.Length > 0 ? m_Materials[0] : null; set => m_Materials = new[] { value }; }
-        public Material sharedMaterial { get => material; set => material = value; }
+        [System.NonSerialized] Material m_Own;
+        public Material material {
+            get { if (sharedMaterial != null && !ReferenceEquals(sharedMaterial, m_Own)) m_Materials[0] = m_Own = new Material(sharedMaterial); return sharedMaterial; }
+            set => sharedMaterial = value;
+        }
+        public Material sharedMaterial { get => m_Materials.Length > 0 ? m_Materials[0] : null; set => m_Materials = new[] { value }; }
         public Material[] materials { get => m_Materials; set => m_Materials = value; }
         public Material[] sharedMaterials { get => m_Materials; set => m_Materials = value; }
         public int sortingOrder { get; set; }

@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine: the yield instructions a coroutine can wait on.
-using System;
 using System.Collections;
 
 namespace UnityEngine {
@@ -17,10 +16,5 @@ namespace UnityEngine {
         public object Current => null;
         public bool MoveNext() => keepWaiting;
         public virtual void Reset() { }
-    }
-    public sealed class WaitUntil : CustomYieldInstruction {
-        readonly Func<bool> m_Predicate;
-        public WaitUntil(Func<bool> predicate) { m_Predicate = predicate; }
-        public override bool keepWaiting => !m_Predicate();
     }
 }

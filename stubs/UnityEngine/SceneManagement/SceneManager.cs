@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine: scenes are empty; loading one destroys the objects not kept by DontDestroyOnLoad.
-using UnityEngine.Events;
-
 namespace UnityEngine.SceneManagement {
     public enum LoadSceneMode { Single = 0, Additive = 1 }
     public struct Scene {
@@ -8,7 +6,6 @@ namespace UnityEngine.SceneManagement {
     }
     public static class SceneManager {
         static Scene active = new Scene { name = "" };
-        public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
         public static Scene GetActiveScene() => active;
         public static void LoadScene(string sceneName) => LoadScene(sceneName, LoadSceneMode.Single);
         public static void LoadScene(string sceneName, LoadSceneMode mode) {
@@ -18,9 +15,8 @@ namespace UnityEngine.SceneManagement {
                 active = new Scene { name = sceneName };
                 Time.timeSinceLevelLoad = 0f;
             }
-            sceneLoaded?.Invoke(new Scene { name = sceneName }, mode);
         }
         public static AsyncOperation LoadSceneAsync(string sceneName) => new AsyncOperation(() => LoadScene(sceneName));
-        internal static void Reset() { active = new Scene { name = "" }; sceneLoaded = null; }
+        internal static void Reset() { active = new Scene { name = "" }; }
     }
 }
