@@ -445,7 +445,7 @@ public class BattleTests : System.IDisposable {
         using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create)) archive.CreateEntry("bgm_battle.mp3");
         LuaFramework.ResourceManager.AddBundle("sound", AssetBundle.LoadFromFile(zip));
 
-        lua.DoString("LuaFramework.SELDAVEX_SoundManager.PlayBacksound('bgm_battle', true)");
+        lua.DoString("LuaFramework.DGS_SoundManager.PlayBacksound('bgm_battle', true)");
 
         var music = GameObject.Find("musicAudio").GetComponent<AudioSource>();
         Assert.True(music.isPlaying);
