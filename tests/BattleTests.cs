@@ -38,11 +38,18 @@ public class BattleTests : System.IDisposable {
         return go.AddComponent<DGS_DObjectMonster>();
     }
 
-    static Collider Weapon(string name, int layer, LuaTable table) {
-        var go = new GameObject(name, typeof(BoxCollider));
-        go.layer = layer;
-        go.AddComponent<DGS_DCollisionController>().luaObject = table;
-        return go.GetComponent<Collider>();
+    // A thrown weapon: a trigger with a kinematic body, as the arrows and bombs are dressed.
+    static GameObject Weapon(string name, int layer, LuaTable table) {
+        var go = new GameObject(name, typeof(BoxCollider), typeof(Rigidbody)) { layer = layer };
+        go.GetComponent<Collider>().isTrigger = true;
+        go.GetComponent<Rigidbody>().isKinematic = true;
+        if (table != null) go.AddComponent<DGS_DCollisionController>().luaObject = table;
+        return go;
+    }
+
+    static void FlyTo(GameObject go, Vector3 to) {
+        go.transform.position = to;
+        EngineLoop.Step();
     }
 
     [Fact]
@@ -95,10 +102,10 @@ public class BattleTests : System.IDisposable {
             m:AddAnimationCallback('attack', function() bite = true end, 0.5) end");
 
         lua.GetFunction("act").Call(monster);
-        monster.SendMessage("OnTriggerEnter", Weapon("sword", 13, Table("{ name = 'sword' }")));
 
         Assert.Equal(new Vector3(1, 2, 3), monster.transform.localPosition);
         Assert.Equal(Color.red, monster.renderer.material.color);
+        FlyTo(Weapon("sword", 13, Table("{ name = 'sword' }")), new Vector3(1, 2, 3));
         Assert.Equal("13sword", Lua("hit"));
         RunFor(0.6f);
         Assert.Equal(Color.white, monster.renderer.material.color);
@@ -109,15 +116,16 @@ public class BattleTests : System.IDisposable {
 
     [Fact]
     public void AWeaponReportsItsHitsThroughTheNotificationUntilCleared() {
-        var weapon = new GameObject("arrow", typeof(BoxCollider)).AddComponent<DGS_DObjectWeapon>();
+        var weapon = Weapon("arrow", 13, null).AddComponent<DGS_DObjectWeapon>();
         weapon.luaObject = Table("{ name = 'arrow' }");
         var hits = new List<string>();
         SELDAVEX_NotificationToLua.OnWeaponTriggerEnterCallback = (t, layer) => hits.Add(t.GetStringField("name") + layer);
-        var wolf = Monster("wolf", DGS_GlobalBase.LayerMonster, Vector3.zero).GetComponent<Collider>();
+        Monster("wolf", DGS_GlobalBase.LayerMonster, Vector3.zero);
 
-        weapon.SendMessage("OnTriggerEnter", wolf);
+        FlyTo(weapon.gameObject, Vector3.zero);
         weapon.Clear();
-        weapon.SendMessage("OnTriggerEnter", wolf);
+        FlyTo(weapon.gameObject, Vector3.up * 5);
+        FlyTo(weapon.gameObject, Vector3.zero);
 
         Assert.Equal(new[] { "arrow8" }, hits);
     }
@@ -127,8 +135,9 @@ public class BattleTests : System.IDisposable {
         var widget = new GameObject("barrel", typeof(BoxCollider)).AddComponent<DGS_DObjectWidget>();
         widget.luaObject = Table("{ OnTriggerEnter = function(self, layer, other) hits = (hits or '') .. layer .. other.name end }");
 
-        widget.SendMessage("OnTriggerEnter", Weapon("bomb", 14, Table("{ name = 'bomb' }")));
-        widget.SendMessage("OnTriggerEnter", new GameObject("rock", typeof(BoxCollider)).GetComponent<Collider>());
+        Weapon("bomb", 14, Table("{ name = 'bomb' }"));
+        Weapon("rock", 15, null);
+        EngineLoop.Step();
 
         Assert.Equal("14bomb", Lua("hits"));
     }
@@ -300,15 +309,17 @@ public class BattleTests : System.IDisposable {
 
     [Fact]
     public void TheLuaBridgeHandsTheEngineMessagesToItsTable() {
-        var bridge = new GameObject("tower", typeof(BoxCollider)).AddComponent<SELDAVEX_LuaBridge>();
+        // A trigger and a solid collider on the tower: the rock enters the one and touches the other.
+        var bridge = new GameObject("tower", typeof(BoxCollider), typeof(BoxCollider)).AddComponent<SELDAVEX_LuaBridge>();
+        bridge.GetComponent<Collider>().isTrigger = true;
         bridge.luaObject = Table(@"{ OnTriggerEnter = function(self, go) log = (log or '') .. 'in:' .. go.name end,
             OnCollisionExit = function(self, go) log = log .. ' off:' .. go.name end }");
-        var rock = new GameObject("rock", typeof(BoxCollider));
+        var rock = new GameObject("rock", typeof(BoxCollider), typeof(Rigidbody));
 
-        bridge.SendMessage("OnTriggerEnter", rock.GetComponent<Collider>());
-        bridge.SendMessage("OnCollisionExit", new Collision { collider = rock.GetComponent<Collider>() });
+        FlyTo(rock, Vector3.zero);
+        FlyTo(rock, Vector3.up * 5);
         bridge.Clear();
-        bridge.SendMessage("OnTriggerEnter", rock.GetComponent<Collider>());
+        FlyTo(rock, Vector3.zero);
 
         Assert.Equal("in:rock off:rock", Lua("log"));
     }
@@ -486,8 +497,7 @@ public class BattleTests : System.IDisposable {
             function add(go) local t = SELDAVEX_LuaComponent.Add(go, Tower) return rawequal(t, SELDAVEX_LuaComponent.Get(go, Tower)) end");
 
         Assert.Equal(true, lua.GetFunction("add").Call(tower)[0]);
-        EngineLoop.Step();
-        tower.SendMessage("OnTriggerEnter", new GameObject("arrow", typeof(BoxCollider)).GetComponent<Collider>());
+        FlyTo(Weapon("arrow", 13, null), Vector3.zero);
         lua.DoString("function remove(go) SELDAVEX_LuaComponent.Remove(go, Tower) end");
         lua.GetFunction("remove").Call(tower);
         EngineLoop.Step();

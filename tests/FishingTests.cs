@@ -66,13 +66,18 @@ public class FishingTests : System.IDisposable {
         fish.AddComponent<Animator>();
         fish.transform.position = new Vector3(0, 0, 5000); // its children stay in the stand-in's scene: out of the raycasts' reach
         Child(fish, "Body");
-        Child(fish, "Collider").AddComponent<BoxCollider>().size = new Vector3(4, 4, 4);
+        var box = Child(fish, "Collider");
+        box.AddComponent<BoxCollider>().size = new Vector3(4, 4, 4);
+        box.AddComponent<Rigidbody>().isKinematic = true;
         Child(fish, "Mesh").AddComponent<SkinnedMeshRenderer>();
         var lockNode = Child(fish, "LockNode");
         Child(lockNode, "Self").SetActive(false);
         Child(lockNode, "Other").SetActive(false);
         fish.AddComponent<BY_FishAction>();
         var bullet = (GameObject)ResourceManager.LoadAsset("fish_" + name, "Bullet");
+        bullet.layer = 8;
+        bullet.AddComponent<BoxCollider>().isTrigger = true;
+        bullet.AddComponent<Rigidbody>().isKinematic = true;
         bullet.AddComponent<BY_BulletAction>();
         return (name, fish, bullet);
     }
@@ -185,13 +190,13 @@ public class FishingTests : System.IDisposable {
         var (bundle, _, _) = FishBundle();
         var game = FishGame(bundle);
         var screen = new GameObject("Screen", typeof(BoxCollider)).AddComponent<BY_CheckInScreen>();
+        screen.GetComponent<BoxCollider>().size = new Vector3(20, 12, 1);
+        screen.GetComponent<BoxCollider>().isTrigger = true;
         var fish = SwimFrom(game, bundle, 5, route, 0, 0, 1000, 0);
-        var collider = fish.GetComponentInChildren<Collider>();
-        screen.SendMessage("OnTriggerEnter", collider);
+        EngineLoop.Step();
         Assert.True(fish.inScreen);
-        screen.SendMessage("OnTriggerExit", collider);
+        Assert.True(EngineLoop.RunUntil(() => !fish.inScreen, 300));
         Assert.Equal(told, string.Join(",", heard));
-        Assert.False(fish.inScreen);
         Assert.Equal(BY_UnityToLua.screenCollideLayer, screen.gameObject.layer);
         Assert.Equal(recycled, fish.transform.position.x == 1000);
     }
@@ -274,18 +279,16 @@ public class FishingTests : System.IDisposable {
         target.moveSpeed = 0;
         var other = SwimFrom(game, bundle, 12, 1, -4, 0, -4, 1);
         other.moveSpeed = 0;
-        var bullet = Bullet(game, bundle, new Vector3(0, -4, 0), 0);
-        var hitBox = target.GetComponentInChildren<Collider>();
-        bullet.LockFish = hitBox.transform;
+        var bullet = Bullet(game, bundle, new Vector3(-4, -4, 0), 0);
+        bullet.LockFish = target.GetComponentInChildren<Collider>().transform;
 
         EngineLoop.Step(0.1f);
-        Assert.Equal(new Vector3(0, -1, 0), bullet.transform.position);
-        EngineLoop.Step(0.01f);
+        Assert.Equal(new Vector3(-4, -1, 0), bullet.transform.position);
+        EngineLoop.Step(0.01f); // in the other fish's box
         Vector3 toFish = (target.transform.position - bullet.transform.position).normalized;
         Assert.InRange(Vector3.Distance(bullet.transform.up, toFish), 0, 0.001f);
-        bullet.SendMessage("OnTriggerEnter", other.GetComponentInChildren<Collider>());
         Assert.Empty(heard);
-        bullet.SendMessage("OnTriggerEnter", hitBox);
+        Assert.True(EngineLoop.RunUntil(() => heard.Length > 0, 60));
         Assert.Equal(new[] { "hit:Bullet(Clone):11:4,0" }, heard);
         Assert.NotEqual(Color.white, target.GetComponentInChildren<SkinnedMeshRenderer>().material.color);
     }

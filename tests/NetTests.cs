@@ -141,30 +141,36 @@ public class DownloadTests : IDisposable {
         if (Directory.Exists(root)) Directory.Delete(root, true);
     }
 
-    ThreadDownloadFile Download(string name, Action<int> onProgress, out int callbackThread) {
+    ThreadDownloadFile Download(string name) {
         ThreadDownloadFile done = null;
-        int thread = 0;
-        ThreadManager.DownloadFile("http://127.0.0.1:" + port + "/" + name, root + "/a/" + name,
-            new MessageFunc(args => { done = (ThreadDownloadFile)args[0]; thread = Thread.CurrentThread.ManagedThreadId; }),
-            new MessageFunc(args => onProgress((int)args[0])));
+        ThreadManager.DownloadFile("http://127.0.0.1:" + port + "/" + name, root + "/a/" + name, new MessageFunc(args => done = (ThreadDownloadFile)args[0]));
         Assert.True(EngineLoop.RunUntil(() => { Thread.Sleep(5); return done != null; }, 1000));
-        callbackThread = thread;
         return done;
     }
 
+    // Lua hears the progress in order, and the completion last, with the whole file counted.
     [Fact]
-    public void ADownloadEndsWithTheFileAtPathAndCompletesOnTheMainThread() {
-        int progress = 0;
-        ThreadDownloadFile d = Download("data", p => progress = p, out int thread);
-        Assert.Null(d.error);
+    public void ADownloadFromLuaReportsItsProgressInOrderAndEndsWithTheFileAtPath() {
+        var lua = new LuaState();
+        lua.Start();
+        LuaBinder.Bind(lua);
+        lua.DoString(@"last, ordered = 0, true
+            local function progress(p) ordered = ordered and p > last last = p end
+            local function done(d) ended = (d.error or '') .. last .. ':' .. tostring(ordered) .. ':' .. tostring(d.bytesReceived == d.fileSize) end
+            function fetch(url, path) d = ThreadDownloadFile.New(url, path, MessageFunc.New(done), MessageFunc.New(progress)) end");
+        EngineLoop.Step();
+        lua.GetFunction("fetch").Call("http://127.0.0.1:" + port + "/data", root + "/a/data");
+        Thread.Sleep(300);
+        Assert.Equal(false, lua.DoString("return d.isComplete")[0]); // the client's events wait for the frames' main-thread context
+        Assert.True(EngineLoop.RunUntil(() => { Thread.Sleep(1); return lua.DoString("return ended")[0] != null; }, 1000));
+        Assert.Equal("100:true:true", lua.DoString("return ended")[0]);
         Assert.Equal(text, File.ReadAllText(root + "/a/data"));
-        Assert.Equal(100, progress);
-        Assert.Equal(mainThread, thread);
+        lua.Dispose();
     }
 
     [Fact]
     public void A404GivesTheErrorAndNoFile() {
-        ThreadDownloadFile d = Download("missing", p => { }, out _);
+        ThreadDownloadFile d = Download("missing");
         Assert.Contains("404", d.error);
         Assert.False(File.Exists(root + "/a/missing"));
     }

@@ -51,6 +51,19 @@ public class PlaneTests : System.IDisposable {
 
     static Collider2D Collider(string name) => new GameObject(name, typeof(BoxCollider2D)).GetComponent<Collider2D>();
 
+    // A moving 2D trigger: a kinematic body, as the bullets and the knife's blade are dressed.
+    static GameObject Trigger(string name) {
+        var go = new GameObject(name, typeof(BoxCollider2D), typeof(Rigidbody2D));
+        go.GetComponent<Collider2D>().isTrigger = true;
+        go.GetComponent<Rigidbody2D>().isKinematic = true;
+        return go;
+    }
+
+    static void FlyTo(GameObject go, float x, float y) {
+        go.transform.position = new Vector3(x, y);
+        EngineLoop.Step();
+    }
+
     // A 1x1 plane at the origin with its four limit markers; the camera shows ±8.89 by ±5.
     static Transform Player() {
         MainCamera(5);
@@ -165,9 +178,11 @@ public class PlaneTests : System.IDisposable {
 
     [Fact]
     public void BulletHitOnAPlaneReachesLuaOnEnterStayAndExit() {
-        var enemy = Collider("EnemyPlane(Clone)");
-        enemy.gameObject.AddComponent<CPlaneAction>().PlaneId = 3;
-        var bullet = new GameObject("bullet").AddComponent<CPlaneBullet>();
+        var enemy = Collider("EnemyPlane(Clone)").gameObject.AddComponent<CPlaneAction>();
+        enemy.PlaneId = 3;
+        enemy.ObjType = new[] { "PlayerPlane" };
+        var bullet = Trigger("bullet").AddComponent<CPlaneBullet>();
+        bullet.transform.position = new Vector3(0, -5);
         bullet.ObjType = new[] { "EnemyPlane" };
         bullet.BulletType = "player";
         Lua(@"hits = ''
@@ -177,22 +192,23 @@ public class PlaneTests : System.IDisposable {
             CPlane_NotificationToLua.BulletObjectExitTrigger = log('exit')
             function fire(b) b:SetBulletId(7) end");
         lua.GetFunction("fire").Call(bullet);
-        bullet.SendMessage("OnTriggerEnter2D", enemy);
-        bullet.SendMessage("OnTriggerStay2D", enemy);
-        bullet.SendMessage("OnTriggerExit2D", enemy);
-        bullet.SendMessage("OnTriggerEnter2D", Collider("cloud"));
+        Collider("cloud").transform.position = new Vector3(0, 5);
+        FlyTo(bullet.gameObject, 0, 0);
+        FlyTo(bullet.gameObject, 0, 0.5f);
+        FlyTo(bullet.gameObject, 0, 5);
         Assert.Equal("enter7EnemyPlane(Clone)3player;stay7EnemyPlane(Clone)3player;exit7EnemyPlane(Clone)3player;",
             Lua("return hits")[0]);
     }
 
     [Fact]
     public void PlaneCollisionReachesLua() {
-        var plane = new GameObject("player").AddComponent<CPlaneAction>();
+        var plane = Trigger("player").AddComponent<CPlaneAction>();
         plane.PlaneId = 1;
         plane.PlaneType = "mine";
         plane.ObjType = new[] { "EnemyPlane" };
         Lua("CPlane_NotificationToLua.CallPlaneCollisions = function(id, n, t) hit = id .. n .. t end");
-        plane.SendMessage("OnTriggerEnter2D", Collider("EnemyPlane(Clone)"));
+        Collider("EnemyPlane(Clone)");
+        EngineLoop.Step();
         Assert.Equal("1EnemyPlane(Clone)mine", Lua("return hit")[0]);
     }
 
@@ -213,13 +229,14 @@ public class PlaneTests : System.IDisposable {
     static CF_KniefTrigger Knife() {
         MainCamera(5);
         var knife = new GameObject("knife").AddComponent<CF_OnTouchTrigger>();
-        var blade = new GameObject("blade", typeof(BoxCollider2D));
+        var blade = Trigger("blade");
         blade.transform.SetParent(knife.transform);
         return blade.AddComponent<CF_KniefTrigger>();
     }
 
-    static Collider2D Fruit(float angle) {
-        var fruit = Collider("fruit");
+    static BoxCollider2D Fruit(float angle, Vector3 at) {
+        var fruit = (BoxCollider2D)Collider("fruit");
+        fruit.transform.position = at;
         fruit.transform.eulerAngles = new Vector3(0, 0, angle);
         return fruit;
     }
@@ -227,16 +244,16 @@ public class PlaneTests : System.IDisposable {
     [Fact]
     public void KnifeFollowsTheTouchReportsEachCutAndAComboOfThree() {
         Lua(@"cuts = {} combos = ''
-            VK.CF_NotificationToLua.OnTriggerEnter2D = function(go, z, slice) cuts[#cuts + 1] = { go, z, slice } end
+            VK.CF_NotificationToLua.OnTriggerEnter2D = function(go, z, slice) cuts[#cuts + 1] = { go, z, slice } go:SetActive(false) end
             VK.CF_NotificationToLua.OnCombo = function(n) combos = combos .. n end");
         var blade = Knife();
         Finger(640, 360, TouchPhase.Began);
         Finger(712, 432, TouchPhase.Moved);
         Assert.True(new Vector3(1, 1, 0) == blade.transform.position);
-        var fruit = Fruit(30);
-        blade.SendMessage("OnTriggerEnter2D", fruit);
-        blade.SendMessage("OnTriggerEnter2D", Fruit(0));
-        blade.SendMessage("OnTriggerEnter2D", Fruit(0));
+        var fruit = Fruit(30, blade.transform.position);
+        Fruit(0, blade.transform.position);
+        Fruit(0, blade.transform.position);
+        EngineLoop.Step();
         var first = Lua("return cuts[1][1], cuts[1][2], cuts[1][3], combos");
         Assert.Same(fruit.gameObject, first[0]);
         Assert.Equal(30.0, System.Convert.ToDouble(first[1]), 3);
@@ -245,7 +262,8 @@ public class PlaneTests : System.IDisposable {
         EngineLoop.Run(6);
         Assert.Equal("3", Lua("return combos")[0]);
         Finger(712, 432, TouchPhase.Ended);
-        blade.SendMessage("OnTriggerEnter2D", Fruit(0));
+        Fruit(0, blade.transform.position);
+        EngineLoop.Step();
         Assert.Equal(3L, System.Convert.ToInt64(Lua("return #cuts")[0]));
     }
 
@@ -258,10 +276,11 @@ public class PlaneTests : System.IDisposable {
     [InlineData(-100, -100, 45f)]
     public void KnifeSliceAngleIsTheStrokeTurnedUpwardMeasuredFromTheRight(int dx, int dy, float angle) {
         Lua("VK.CF_NotificationToLua.OnTriggerStay2D = function(go, z, s) slice = s end");
-        var blade = Knife();
+        Knife();
+        Fruit(0, Vector3.zero).size = new Vector2(4, 4); // the stroke stays inside the fruit
         Finger(640, 360, TouchPhase.Began);
         Finger(640 + dx, 360 + dy, TouchPhase.Moved);
-        blade.SendMessage("OnTriggerStay2D", Fruit(0));
+        EngineLoop.Step(); // the stay of the frame after the stroke reads it
         Assert.Equal(angle, System.Convert.ToDouble(Lua("return slice")[0]), 3);
     }
 
@@ -270,10 +289,10 @@ public class PlaneTests : System.IDisposable {
         Lua(@"events = ''
             VK.CF_NotificationToLua.OnCollisionBlenderEnter = function(go) events = events .. 'enter ' .. go.name .. ';' end
             VK.CF_NotificationToLua.OnCollisionBlenderExit = function(go) events = events .. 'exit ' .. go.name end");
-        var blender = new GameObject("blender").AddComponent<CF_BlenderCollison>();
-        var hit = new Collision2D { collider = Collider("knife") };
-        blender.SendMessage("OnCollisionEnter2D", hit);
-        blender.SendMessage("OnCollisionExit2D", hit);
+        Collider("blender").gameObject.AddComponent<CF_BlenderCollison>();
+        var knife = new GameObject("knife", typeof(BoxCollider2D), typeof(Rigidbody2D));
+        FlyTo(knife, 0, 0);
+        FlyTo(knife, 0, 5);
         Assert.Equal("enter knife;exit knife", Lua("return events")[0]);
     }
 }
@@ -286,7 +305,7 @@ public class EvrivexTests {
         var go = new GameObject("pet", typeof(Animator));
         go.transform.position = new Vector3(1.5f, 0, -5f);
         go.AddComponent<EVRIVEX_Animator>();
-        Random.InitState(1); // the first roll walks: a wait clip never ends in the engine stand-in
+        Random.InitState(1); // the first roll walks
         var a = go.GetComponent<Animator>();
         Assert.True(EngineLoop.RunUntil(() => a.GetBool("isMove"), 200));
         string[] walks = { "walk_Q", "walk_H", "walk_L", "walk_R" };

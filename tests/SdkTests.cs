@@ -194,13 +194,13 @@ public class SdkTests : IDisposable {
         var camera = WebCamTexture.latest;
         Assert.True(camera.isPlaying);
 
-        go.SendMessage("OnGUI");
+        EngineLoop.Step();
         Assert.Null(Lua("scanned"));
 
         var qr = new BarcodeWriterPixelData { Format = BarcodeFormat.QR_CODE, Options = new EncodingOptions { Width = camera.width, Height = camera.height, Margin = 2 } }
             .Write("room:8812");
         camera.SetPixels32(Enumerable.Range(0, qr.Width * qr.Height).Select(i => new Color32(qr.Pixels[i * 4 + 2], qr.Pixels[i * 4 + 1], qr.Pixels[i * 4], 255)).ToArray());
-        go.SendMessage("OnGUI");
+        EngineLoop.Step();
         Assert.Equal("room:8812", Lua("scanned"));
         Assert.False(camera.isPlaying);
     }

@@ -178,14 +178,15 @@ public class UiTests {
     }
 
     [Fact]
-    public void AnimatorManagerPlaysTheStateAndCallsBackOnTheClipsEndEvent() {
+    public void AnimatorManagerPlaysTheStateAndCallsBackOnTheClipsEndEventOrOnceItHasPlayedThrough() {
         var L = Lua("");
         new GameObject("Main").AddComponent<LuaFramework.Main>();
         var zip = new System.IO.MemoryStream();
         using (var archive = new System.IO.Compression.ZipArchive(zip, System.IO.Compression.ZipArchiveMode.Create, true)) archive.CreateEntry("win.prefab");
         LuaFramework.ResourceManager.AddBundle("uitests_fx", AssetBundle.LoadFromMemory(zip.ToArray()));
         var prefab = (GameObject)LuaFramework.ResourceManager.LoadAsset("uitests_fx", "win");
-        prefab.AddComponent<Animator>();
+        prefab.AddComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController {
+            animationClips = new[] { new AnimationClip { name = "win", length = 0.5f } } };
         prefab.AddComponent<AnimatorComplete>();
 
         var fx = (Transform)L.DoString("return AnimatorManager.inst:PlayAnimator('uitests_fx', 'win', on('started'), on('ended'))")[0];
@@ -194,6 +195,12 @@ public class UiTests {
         fx.gameObject.SendMessage("OnComplete");
         Assert.Equal("started:nil,ended:nil", Result(L)[0]);
         Assert.Same(fx.gameObject, Result(L)[1]);
+
+        L.DoString("AnimatorManager.inst:PlayAnimator_Complete('uitests_fx', 'win', nil, on('played'))");
+        EngineLoop.Run(27);
+        Assert.Equal("started:nil,ended:nil", Result(L)[0]);
+        EngineLoop.Run(5);
+        Assert.Equal("started:nil,ended:nil,played:nil", Result(L)[0]);
     }
 
     [Fact]

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Animator keeps its parameters and current state; nothing is animated.
+// Stand-in for the Unity engine: Animator keeps its parameters and current state, whose normalizedTime advances with frame time; nothing is animated.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -47,7 +47,9 @@ namespace UnityEngine {
         public void Play(string stateName, int layer, float normalizedTime) {
             m_State.m_Hash = StringToHash(stateName);
             m_State.normalizedTime = normalizedTime;
+            m_State.length = runtimeAnimatorController?.animationClips.FirstOrDefault(c => c.name == stateName)?.length ?? 1f;
         }
+        internal void Advance(float dt) => m_State.normalizedTime += dt * speed / m_State.length;
         public void SetTrigger(string name) => m_Values[name] = true;
         public void ResetTrigger(string name) => m_Values[name] = false;
         public void SetBool(string name, bool value) => m_Values[name] = value;

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 
 namespace UnityEngine {
     public static class EngineLoop {
@@ -9,6 +10,7 @@ namespace UnityEngine {
         internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<(Object obj, float at)> doomed = new List<(Object, float)>();
         internal static event Action Resetting;
+        static readonly MainThreadContext context = new MainThreadContext();
 
         public static void Step() => Step(FrameTime);
         public static void Step(float dt) {
@@ -19,6 +21,7 @@ namespace UnityEngine {
             Time.unscaledTime += dt;
             Time.realtimeSinceStartup += dt;
             Time.frameCount++;
+            if (SynchronizationContext.Current != context) SynchronizationContext.SetSynchronizationContext(context);
 
             AsyncOperation.RunPending();
             foreach (var mb in Live()) if (!mb.m_Started && mb.isActiveAndEnabled) { mb.m_Started = true; Messages.Call(mb, "Start"); }
@@ -30,11 +33,15 @@ namespace UnityEngine {
                 Coroutines.Run(Coroutines.Phase.Fixed);
             }
             Time.deltaTime = frameDelta;
+            Physics.Contacts();
             Send("Update");
             Coroutines.Run(Coroutines.Phase.Update);
             Invokes.Run();
+            context.Run();
+            foreach (Animator a in Object.FindObjectsOfType(typeof(Animator))) a.Advance(Time.deltaTime);
             Send("LateUpdate");
             foreach (var mb in Live()) if (mb.m_Started && mb.isActiveAndEnabled && mb.GetComponent<Camera>() != null) Messages.Find(mb.GetType(), "OnRenderImage", 2)?.Invoke(mb, new object[] { null, null });
+            Send("OnGUI");
             Coroutines.Run(Coroutines.Phase.EndOfFrame);
             foreach (var d in doomed.ToArray())
                 if (d.at <= Time.time) { doomed.Remove(d); DestroyNow(d.obj); }
@@ -47,7 +54,7 @@ namespace UnityEngine {
 
         public static void Reset() {
             foreach (var go in objects.ToArray()) if (go && go.transform.parent == null) DestroyNow(go);
-            objects.Clear(); doomed.Clear(); Coroutines.running.Clear(); Invokes.Clear(); AsyncOperation.pending.Clear();
+            objects.Clear(); doomed.Clear(); context.Clear(); Coroutines.running.Clear(); Invokes.Clear(); AsyncOperation.pending.Clear();
             SceneManagement.SceneManager.Reset();
             Time.Reset(); Screen.Reset(); PlayerPrefs.DeleteAll(); Application.Reset(); Input.Reset(); Microphone.Reset(); AndroidJavaObject.java.Clear(); WebCamTexture.devices = new WebCamDevice[0];
             Random.InitState(0);
@@ -107,6 +114,17 @@ namespace UnityEngine {
         static void Kill(Component c) {
             c.m_Destroyed = true;
             if (c is MonoBehaviour mb) { Coroutines.Stop(mb, co => true); Invokes.Cancel(mb, null); }
+        }
+
+        sealed class MainThreadContext : SynchronizationContext {
+            readonly Queue<(SendOrPostCallback d, object state)> posted = new Queue<(SendOrPostCallback, object)>();
+            public override void Post(SendOrPostCallback d, object state) { lock (posted) posted.Enqueue((d, state)); }
+            internal void Run() {
+                (SendOrPostCallback d, object state)[] now;
+                lock (posted) { now = posted.ToArray(); posted.Clear(); }
+                foreach (var p in now) p.d(p.state);
+            }
+            internal void Clear() { lock (posted) posted.Clear(); }
         }
     }
 }
