@@ -43,7 +43,7 @@ public class ActionManager
             }
             else if (com is Animator)
             {
-                (com as Animator).transform.gameObject.SetActive(false);
+                (com as Animator).transform.gameObject.SetActive(true);
             }
         }
     }
