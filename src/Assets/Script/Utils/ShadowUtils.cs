@@ -86,7 +86,7 @@ namespace Assets.Script.Utils
                     maxy = Mathf.Abs(v1.y);
                 if (v1.z > maxz)
                     maxz = v1.z;
-                else if (v1.z < minz)
+                if (v1.z < minz)
                     minz = v1.z;
             }
             // Corners behind the camera cannot be covered with near = 0. The camera is pulled back
@@ -114,14 +114,14 @@ namespace Assets.Script.Utils
             lightCamera.transform.position = b.center;
             var mltl = lightCamera.transform.worldToLocalMatrix;
             // These are the eight corners of the box, each listed once.
-            Vector4 lnbl = mltl * new Vector3(b.max.x, b.max.y, b.max.z);
-            Vector4 lnbr = mltl * new Vector3(b.max.x, b.min.y, b.max.z);
-            Vector4 lntl = mltl * new Vector3(b.max.x, b.max.y, b.min.z);
-            Vector4 lntr = mltl * new Vector3(b.min.x, b.max.y, b.max.z);
-            Vector4 lfbl = mltl * new Vector3(b.min.x, b.min.y, b.min.z);
-            Vector4 lfbr = mltl * new Vector3(b.min.x, b.max.y, b.min.z);
-            Vector4 lftl = mltl * new Vector3(b.min.x, b.min.y, b.max.z);
-            Vector4 lftr = mltl * new Vector3(b.max.x, b.min.y, b.min.z);
+            Vector4 lnbl = mltl * new Vector4(b.max.x, b.max.y, b.max.z, 1);
+            Vector4 lnbr = mltl * new Vector4(b.max.x, b.min.y, b.max.z, 1);
+            Vector4 lntl = mltl * new Vector4(b.max.x, b.max.y, b.min.z, 1);
+            Vector4 lntr = mltl * new Vector4(b.min.x, b.max.y, b.max.z, 1);
+            Vector4 lfbl = mltl * new Vector4(b.min.x, b.min.y, b.min.z, 1);
+            Vector4 lfbr = mltl * new Vector4(b.min.x, b.max.y, b.min.z, 1);
+            Vector4 lftl = mltl * new Vector4(b.min.x, b.min.y, b.max.z, 1);
+            Vector4 lftr = mltl * new Vector4(b.max.x, b.min.y, b.min.z, 1);
             _vList.Clear();
             _vList.Add(lnbl);
             _vList.Add(lnbr);
@@ -146,7 +146,7 @@ namespace Assets.Script.Utils
                     maxy = Mathf.Abs(v1.y);
                 if (v1.z > maxz)
                     maxz = v1.z;
-                else if (v1.z < minz)
+                if (v1.z < minz)
                     minz = v1.z;
             }
             // Same pull-back as for the view volume, so that corners behind the box centre stay in
