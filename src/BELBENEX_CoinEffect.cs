@@ -25,7 +25,7 @@ public class BELBENEX_CoinEffect : MonoBehaviour
 
     public void ActiveEffect(int coinNum,float createDelta,float motionDelay,LuaFunction cb)
     {
-        _coinList.Clear();
+        _coinList = new List<Transform>();
 
         basePos = transform.InverseTransformPoint(baseNode.position);
         aimPos = transform.InverseTransformPoint(aimNode.position);
@@ -50,13 +50,14 @@ public class BELBENEX_CoinEffect : MonoBehaviour
         if (_isFirst)
         {
             _isFirst = false;
+            LuaFunction callBack = _callBack;
             coinMotion.Expand(basePos, aimPos,
                 delegate()
                 {
-                    if (_callBack != null)
+                    if (callBack != null)
                     {
-                        _callBack.Call();
-                        _callBack = null;
+                        callBack.Call();
+                        callBack = null;
                     }
 
                     aimNode.GetComponent<Animator>().SetTrigger("Scale");
@@ -78,6 +79,7 @@ public class BELBENEX_CoinEffect : MonoBehaviour
 
     IEnumerator CoCreateCoin()
     {
+        List<Transform> coinList = _coinList;
         while (_coinNum > 0)
         {
             yield return new WaitForSeconds(_createDelta);
@@ -87,7 +89,7 @@ public class BELBENEX_CoinEffect : MonoBehaviour
         }
 
         yield return new WaitForSeconds(_motionDelay);
-        foreach (var coin in _coinList)
+        foreach (var coin in coinList)
         {
             coin.GetComponent<BELBENEX_CoinMotion>().Motion();
             yield return new WaitForSeconds(_createDelta);
