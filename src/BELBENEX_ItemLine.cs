@@ -155,7 +155,7 @@ public class BELBENEX_ItemLine : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only -1 allocates particles, and each call appends more. A specific index needs the list
+	/// Only -1 allocates particles, reusing those already made. A specific index needs the list
 	/// already filled by an earlier -1 call.
 	/// </summary>
 	public void ShowParticles(int showIndex, bool show = true) {
@@ -164,7 +164,12 @@ public class BELBENEX_ItemLine : MonoBehaviour {
 		_curShowParticlesFragment = 0;
 
 		if (showIndex == -1) {
+			_curShowParticles = -1;
 			for (int i = 0; i < _lineList.Count; ++i) {
+				if (i < _particlesList.Count) {
+					SetParticlesActive(_particlesList[i], true);
+					continue;
+				}
 				Transform particles = BELBENEX_GameManager.inst.GetObjectFromPool(_particlesPrefab, _parent).transform;
 				_particlesList.Add(particles);
 			}
