@@ -28,7 +28,11 @@ public class BELBENEX_ScreenWaveEffect : MonoBehaviour
 
     private void OnRenderImage(RenderTexture source, RenderTexture destination)//OnRenderImage是unity Profressional Image Effect标准接口（影像特效）
     {
-        if (!showEffect) return;
+        if (!showEffect)
+        {
+            Graphics.Blit(source, destination);
+            return;
+        }
 
         // Wave radius grows by waveSpeed per second; at the default 0.3 it passes 1.2 after 4
         // seconds, which ends the effect.
@@ -37,6 +41,7 @@ public class BELBENEX_ScreenWaveEffect : MonoBehaviour
         if(curWaveDis > 1.2f) //Close effect
         { 
             showEffect = false; 
+            Graphics.Blit(source, destination);
         } 
         else 
         {

@@ -27,6 +27,7 @@ namespace UnityEngine {
         public static void DrawLine(Vector3 from, Vector3 to) { }
     }
     public static class Graphics {
+        public static void Blit(Texture source, RenderTexture dest) { }
         public static void Blit(Texture source, RenderTexture dest, Material mat) { }
     }
 }
