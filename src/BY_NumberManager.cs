@@ -150,7 +150,7 @@ public class BY_NumberManager : MonoBehaviour {
     void UpdateNum()
     {
         // Linear interpolation, truncated toward zero. Rolling 0 to 1000 with _t 0.5 shows 500.
-        long toset = _baseNum + (long)(_deltaNum * _t);
+        long toset = _baseNum + (long)(_deltaNum * (double)_t);
         text = toset.ToString();
     }
 
