@@ -119,9 +119,9 @@ public class BY_ScratchImage : MonoBehaviour
         drawPixPos = new int[2];
 
 
-        // Either count being positive enables blocks, but both are then used as array sizes and
-        // divisors, so both must be positive.
-        if (divideHorizontalNum > 0 || divideVerticalNum > 0)
+        // Blocks are enabled only when both counts are positive, since both are used as array
+        // sizes and divisors.
+        if (divideHorizontalNum > 0 && divideVerticalNum > 0)
         {
             isDivide = true;
             divideMap = new Dictionary<string, int>[divideHorizontalNum, divideVerticalNum];
