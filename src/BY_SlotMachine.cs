@@ -65,6 +65,13 @@ public class BY_SlotMachine : MonoBehaviour
 
     public void StartMove()
     {
+        moveTime = 0;
+        for (int i = 0; i < moveImage.Length; i++)
+        {
+            lineCanMove[i] = true;
+            stopTime[i] = 0;
+            stopMoveDistance[i] = float.PositiveInfinity;
+        }
         isCanMove = true;
     }
 
