@@ -710,7 +710,7 @@ public class BY_SlotMachineWrap
 		{
 			o = LuaInterface.ToLua.ToObject(L, 1);
 			BY_SlotMachine obj = (BY_SlotMachine)o;
-			bool[] arg0 = LuaInterface.ToLua.CheckNumberArray<bool>(L, 2);
+			bool[] arg0 = LuaInterface.ToLua.CheckBoolArray(L, 2);
 			obj.lineCanMove = arg0;
 			return 0;
 		}

@@ -233,7 +233,12 @@ namespace LuaInterface
 
         public static T[] CheckNumberArray<T>(IntPtr L, int idx) where T : struct
         {
-            return CheckArray(L, idx, (l, i) => S(l).Type(i) == LuaType.Boolean ? (T)(object)S(l).ToBoolean(i) : (T)Convert.ChangeType(LuaDLL.luaL_checknumber(l, i), typeof(T)));
+            return CheckArray(L, idx, (l, i) => (T)Convert.ChangeType(LuaDLL.luaL_checknumber(l, i), typeof(T)));
+        }
+
+        public static bool[] CheckBoolArray(IntPtr L, int idx)
+        {
+            return CheckArray(L, idx, (l, i) => LuaDLL.luaL_checkboolean(l, i));
         }
 
         public static T[] CheckObjectArray<T>(IntPtr L, int idx)
