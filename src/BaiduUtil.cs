@@ -294,7 +294,7 @@ public class BaiduUtil : MonoBehaviour
         // Turns latitude into an angle from the north pole: 30 becomes 60°, and -30 becomes 120°.
         if (radLat1 < 0)
             radLat1 = Math.PI / 2 + Math.Abs(radLat1);// south
-        else if (radLat1 > 0)
+        else
             radLat1 = Math.PI / 2 - Math.Abs(radLat1);// north
         // Shifts negative longitude into 0..2π, e.g. -90° becomes 270°. Sine and cosine are the
         // same either way.
@@ -302,7 +302,7 @@ public class BaiduUtil : MonoBehaviour
             radLon1 = Math.PI * 2 - Math.Abs(radLon1);// west
         if (radLat2 < 0)
             radLat2 = Math.PI / 2 + Math.Abs(radLat2);// south
-        else if (radLat2 > 0)
+        else
             radLat2 = Math.PI / 2 - Math.Abs(radLat2);// north
         if (radLon2 < 0)
             radLon2 = Math.PI * 2 - Math.Abs(radLon2);// west
