@@ -268,7 +268,7 @@ public class DGS_DBattleController : MonoBehaviour
     {
         // Collects every monster-layer hit of a sphere swept from point, then keeps the one at the
         // smallest distance; index -1 means nothing was hit.
-        m_rayCastHitsNormalIndex = Physics.SphereCastAll(point, radius, Vector3.one, maxDistance, DGS_GlobalBase.LayerMonsterIndex);
+        m_rayCastHitsNormalIndex = Physics.SphereCastAll(point, radius, DGS_GlobalMgr.Instance.MainCamera.transform.forward, maxDistance, DGS_GlobalBase.LayerMonsterIndex);
         int index = -1;
         float distance = 0;
         for (int i = 0; i < m_rayCastHitsNormalIndex.Length; i++)
