@@ -193,11 +193,13 @@ public class DGS_ScrollFlow : MonoBehaviour, IPointerUpHandler, IPointerClickHan
         {
             if (allItems[allItems.Count - 1].itemValue > offsetMax)
             {
+                offsetPos = Vector3.zero;
                 AnimToEnd(offsetMax - allItems[allItems.Count - 1].itemValue);
                 return;
             }
             if (allItems[0].itemValue < offsetMin)
             {
+                offsetPos = Vector3.zero;
                 AnimToEnd(offsetMin - allItems[0].itemValue);
                 return;
             }
@@ -213,7 +215,7 @@ public class DGS_ScrollFlow : MonoBehaviour, IPointerUpHandler, IPointerClickHan
             if (allItems[i].itemValue >= offsetMin)
             {
                 cur = (allItems[i].itemValue - offsetMin) % offsetValue;
-                if (offsetPos.x >= 0)
+                if (offsetPos.x > 0 || (offsetPos.x == 0 && cur >= offsetValue / 2))
                 {
                     now = offsetValue - cur;
                 }
@@ -244,7 +246,7 @@ public class DGS_ScrollFlow : MonoBehaviour, IPointerUpHandler, IPointerClickHan
             // Matched by GameObject name, so siblings sharing a name count as current.
             if (item != null && item.transform.name == curItem.transform.name)
             {
-                if (item.itemValue - 0.5 < 0.05f && ClickEnd != null && !animation)
+                if (Mathf.Abs(item.itemValue - 0.5f) < 0.05f && ClickEnd != null && !animation)
                 {
                     ClickEnd(curItem);
                 }
