@@ -63,7 +63,7 @@ public class EVRIVEX_Animator : MonoBehaviour {
     private void Update() {
         if (curretnState == State.Wait) {
             // While a wait clip is playing, the timer is not advanced.
-            if (a.GetCurrentAnimatorStateInfo(0).normalizedTime < a.GetCurrentAnimatorStateInfo(0).length) {
+            if (a.GetCurrentAnimatorStateInfo(0).normalizedTime < 1f) {
                 return;
             }
         }
