@@ -68,8 +68,7 @@ public class HP_GameCamera : MonoBehaviour
         //计算设备宽度
         float setOrthographicSize = GetComponent<Camera>().orthographicSize;
         float scale = Screen.width * 1.0f / Screen.height;
-        float aspect = width / height;
-        Camera.main.aspect = aspect;
+        Camera.main.ResetAspect();
         // Visible width in world units is 2 * size * aspect. For example, size 5.68 on 1125x2436
         // (0.462) gives 5.25, which is under 6.4, so the size becomes 6.4 / 0.924 ≈ 6.93.
         float currentWidth = setOrthographicSize * 2 * scale;

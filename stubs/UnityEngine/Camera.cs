@@ -19,6 +19,7 @@ namespace UnityEngine {
         public RenderTexture targetTexture { get; set; }
         float? m_Aspect;
         public float aspect { get => m_Aspect ?? (float)pixelWidth / pixelHeight; set => m_Aspect = value; }
+        public void ResetAspect() => m_Aspect = null;
         public int pixelWidth => targetTexture != null ? targetTexture.width : Screen.width;
         public int pixelHeight => targetTexture != null ? targetTexture.height : Screen.height;
         public void SetReplacementShader(Shader shader, string replacementTag) { }
