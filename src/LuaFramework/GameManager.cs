@@ -133,7 +133,10 @@ namespace LuaFramework
 				if (Application.platform == RuntimePlatform.IPhonePlayer)
 				{
 					localPath = localPath.Replace(@"file:///", string.Empty);
-					File.Copy(localPath + name, writePath + name, true);
+					if (File.Exists(localPath + name))
+						File.Copy(localPath + name, writePath + name, true);
+					else
+						Util.LogWarning("本地文件不存在 " + localPath + name);
 				}
 				else
 				{
