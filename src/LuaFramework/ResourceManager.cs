@@ -261,19 +261,22 @@ namespace LuaFramework
         /// </summary>
         public static void LoadAssetsAsync<T>(string bundleName, string[] assetNameList, Action<T[]> callback) where T : UnityEngine.Object
         {
-            // Results are added in completion order, not request order; with an empty list the
-            // callback is never called.
-            List<T> assetList = new List<T>();
+            // Results keep request order; with an empty list the callback is called at once with
+            // an empty array.
+            T[] assetList = new T[assetNameList.Length];
             int loadNums = 0;
+            if (assetNameList.Length == 0)
+                callback(assetList);
             for (int i = 0; i < assetNameList.Length; i++)
             {
+                int index = i;
                 LoadAssetAsync<T>(bundleName, assetNameList[i], (obj) =>
                 {
                     loadNums++;
-                    assetList.Add(obj);
+                    assetList[index] = obj;
                     if (loadNums == assetNameList.Length)
                     {
-                        callback(assetList.ToArray());
+                        callback(assetList);
                     }
                 });
             }
@@ -292,10 +295,10 @@ namespace LuaFramework
         /// </summary>
         public static void LoadAssetAsync<T>(string bundleName, string assetName, Action<T> callback) where T : UnityEngine.Object
         {
-            Main.Inst.StartCoroutine(OnLoadAssetAsync(bundleName, assetName, (obj) => callback(obj as T)));
+            Main.Inst.StartCoroutine(OnLoadAssetAsync<T>(bundleName, assetName, (obj) => callback(obj as T)));
         }
 
-        private static IEnumerator OnLoadAssetAsync(string bundleName, string assetName, Action<UnityEngine.Object> callback)
+        private static IEnumerator OnLoadAssetAsync<T>(string bundleName, string assetName, Action<UnityEngine.Object> callback) where T : UnityEngine.Object
         {
             if (AppConst.UseResourcesLoad)
             {
@@ -304,9 +307,8 @@ namespace LuaFramework
             }
 
             UnityEngine.Object asset = TryGetObjectFromAssets(bundleName, assetName);
-            // Unlike the synchronous path there is no type check here; the typed wrapper casts and
-            // may pass null.
-            if (asset)
+            // A cached object of another type is skipped and the bundle is loaded from again.
+            if (asset && asset is T)
             {
                 callback(asset);
                 yield break;
@@ -315,7 +317,7 @@ namespace LuaFramework
             AssetBundle assetBundle = LoadAssetBundle(bundleName);
             if (assetBundle)
             {
-                AssetBundleRequest bundleRequest = assetBundle.LoadAssetAsync(GetAssetName(assetName));
+                AssetBundleRequest bundleRequest = assetBundle.LoadAssetAsync<T>(GetAssetName(assetName));
                 yield return bundleRequest;
                 if (bundleRequest.asset)
                 {
@@ -327,7 +329,7 @@ namespace LuaFramework
 
             string gameBundleName = AppInfo.moduleName.ToLower() + "_" + bundleName;
             asset = TryGetObjectFromAssets(gameBundleName, assetName);
-            if (asset)
+            if (asset && asset is T)
             {
                 callback(asset);
                 yield break;
@@ -335,7 +337,7 @@ namespace LuaFramework
             assetBundle = LoadAssetBundle(gameBundleName);
             if (assetBundle)
             {
-                AssetBundleRequest bundleRequest = assetBundle.LoadAssetAsync(GetAssetName(assetName));
+                AssetBundleRequest bundleRequest = assetBundle.LoadAssetAsync<T>(GetAssetName(assetName));
                 yield return bundleRequest;
                 if (bundleRequest.asset)
                 {

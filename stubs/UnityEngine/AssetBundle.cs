@@ -48,6 +48,7 @@ namespace UnityEngine {
         }
         public AssetBundleRequest LoadAssetAsync(string name) => new AssetBundleRequest(LoadAsset(name));
         public AssetBundleRequest LoadAssetAsync(string name, Type type) => new AssetBundleRequest(LoadAsset(name, type));
+        public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object => LoadAssetAsync(name, typeof(T));
         public Object[] LoadAllAssets() => m_Entries.Keys.Select(k => LoadAsset(k)).ToArray();
         public void Unload(bool unloadAllLoadedObjects) {
             if (unloadAllLoadedObjects) foreach (var o in m_Loaded.Values) DestroyImmediate(o);
