@@ -809,7 +809,16 @@ namespace LuaFramework {
                 StreamReader reader = new StreamReader(stream, Encoding.UTF8);
 
                 //获取返回资源的内容放到strs变量中
-                string strs = reader.ReadToEnd();
+                string strs;
+                try
+                {
+                    strs = reader.ReadToEnd();
+                }
+                finally
+                {
+                    reader.Close();
+                    httpResp.Close();
+                }
 
                 if (bflag)
                 {
@@ -823,6 +832,7 @@ namespace LuaFramework {
             else
             {
                 // This also covers a WebException with no response, such as a failed connection.
+                if (httpResp != null) httpResp.Close();
                 onError.Call("Response Stream is Null!!!");
             }
         }
@@ -879,7 +889,7 @@ namespace LuaFramework {
         private static AndroidJavaObject m_JavaActivity;
         public static void CopyToClipboard(string input){
             Debug.Log("Util.CopyToClipboard");
-            m_JavaActivity.Call("CopyTextToClipboard",input);
+            if (m_JavaActivity != null) m_JavaActivity.Call("CopyTextToClipboard",input);
         }
     }
 }
