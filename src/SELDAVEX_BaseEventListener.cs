@@ -126,8 +126,10 @@ public class SELDAVEX_OnMoveFunc : SELDAVEX_BaseEventListener, IDragHandler
         // Both points are projected with the press camera, so pressEventCamera must be set, as on
         // a world-space or camera canvas, or this throws. The object moves by the world-space
         // difference between this frame and the last.
-        Vector3 start = eventData.pressEventCamera.ScreenToWorldPoint((Vector3)(eventData.position - eventData.delta));
-        Vector3 end = eventData.pressEventCamera.ScreenToWorldPoint((Vector3)eventData.position);
+        float depth = eventData.pressEventCamera.WorldToScreenPoint(transform.position).z;
+        Vector2 prev = eventData.position - eventData.delta;
+        Vector3 start = eventData.pressEventCamera.ScreenToWorldPoint(new Vector3(prev.x, prev.y, depth));
+        Vector3 end = eventData.pressEventCamera.ScreenToWorldPoint(new Vector3(eventData.position.x, eventData.position.y, depth));
         transform.position = transform.position + (end - start);
         OnFunc(eventData);
     }
