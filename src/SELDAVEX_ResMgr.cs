@@ -171,7 +171,7 @@ public class SELDAVEX_ResMgr : ResourceManager
     public static GameObject LoadEditorGameobject(string subPath)
     {
 #if UNITY_EDITOR
-        GameObject go = UnityEditor.AssetDatabase.LoadAssetAtPath<GameObject>(Application.dataPath + "/Download/Asset/Editor/" + subPath);
+        GameObject go = UnityEditor.AssetDatabase.LoadAssetAtPath<GameObject>("Assets/Download/Asset/Editor/" + subPath);
         return go;
 #else
         return null;
@@ -184,7 +184,7 @@ public class SELDAVEX_ResMgr : ResourceManager
     public static T LoadEditorUObject<T>(string subPath) where T : UnityEngine.Object
     {
 #if UNITY_EDITOR
-        T uo = UnityEditor.AssetDatabase.LoadAssetAtPath<T>(Application.dataPath + "/Download/Asset/Editor/" + subPath);
+        T uo = UnityEditor.AssetDatabase.LoadAssetAtPath<T>("Assets/Download/Asset/Editor/" + subPath);
         return uo;
 #else
         return null;
