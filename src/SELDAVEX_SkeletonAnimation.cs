@@ -22,6 +22,10 @@ public class SELDAVEX_SkeletonAnimation : MonoBehaviour
 
     private void Start()
     {
+        if (sg != null)
+        {
+            return;
+        }
         sg = GetComponent<SkeletonGraphic>();
         if (sg != null)
         {
@@ -94,6 +98,10 @@ public class SELDAVEX_SkeletonAnimation : MonoBehaviour
 
     public void SetAnimName(string name)
     {
+        if (sg == null)
+        {
+            Start();
+        }
         if (sg != null)
         {
             sg.startingAnimation = name;
@@ -102,6 +110,10 @@ public class SELDAVEX_SkeletonAnimation : MonoBehaviour
 
     public void Play()
     {
+        if (sg == null)
+        {
+            Start();
+        }
         if (sg != null)
         {
             // Always plays on track 0 without looping, replacing whatever is on that track.
@@ -111,6 +123,10 @@ public class SELDAVEX_SkeletonAnimation : MonoBehaviour
 
     public void PlayAnimation(string name, bool loop)
     {
+        if (sg == null)
+        {
+            Start();
+        }
         if (sg != null)
         {
             sg.AnimationState.SetAnimation(0, name, loop);
