@@ -30,7 +30,10 @@ public class ToggleTextColor : MonoBehaviour {
 	private void Change(bool isOn){
 	    // Effects show only while on. Off applies changeColor, and on restores the colour captured
 	    // in Awake.
-	    _textShadow.enabled = isOn;
+	    if (_textShadow != null)
+	    {
+	        _textShadow.enabled = isOn;
+	    }
 	    if (_outline != null)
 	    {
 	        _outline.enabled = isOn;
