@@ -1,4 +1,5 @@
 using System.Net;
+using System.Net.Sockets;
 using UnityEngine;
 
 /// <summary>
@@ -41,7 +42,15 @@ public class UtilPing : MonoBehaviour
         if (!IPAddress.TryParse(ipaddress, out ip))
         {
             // 利用网址取IP
-            IPHostEntry host = Dns.GetHostEntry(ipaddress);
+            IPHostEntry host;
+            try
+            {
+                host = Dns.GetHostEntry(ipaddress);
+            }
+            catch (SocketException)
+            {
+                return ret;
+            }
             // Takes the first resolved address; the DNS lookup blocks the caller.
             ip = host.AddressList[0];
         }
