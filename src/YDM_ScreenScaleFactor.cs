@@ -33,14 +33,14 @@ public class YDM_ScreenScaleFactor : MonoBehaviour {
         float width = Screen.width;
         float height = Screen.height;
 
-        // A screen wider than 640:1136 (about 0.563) scales up by the ratio of the two aspects.
+        // A screen wider than 758:1136 (about 0.667) scales up by the ratio of its aspect to 640:1136.
         // For example, 750x1000 (0.75) gives about 1.33.
-        if (1.0 * width / height > 1.0 * Screenstd.x / Screenstd.y)
+        if (1.0 * width / height > 1.0 * Screenstd2.x / Screenstd2.y)
         {
             double a = 1.0 * (width * Screenstd.y) / (height * Screenstd.x);
             this.transform.localScale = Vector3.one * (float)a;
         }
-        else if (1.0 * width / height < 1.0 * Screenstd2.x / Screenstd2.y)
+        else if (1.0 * width / height < 1.0 * Screenstd.x / Screenstd.y)
         {
             double a = 1.0 * (Screenstd.y) / (Screenstd2.y) * (height * Screenstd.x) / (width * Screenstd.y);
             this.transform.localScale = Vector3.one * (float)a;
