@@ -159,7 +159,7 @@ namespace Z3_Core
 			{
 				AnimEvent animEvent = animEvents[i];
 				//-------------------------- Do AnimClip's exit state -------------------------------
-				if (animEvent.callbackProgress >= 1f || animEvent.callbackProgress == MecanimParam.AniCallExit)
+				if ((animEvent.callbackProgress >= 1f && animEvent.callbackProgress == animEvent.initProgress && !animEvent.isInvoked) || animEvent.callbackProgress == MecanimParam.AniCallExit)
 				{
 					if (animEvent.callback != null)
 					{
