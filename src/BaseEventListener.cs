@@ -95,8 +95,10 @@ public class OnMoveFunc : BaseEventListener, IDragHandler
     {
         // Converts the screen delta to world space through the press camera so the object follows
         // the pointer; needs a camera, so Screen Space - Overlay canvases give a null camera here.
-        var before = eventData.pressEventCamera.ScreenToWorldPoint(eventData.position - eventData.delta);
-        var after = eventData.pressEventCamera.ScreenToWorldPoint(eventData.position);
+        float depth = eventData.pressEventCamera.WorldToScreenPoint(transform.position).z;
+        var prev = eventData.position - eventData.delta;
+        var before = eventData.pressEventCamera.ScreenToWorldPoint(new Vector3(prev.x, prev.y, depth));
+        var after = eventData.pressEventCamera.ScreenToWorldPoint(new Vector3(eventData.position.x, eventData.position.y, depth));
         transform.position += after - before;
         OnFunc(eventData);
     }
