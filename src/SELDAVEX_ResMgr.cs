@@ -39,9 +39,8 @@ public class SELDAVEX_ResMgr : ResourceManager
     /// </summary>
     public static void LoadSpriteAssetAsync(string bundleName, string assetName, LuaFunction callback)
     {
-        LoadAssetAsync(bundleName, assetName, delegate(UnityEngine.Object obj)
+        LoadAssetAsync<Sprite>(bundleName, assetName, delegate(Sprite asset)
         {
-            Sprite asset = obj as Sprite;
             callback.Call(asset);
             callback.Dispose();
         });
