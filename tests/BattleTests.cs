@@ -193,6 +193,7 @@ public class BattleTests : System.IDisposable {
     [InlineData(1.5f, false, "1.6")]
     [InlineData(0.5f, true, "0.6 0.6b")]
     [InlineData(MecanimParam.AniCallEnter, true, "enter enterb")]
+    [InlineData(1f, true, "1.6 exitb")]
     public void AStateCallbackFiresAtItsPointOnceOrOncePerVisitWhenPersistent(float progress, bool persist, string expected) {
         var animator = new GameObject("hero").AddComponent<Animator>();
         var smb = Smb(animator, "attack");
@@ -423,7 +424,7 @@ public class BattleTests : System.IDisposable {
         string name = "dgs_test" + ++bundles, zip = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + ".u3d");
         System.IO.File.Delete(zip);
         using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
-            foreach (var p in prefabs) archive.CreateEntry(p + ".prefab");
+            foreach (var p in prefabs) archive.CreateEntry(System.IO.Path.HasExtension(p) ? p : p + ".prefab");
         LuaFramework.ResourceManager.AddBundle(name, AssetBundle.LoadFromFile(zip));
         return name;
     }
@@ -472,6 +473,15 @@ public class BattleTests : System.IDisposable {
         lua.GetFunction("load").Call(Bundle("Shop"));
 
         Assert.Equal("UIMain2D/Shop", Lua("shop"));
+
+        lua.DoString(@"function loads(b) DGS_ResMgr.LoadSpriteAssetAsync(b, 'icon', function(s) icon = s.name end)
+            LuaFramework.ResourceManager.LoadAsset(b, 'Bag')
+            LuaFramework.ResourceManager.LoadAssetsAsync(b, {'Hat', 'Bag'}, function(a) order = a[0].name .. a[1].name end)
+            LuaFramework.ResourceManager.LoadAssetsAsync(b, {}, function(a) empty = 'n' .. a.Length end) end");
+        new GameObject("Main").AddComponent<LuaFramework.Main>();
+        lua.GetFunction("loads").Call(Bundle("icon.png", "Hat", "Bag"));
+        EngineLoop.Step();
+        Assert.Equal(new object[] { "icon", "HatBag", "n0" }, lua.DoString("return icon, order, empty"));
     }
 
     static void Inspector(object o, string field, object value) =>

@@ -483,6 +483,12 @@ public class FishingTests : System.IDisposable {
             float shown = (reels[i].transform.localPosition.y + first.localPosition.y) / 174;
             Assert.InRange(shown, -0.06f, 0.06f);
         }
+
+        lua.DoString("function again(s) s:SureEndImage({4, 3, 2}, false) s:StartMove() end");
+        lua.GetFunction("again").Call(slot);
+        RunFor(5f);
+        Assert.Equal(2.0, System.Convert.ToDouble(lua.DoString("return over")[0]));
+        for (int i = 0; i < 3; i++) Assert.Same(sprites[3 - i].texture, reels[i].transform.Find("1").GetComponent<RawImage>().texture);
     }
 
     [Theory]

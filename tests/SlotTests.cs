@@ -256,6 +256,12 @@ public class SlotTests : System.IDisposable {
         Assert.True(EngineLoop.RunUntil(() => effect.transform.childCount == 0, 120));
         Assert.Equal(1, Calls("CoinsArrived"));
         Assert.True(effect.aimNode.GetComponent<Animator>().GetBool("Scale"));
+
+        lua.GetFunction("fly").Call(effect);
+        RunFor(0.38f);
+        lua.GetFunction("fly").Call(effect);
+        Assert.True(EngineLoop.RunUntil(() => effect.transform.childCount == 0, 240));
+        Assert.Equal(3, Calls("CoinsArrived"));
     }
 
     [Fact]

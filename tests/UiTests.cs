@@ -138,6 +138,14 @@ public class UiTests {
         Assert.Equal(Color.blue, label.color);
         Assert.False(shadow.enabled);
         Assert.Equal(Color.white, other.color);
+
+        var plain = Ui("plain");
+        var plainToggle = plain.AddComponent<Toggle>();
+        var plainLabel = Ui("Label", plain.transform).AddComponent<Text>();
+        plain.AddComponent<ToggleTextColor>().changeColor = Color.blue;
+        plainToggle.isOn = !plainToggle.isOn;
+        plainToggle.isOn = false;
+        Assert.Equal(Color.blue, plainLabel.color);
     }
 
     [Fact]
