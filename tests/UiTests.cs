@@ -143,7 +143,7 @@ public class UiTests {
         var plainToggle = plain.AddComponent<Toggle>();
         var plainLabel = Ui("Label", plain.transform).AddComponent<Text>();
         plain.AddComponent<ToggleTextColor>().changeColor = Color.blue;
-        plainToggle.isOn = !plainToggle.isOn;
+        plainToggle.isOn = true;
         plainToggle.isOn = false;
         Assert.Equal(Color.blue, plainLabel.color);
     }
