@@ -419,12 +419,14 @@ public class BattleTests : System.IDisposable {
     }
     static int bundles;
 
-    // A bundle of blank prefabs, added as the start adds the downloaded bundles.
-    static string Bundle(params string[] prefabs) {
-        string name = "dgs_test" + ++bundles, zip = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + ".u3d");
+    // A bundle of blank assets (a prefab where no extension is given), added as the start adds the downloaded bundles.
+    static string Bundle(params string[] entries) => AddBundle("dgs_test" + bundles, entries);
+
+    static string AddBundle(string name, params string[] entries) {
+        string zip = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dgs_test" + ++bundles + ".u3d");
         System.IO.File.Delete(zip);
         using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
-            foreach (var p in prefabs) archive.CreateEntry(System.IO.Path.HasExtension(p) ? p : p + ".prefab");
+            foreach (var p in entries) archive.CreateEntry(System.IO.Path.HasExtension(p) ? p : p + ".prefab");
         LuaFramework.ResourceManager.AddBundle(name, AssetBundle.LoadFromFile(zip));
         return name;
     }
@@ -452,10 +454,7 @@ public class BattleTests : System.IDisposable {
 
     [Fact]
     public void TheSoundManagerPlaysMusicFromTheSoundBundle() {
-        string zip = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sound" + ++bundles + ".u3d");
-        System.IO.File.Delete(zip);
-        using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create)) archive.CreateEntry("bgm_battle.mp3");
-        LuaFramework.ResourceManager.AddBundle("sound", AssetBundle.LoadFromFile(zip));
+        AddBundle("sound", "bgm_battle.mp3");
 
         lua.DoString("LuaFramework.DGS_SoundManager.PlayBacksound('bgm_battle', true)");
 
