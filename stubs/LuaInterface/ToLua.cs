@@ -191,8 +191,12 @@ namespace LuaInterface
             if (lua.IsNil(idx)) return null;
             if (!lua.IsStringOrNumber(idx)) throw LuaDLL.ArgError(L, idx, "string");
             // As LuaJIT's, a whole float reads without ".0".
-            double d = lua.Type(idx) == LuaType.Number && !lua.IsInteger(idx) ? lua.ToNumber(idx) : 0.5;
-            return d == Math.Floor(d) && Math.Abs(d) < 1e15 ? ((long)d).ToString() : lua.ToString(idx, false);
+            if (lua.Type(idx) == LuaType.Number && !lua.IsInteger(idx))
+            {
+                double d = lua.ToNumber(idx);
+                if (d == Math.Floor(d) && Math.Abs(d) < 1e15) return ((long)d).ToString();
+            }
+            return lua.ToString(idx, false);
         }
 
         public static LuaFunction CheckLuaFunction(IntPtr L, int idx)

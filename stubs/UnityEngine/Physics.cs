@@ -54,9 +54,9 @@ namespace UnityEngine {
         public const int DefaultRaycastLayers = -5;
         static readonly HashSet<(int, int)> ignored = new HashSet<(int, int)>();
         public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true) {
-            var pair = (Mathf.Min(layer1, layer2), Mathf.Max(layer1, layer2));
-            if (ignore) ignored.Add(pair); else ignored.Remove(pair);
+            if (ignore) ignored.Add(LayerPair(layer1, layer2)); else ignored.Remove(LayerPair(layer1, layer2));
         }
+        static (int, int) LayerPair(int a, int b) => (Mathf.Min(a, b), Mathf.Max(a, b));
 
         static IEnumerable<RaycastHit> Hits(Ray ray, float maxDistance, int layerMask, float radius) {
             foreach (Collider c in Object.FindObjectsOfType(typeof(Collider))) {
@@ -86,8 +86,7 @@ namespace UnityEngine {
                 for (int j = i + 1; j < shapes.Length; j++) {
                     var (a, b) = (shapes[i], shapes[j]);
                     bool flat = a.c is Collider2D, trigger = a.trigger || b.trigger;
-                    int la = a.c.gameObject.layer, lb = b.c.gameObject.layer;
-                    if (flat != b.c is Collider2D || !flat && ignored.Contains((Mathf.Min(la, lb), Mathf.Max(la, lb))) || a.body != null && a.body == b.body) continue;
+                    if (flat != b.c is Collider2D || !flat && ignored.Contains(LayerPair(a.c.gameObject.layer, b.c.gameObject.layer)) || a.body != null && a.body == b.body) continue;
                     if ((trigger ? a.body == null && b.body == null : !a.dynamic && !b.dynamic) || !a.b.Intersects(b.b)) continue;
                     var key = (a.c, b.c);
                     now[key] = (trigger ? "OnTrigger{0}" : "OnCollision{0}") + (flat ? "2D" : "");
