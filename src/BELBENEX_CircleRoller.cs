@@ -327,9 +327,13 @@ public class BELBENEX_CircleRoller : MonoBehaviour
 
     public void OnStopCircleRoll()
     {
+        float stopAngleY = _orgAngleY + GetLastRoundDeltaY();
+
         ResetRollData();
 
-        _orgAngleY = GetLastRoundDeltaY();      
+        _orgAngleY = stopAngleY;
+        _tempBeginAngleY = _orgAngleY;
+        _tempEndAngleY = _tempBeginAngleY + GetRoundDelta();
 
         transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, _orgAngleY,transform.localEulerAngles.z);
     }

@@ -214,6 +214,15 @@ public class SlotTests : System.IDisposable {
         roller.OnStartRoll(3);
         Assert.True(EngineLoop.RunUntil(() => Calls("CircleRollFinish") > 1, 600));
         Assert.Equal(315f, wheel.transform.localEulerAngles.y, 1);
+        roller.OnStartRoll(9);
+        RunFor(0.3f);
+        roller.OnStopCircleRoll();
+        Assert.Equal(180f, wheel.transform.localEulerAngles.y, 1);
+        roller.OnStartRoll(5);
+        EngineLoop.Step();
+        Assert.InRange(wheel.transform.localEulerAngles.y, 180f, 181f);
+        Assert.True(EngineLoop.RunUntil(() => Calls("CircleRollFinish") > 2, 600));
+        Assert.Equal(270f, wheel.transform.localEulerAngles.y, 1);
     }
 
     [Theory]
