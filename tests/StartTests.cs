@@ -72,12 +72,15 @@ public class StartTests
     {
         var logs = StartRun.Launch(StartRun.NewRunDir());
         Assert.True(StartRun.Started(), string.Join("\n", logs));
-        bool ran = false;
+        bool ran = false, queued = false;
         Main.Inst.DelayRun(1f, () => ran = true);
+        Main.Inst.PendingAction(() => Main.Inst.DelayRun(1f, () => queued = true));
         EngineLoop.Run(55);
         Assert.False(ran);
         EngineLoop.Run(10);
         Assert.True(ran);
+        EngineLoop.Run(5);
+        Assert.True(queued);
     }
 
     [Fact]

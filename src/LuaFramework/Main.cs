@@ -150,12 +150,13 @@ namespace LuaFramework
             }
             lock (SyncRoot)
             {
-                // Coroutines start before actions run; both lists are cleared after one pass, so
-                // each queued item is handled once.
+                // Coroutines start before actions run; each list is cleared after its pass, so
+                // each queued item is handled once, and a delay an action queues starts next frame.
                 for (int i = 0; i < PendingCoroutineInfos.Count; i++)
                 {
                     this.StartCoroutine(this.RunCoroutineInfo(PendingCoroutineInfos[i]));
                 }
+                PendingCoroutineInfos.Clear();
                 for (int i = 0; i < PendingActions.Count; i++)
                 {
                     if (PendingActions[i] != null)
@@ -164,7 +165,6 @@ namespace LuaFramework
                     }
                 }
                 PendingActions.Clear();
-                PendingCoroutineInfos.Clear();
             }
         }
 
