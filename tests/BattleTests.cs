@@ -454,13 +454,15 @@ public class BattleTests : System.IDisposable {
 
     [Fact]
     public void TheSoundManagerPlaysMusicFromTheSoundBundle() {
-        AddBundle("sound", "bgm_battle.mp3");
+        AddBundle("sound", "bgm_battle.mp3", "bgm_battle_boss.mp3");
 
         lua.DoString("LuaFramework.DGS_SoundManager.PlayBacksound('bgm_battle', true)");
 
         var music = GameObject.Find("musicAudio").GetComponent<AudioSource>();
         Assert.True(music.isPlaying);
         Assert.Equal("bgm_battle", music.clip.name);
+        lua.DoString("LuaFramework.DGS_SoundManager.PlayBacksound('bgm_battle_boss', true)");
+        Assert.Equal("bgm_battle_boss", music.clip.name);
     }
 
     [Fact]

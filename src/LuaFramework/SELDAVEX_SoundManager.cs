@@ -86,10 +86,10 @@ namespace LuaFramework
         public static void PlayBacksound(string name, bool canPlay)
         {
             InitAudioSource();
-            // A request counts as already playing when its name contains the current clip's name.
-            // For example, "bgm_2" matches a current "bgm". In that case only canPlay false has an
-            // effect.
-            if (musicAudio.clip != null && name.IndexOf(musicAudio.clip.name) > -1)
+            // A request counts as already playing when its file name without extension is the
+            // current clip's name, e.g. "sound/bgm.mp3" for a current "bgm". In that case only
+            // canPlay false has an effect.
+            if (musicAudio.clip != null && System.IO.Path.GetFileNameWithoutExtension(name) == musicAudio.clip.name)
             {
                 //如果传进来的不是背景音乐（相当于停止背景音乐）
                 if (!canPlay)
